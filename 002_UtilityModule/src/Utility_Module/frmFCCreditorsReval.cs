@@ -11,7 +11,7 @@ namespace Utility_Module
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraEditors.Controls;
-    using RenmeRix;
+    using ThymeTech;
 
     public partial class frmFCCreditorsReval : Form
     {

@@ -15,13 +15,13 @@ namespace Utility_Module
         string sql;
         int CurrencyID = 0;
         int BranchID = 0;
-        RenmeRix.ConfigFile configFile;
+        ThymeTech.ConfigFile configFile;
         double Currency = 0;
         double ExRate = 0;
         DataTable dtMain = null;
         DataTable dtBranches;
 
-        public frmFCDebtorsReval( RenmeRix.ConfigFile configFile )
+        public frmFCDebtorsReval( ThymeTech.ConfigFile configFile )
         {
             this.configFile = configFile;
             InitializeComponent();

@@ -1,0 +1,12 @@
+namespace Utility_Module.GUI
+{
+    using System.Windows.Forms;
+
+    public class frmChangeGLAccountType : Form
+    {
+        public frmChangeGLAccountType()
+        {
+            this.Text = "Change Account Type";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Utility_Module
+{
+    using System.Windows.Forms;
+
+    public class frmChangeGLProjectCode : Form
+    {
+        public frmChangeGLProjectCode()
+        {
+            this.Text = "Change Project Code";
+        }
+    }
+}
