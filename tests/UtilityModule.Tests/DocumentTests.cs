@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Utility_Module;
 using Utility_Module.GUI;
 using Xunit;
 
@@ -38,6 +41,63 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "Account Successfully updated" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdChangeAccount").PerformClick()));
             Assert.Equal(cos, System.Convert.ToInt32(app.Scalar("SELECT AccountLink FROM PostGL WHERE AutoIdx = " + line)));
             Assert.Equal("Sales B", Ui.Run(() => Ui.Field<TextBox>(frm, "lblCOSDescription").Text));
+            Ui.Run(() => frm.Close());
+        }
+
+        /// <summary>Picks a processed document, edits its fields and first line note, and saves.</summary>
+        List<string> UpdateDocument(frmProcessedDocumentUpdate frm, int type, long id, string[] shown)
+        {
+            return Ui.Messages(() =>
+            {
+                Ui.Field<LookUpEdit>(frm, "cmbDocumentType").EditValue = type;
+                Ui.Field<LookUpEdit>(frm, "cmbDocumentNumber").EditValue = id;
+                var grid = Ui.Field<DataGridView>(frm, "grdLineNotes");
+                var boxes = new[] { "txtExtOrderNumber", "txtVatNumber", "txtAccountName", "txtPhysicalAddress", "txtDeliveryAddress" };
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    var box = Ui.Field<TextBox>(frm, boxes[i]);
+                    shown[i] = box.Text;
+                    box.Text = i < 3 ? "New " + i : box.Text.Replace("Old", "New");
+                }
+                shown[5] = (string)grid.Rows[0].Cells["Column5"].Value;
+                grid.Rows[0].Cells["Column5"].Value = "New note";
+                Ui.Field<Button>(frm, "btnSave").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void ProcessedDocumentUpdateSavesAnInvoice()
+        {
+            long inv = System.Convert.ToInt64(app.Scalar("INSERT INTO InvNum (DocType, DocState, InvNumber, ExtOrderNum, cTaxNumber, cAccountName, Address1, Address2, PAddress1) VALUES (0, 4, 'DPD1', 'Old order', 'Old tax', 'Old name', 'Old street', 'Old town', 'Old box'); SELECT @@IDENTITY"));
+            app.Sql("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, cDescription, cLineNotes) VALUES (" + inv + ", 1, 1, 'Line', 'Old note')");
+            app.Sql("INSERT INTO PostAR (Reference, InvNumKey) VALUES ('DPD1', " + inv + "); INSERT INTO PostST (Reference, InvNumKey) VALUES ('DPD1', " + inv + "); INSERT INTO PostGL (Reference) VALUES ('DPD1')");
+            var frm = app.Open<frmProcessedDocumentUpdate>("bbiProcessedDocumentDetailsUpdate_ItemClick");
+            var refused = Ui.Messages(() => Ui.Field<Button>(frm, "btnSave").PerformClick());
+            Assert.StartsWith("Failed to save changes", Assert.Single(refused));
+            var shown = new string[6];
+            Assert.Equal(new[] { "Document [DPD1] successfully updated." }, UpdateDocument(frm, 0, inv, shown));
+            Assert.Equal(new[] { "Old order", "Old tax", "Old name", "Old box\n\n\n\n\n", "Old street\nOld town\n\n\n\n", "Old note" }, shown.Select(t => t.Replace("\r", "")));
+            Assert.Equal("New 0|New 1|New 2|New street|New town||New box|", app.Scalar("SELECT ExtOrderNum + '|' + cTaxNumber + '|' + cAccountName + '|' + Address1 + '|' + Address2 + '|' + Address3 + '|' + PAddress1 + '|' + PAddress2 FROM InvNum WHERE AutoIndex = " + inv));
+            Assert.Equal("New note", app.Scalar("SELECT cLineNotes FROM _btblInvoiceLines WHERE iInvoiceID = " + inv));
+            Assert.Equal("New 0|New 0|New 0", app.Scalar("SELECT A.ExtOrderNum + '|' + S.ExtOrderNum + '|' + G.ExtOrderNum FROM PostAR A, PostST S, PostGL G WHERE A.Reference = 'DPD1' AND S.Reference = 'DPD1' AND G.Reference = 'DPD1'"));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ProcessedDocumentUpdateSavesAJobCardInvoice()
+        {
+            int job = Id("INSERT INTO JobNum (InvNumber, cExtOrderNumber, cTaxNumber, cAccountName, Address1, PAddress1) VALUES ('DJC1', 'Old order', 'Old tax', 'Old name', 'Old street', 'Old box')");
+            int gl = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DJ100', 'DJ100', 'Job income')");
+            app.Sql("INSERT INTO _btblJCInvoiceLines (iJobNumID, iSource, iLedgerID, cDescription, cLineNotes) VALUES (" + job + ", 2, " + gl + ", 'Labour', 'Old note')");
+            app.Sql("INSERT INTO PostAR (Id, Reference) VALUES ('JCI', 'DJC1'); INSERT INTO PostGL (Id, Reference) VALUES ('JCI', 'DJC1'); INSERT INTO PostGL (Id, Reference) VALUES ('JL', 'DJC1')");
+            var frm = app.Open<frmProcessedDocumentUpdate>("bbiProcessedDocumentDetailsUpdate_ItemClick");
+            var shown = new string[6];
+            Assert.Equal(new[] { "Document [DJC1] successfully updated." }, UpdateDocument(frm, 99, job, shown));
+            Assert.Equal(new[] { "Old order", "Old tax", "Old name", "Old box\n\n\n\n\n", "Old street\n\n\n\n\n", "Old note" }, shown.Select(t => t.Replace("\r", "")));
+            Assert.Equal("DJ100", Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLineNotes").Rows[0].Cells["Column2"].Value));
+            Assert.Equal("New 0|New 1|New 2|New street|New box", app.Scalar("SELECT cExtOrderNumber + '|' + cTaxNumber + '|' + cAccountName + '|' + Address1 + '|' + PAddress1 FROM JobNum WHERE AutoIndex = " + job));
+            Assert.Equal("New note", app.Scalar("SELECT cLineNotes FROM _btblJCInvoiceLines WHERE iJobNumID = " + job));
+            Assert.Equal("New 0|New 0|", app.Scalar("SELECT A.ExtOrderNum + '|' + G.ExtOrderNum + '|' + IsNull(L.ExtOrderNum, '') FROM PostAR A, PostGL G, PostGL L WHERE A.Reference = 'DJC1' AND G.Reference = 'DJC1' AND G.Id = 'JCI' AND L.Reference = 'DJC1' AND L.Id = 'JL'"));
             Ui.Run(() => frm.Close());
         }
 

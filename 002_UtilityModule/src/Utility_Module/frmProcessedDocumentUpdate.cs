@@ -208,10 +208,10 @@ namespace Utility_Module
                                         "                                ,PAddress5 = '{13}'" + Environment.NewLine +
                                         "                                ,PAddress6 = '{14}'" + Environment.NewLine +
                                         "                             WHERE AutoIndex = {15} ", this.txtExtOrderNumber.Text.Trim().Replace("'", ""), this.txtVatNumber.Text.Trim().Replace("'", ""), this.txtAccountName.Text.Trim().Replace("'", ""),
-                                              this.txtDeliveryAddress.Text.Split('\r')[0].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[1].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[2].Trim().Replace("'", ""),
-                                              this.txtDeliveryAddress.Text.Split('\r')[3].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[4].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[5].Trim().Replace("'", ""), 
-                                              this.txtPhysicalAddress.Text.Split('\r')[0].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[1].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[2].Trim().Replace("'", ""),
-                                              this.txtPhysicalAddress.Text.Split('\r')[3].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[4].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[5].Trim().Replace("'", ""),
+                                              this.txtDeliveryAddress.Text.Split('\n')[0].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[1].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[2].Trim().Replace("'", ""),
+                                              this.txtDeliveryAddress.Text.Split('\n')[3].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[4].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[5].Trim().Replace("'", ""), 
+                                              this.txtPhysicalAddress.Text.Split('\n')[0].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[1].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[2].Trim().Replace("'", ""),
+                                              this.txtPhysicalAddress.Text.Split('\n')[3].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[4].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[5].Trim().Replace("'", ""),
                                               this.cmbDocumentNumber.EditValue);
                 else
                     sql = string.Format("UPDATE JobNum " + Environment.NewLine +
@@ -231,10 +231,10 @@ namespace Utility_Module
                                         "                                ,PAddress5 = '{13}'" + Environment.NewLine +
                                         "                                ,PAddress6 = '{14}'" + Environment.NewLine +
                                         "                             WHERE AutoIndex = {15} ", this.txtExtOrderNumber.Text.Trim().Replace("'", ""), this.txtVatNumber.Text.Trim().Replace("'", ""), this.txtAccountName.Text.Trim().Replace("'", ""),
-                                              this.txtDeliveryAddress.Text.Split('\r')[0].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[1].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[2].Trim().Replace("'", ""),
-                                              this.txtDeliveryAddress.Text.Split('\r')[3].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[4].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\r')[5].Trim().Replace("'", ""),
-                                              this.txtPhysicalAddress.Text.Split('\r')[0].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[1].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[2].Trim().Replace("'", ""),
-                                              this.txtPhysicalAddress.Text.Split('\r')[3].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[4].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\r')[5].Trim().Replace("'", ""),
+                                              this.txtDeliveryAddress.Text.Split('\n')[0].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[1].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[2].Trim().Replace("'", ""),
+                                              this.txtDeliveryAddress.Text.Split('\n')[3].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[4].Trim().Replace("'", ""), this.txtDeliveryAddress.Text.Split('\n')[5].Trim().Replace("'", ""),
+                                              this.txtPhysicalAddress.Text.Split('\n')[0].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[1].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[2].Trim().Replace("'", ""),
+                                              this.txtPhysicalAddress.Text.Split('\n')[3].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[4].Trim().Replace("'", ""), this.txtPhysicalAddress.Text.Split('\n')[5].Trim().Replace("'", ""),
                                               this.cmbDocumentNumber.EditValue);
 
                 DatabaseContext.ExecuteCommandNonQuery(sql);
