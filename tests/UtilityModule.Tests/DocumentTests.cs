@@ -102,6 +102,41 @@ namespace UtilityModule.Tests
         }
 
         [Fact]
+        public void UserDefinedFieldsOfAnInvoiceAreListedByTypeAndSaved()
+        {
+            long inv = System.Convert.ToInt64(app.Scalar("INSERT INTO InvNum (DocType, InvNumber) VALUES (0, 'DUDF1'); SELECT @@IDENTITY"));
+            var fields = new[] { "ucIDInvNote', 'Note', 0, NULL", "udIDInvDue', 'Due', 3, NULL", "ubIDInvDone', 'Done', 4, NULL", "ulIDInvKind', 'Kind', 5, 'A;B;C'" }
+                .Select(f => Id("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType, cLookupOptions) VALUES ('InvNum', '" + f + ")")).ToArray();
+            var old = new[] { "Old note", "2026-01-31", "0", "A" };
+            for (int i = 0; i < 4; i++)
+                app.Sql("INSERT INTO _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate) VALUES (" + fields[i] + ", " + inv + ", '" + old[i] + "', '01 Jan 2026')");
+            var frm = app.Open<frmUDFUpdate>("BbiUDF_ItemClick");
+            Assert.Equal(new[] { "Please select Module" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
+            var grid = Ui.Field<DataGridView>(frm, "dgvUDFHeader");
+            Ui.Run(() =>
+            {
+                Ui.Field<LookUpEdit>(frm, "cmbModuleUDFs").EditValue = 8;
+                Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").EditValue = inv;
+            });
+            Assert.Equal(new[] { "Note=Old note", "Due=2026/01/31", "Done=False", "Kind=A" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value).ToArray()));
+            Ui.Run(() =>
+            {
+                grid[2, 0].Value = "New note";
+                grid.CurrentCell = grid[2, 1];
+                grid.BeginEdit(true);
+                ((DateTimePicker)grid.EditingControl).Value = new System.DateTime(2026, 2, 28);
+                grid.EndEdit();
+                grid[2, 2].Value = true;
+                grid[2, 3].Value = "C";
+            });
+            Assert.IsType<CalendarCell>(Ui.Run(() => grid[2, 1]));
+            Assert.Equal("2026/02/28", Ui.Run(() => grid.EditingControl == null ? grid[2, 1].Value : "still editing"));
+            Assert.Equal(new[] { "Changes Saved" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
+            Assert.Equal(new[] { "New note", "2026-02-28", "1", "C" }, fields.Select(f => app.Scalar("SELECT dbo.zfthymeLatestUDFValue(" + inv + ", " + f + ")")).ToArray());
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
         public void ChangeGLAccountCodeRenamesTheSubAccount()
         {
             int parent = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DG100', 'DG100', 'Parent')");

@@ -21,7 +21,11 @@ namespace Utility_Module.GUI
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's DataGridViewTextBoxCell puts its own text box in the grid in place of the editing
+            // control here (its DataGridViewCell base only checks that there is one), so on Mono the
+            // picker that DataGridView.BeginEdit made is kept and only its value is set.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             CalendarEditingControl picker = (CalendarEditingControl)DataGridView.EditingControl;
             DateTime date;
             picker.Value = DateTime.TryParse(Convert.ToString(Value), out date) ? date : DateTime.Today;
