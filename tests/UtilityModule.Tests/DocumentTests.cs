@@ -137,6 +137,32 @@ namespace UtilityModule.Tests
         }
 
         [Fact]
+        public void UserDefinedFieldsOfACustomerAreSavedToItsColumns()
+        {
+            // Defining customer UDFs adds their columns to Client, as the accounting system does.
+            app.Sql("ALTER TABLE Client ADD ucARNote varchar(50) NULL, udARDue datetime NULL, ubARVip bit NULL");
+            app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('Client', 'ucARNote', 'Note', 0), ('Client', 'udARDue', 'Due', 3), ('Client', 'ubARVip', 'VIP', 4)");
+            int customer = Id("INSERT INTO Client (Account, Name, ucARNote, udARDue, ubARVip) VALUES ('DUDFC', 'UDF customer', 'Old note', '31 Jan 2026', 1)");
+            var frm = app.Open<frmUDFUpdate>("BbiUDF_ItemClick");
+            var grid = Ui.Field<DataGridView>(frm, "dgvUDFHeader");
+            Ui.Run(() =>
+            {
+                Ui.Field<LookUpEdit>(frm, "cmbModuleUDFs").EditValue = 1;
+                Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").EditValue = customer;
+            });
+            Assert.Equal(new[] { "Note=Old note", "Due=2026/01/31", "VIP=True" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value).ToArray()));
+            Ui.Run(() =>
+            {
+                grid[2, 0].Value = "New note";
+                grid[2, 1].Value = "2026/02/28";
+                grid[2, 2].Value = false;
+            });
+            Assert.Equal(new[] { "Changes Saved" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
+            Assert.Equal("New note|2026-02-28|0", app.Scalar("SELECT ucARNote + '|' + CONVERT(varchar(10), udARDue, 120) + '|' + CAST(ubARVip AS varchar(1)) FROM Client WHERE DCLink = " + customer));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
         public void ChangeGLAccountCodeRenamesTheSubAccount()
         {
             int parent = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DG100', 'DG100', 'Parent')");
