@@ -52,5 +52,32 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "Please select an Account Code" }, Click(frm, "cmdChangeType"));
             Ui.Run(() => frm.Close());
         }
+
+        [Fact]
+        public void ChangeGLProjectCodeSetsTheLinesProject()
+        {
+            int account = Insert("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('P200', 'P200', 'Project test')");
+            int oldProject = Insert("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-A', 'Old project')");
+            int newProject = Insert("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-B', 'New project')");
+            int line = Insert("INSERT INTO PostGL (TxDate, Id, AccountLink, Debit, Reference, Project) VALUES ('2026-01-05', 'JL', " + account + ", 10, 'GLPRJ1', " + oldProject + ")");
+            var frm = app.Open<Utility_Module.frmChangeGLProjectCode>("bbiGLProjectCode_ItemClick");
+            Pick(frm, "cmbReference", "GLPRJ1");
+            Pick(frm, "cmbIndex", line);
+            Assert.Equal("P200", Ui.Run(() => Ui.Field<TextBox>(frm, "txtAccount").Text));
+            Assert.Equal("PRJ-A", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentPrjCode").Text));
+            Pick(frm, "cmbNewPrjCode", newProject);
+            Assert.Equal(new[] { "Project Code Successfully updated" }, Click(frm, "cmdSaveNewPrjCode"));
+            Assert.Equal(newProject.ToString(), app.Scalar("SELECT Project FROM PostGL WHERE AutoIdx = " + line).ToString());
+            Assert.Equal("PRJ-B", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentPrjCode").Text));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ChangeGLProjectCodeRefusesWhenNoReferenceIsPicked()
+        {
+            var frm = app.Open<Utility_Module.frmChangeGLProjectCode>("bbiGLProjectCode_ItemClick");
+            Assert.Equal(new[] { "Please select Reference No." }, Click(frm, "cmdSaveNewPrjCode"));
+            Ui.Run(() => frm.Close());
+        }
     }
 }
