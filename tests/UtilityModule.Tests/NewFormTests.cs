@@ -79,5 +79,32 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "Please select Reference No." }, Click(frm, "cmdSaveNewPrjCode"));
             Ui.Run(() => frm.Close());
         }
+
+        [Fact]
+        public void ChangeJobRepCodeSetsTheJobsRep()
+        {
+            int oldRep = Insert("INSERT INTO SalesRep (Code, Name) VALUES ('R1', 'Old rep')");
+            int newRep = Insert("INSERT INTO SalesRep (Code, Name) VALUES ('R2', 'New rep')");
+            int job = Insert("INSERT INTO JobNum (InvNumber, RepID) VALUES ('JOBREP1', " + oldRep + ")");
+            var frm = app.Open<Utility_Module.frmChangeJobRepCode>("bbiJobNumRepCode_ItemClick");
+            Pick(frm, "cmbJobNumber", job);
+            Assert.Equal("R1", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentRep").Text));
+            Pick(frm, "cmbNewRepCode", newRep);
+            Assert.Equal(new[] { "Rep Code Successfully updated" }, Click(frm, "cmdChangeRep"));
+            Assert.Equal(newRep.ToString(), app.Scalar("SELECT RepID FROM JobNum WHERE AutoIndex = " + job).ToString());
+            Assert.Equal("R2", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentRep").Text));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ChangeJobRepCodeRefusesWhenNoRepIsPicked()
+        {
+            int job = Insert("INSERT INTO JobNum (InvNumber) VALUES ('JOBREP2')");
+            var frm = app.Open<Utility_Module.frmChangeJobRepCode>("bbiJobNumRepCode_ItemClick");
+            Pick(frm, "cmbJobNumber", job);
+            Assert.Equal(new[] { "Please select New Rep Code" }, Click(frm, "cmdChangeRep"));
+            Assert.Equal(System.DBNull.Value, app.Scalar("SELECT RepID FROM JobNum WHERE AutoIndex = " + job));
+            Ui.Run(() => frm.Close());
+        }
     }
 }
