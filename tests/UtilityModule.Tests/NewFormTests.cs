@@ -106,5 +106,34 @@ namespace UtilityModule.Tests
             Assert.Equal(System.DBNull.Value, app.Scalar("SELECT RepID FROM JobNum WHERE AutoIndex = " + job));
             Ui.Run(() => frm.Close());
         }
+
+        [Fact]
+        public void ChangeExternalOrderNoSetsItOnTheJobAndItsPostings()
+        {
+            int job = Insert("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT1', 'OLD')");
+            app.Sql("INSERT INTO PostAR (Id, Reference, ExtOrderNum) VALUES ('JCI', 'JOBEXT1', 'OLD'); INSERT INTO PostGL (Id, Reference, ExtOrderNum) VALUES ('JCI', 'JOBEXT1', 'OLD'), ('JL', 'JOBEXT1', 'OLD')");
+            var frm = app.Open<Utility_Module.frmChangeExternalOrderNo>("bbiJobNumExtOrderNum_ItemClick");
+            Pick(frm, "cmbJobNumber", job);
+            Assert.Equal("OLD", Ui.Run(() => Ui.Field<TextBox>(frm, "txtExtOrderNo").Text));
+            Ui.Run(() => Ui.Field<TextBox>(frm, "txtExtOrderNo").Text = "PO'77");
+            Assert.Equal(new[] { "External Order Number Successfully updated" }, Click(frm, "cmdChangeOrder"));
+            Assert.Equal("PO'77", app.Scalar("SELECT cExtOrderNumber FROM JobNum WHERE AutoIndex = " + job));
+            Assert.Equal("PO'77", app.Scalar("SELECT ExtOrderNum FROM PostAR WHERE Reference = 'JOBEXT1'"));
+            Assert.Equal("JCI", app.Scalar("SELECT Id FROM PostGL WHERE Reference = 'JOBEXT1' AND ExtOrderNum = 'PO''77'"));
+            Assert.Equal("JL", app.Scalar("SELECT Id FROM PostGL WHERE Reference = 'JOBEXT1' AND ExtOrderNum = 'OLD'"));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ChangeExternalOrderNoRefusesABlankNumber()
+        {
+            int job = Insert("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT2', 'KEEP')");
+            var frm = app.Open<Utility_Module.frmChangeExternalOrderNo>("bbiJobNumExtOrderNum_ItemClick");
+            Pick(frm, "cmbJobNumber", job);
+            Ui.Run(() => Ui.Field<TextBox>(frm, "txtExtOrderNo").Text = " ");
+            Assert.Equal(new[] { "New External Order Number cannot be blank" }, Click(frm, "cmdChangeOrder"));
+            Assert.Equal("KEEP", app.Scalar("SELECT cExtOrderNumber FROM JobNum WHERE AutoIndex = " + job));
+            Ui.Run(() => frm.Close());
+        }
     }
 }
