@@ -135,5 +135,37 @@ namespace UtilityModule.Tests
             Assert.Equal("KEEP", app.Scalar("SELECT cExtOrderNumber FROM JobNum WHERE AutoIndex = " + job));
             Ui.Run(() => frm.Close());
         }
+
+        [Fact]
+        public void ChangeProjectCodeOnLineSetsTheLinesProject()
+        {
+            int item = Insert("INSERT INTO StkItem (Code) VALUES ('ITEMPRJ')");
+            int account = Insert("INSERT INTO Accounts (Account, Master_Sub_Account) VALUES ('L300', 'L300')");
+            int oldProject = Insert("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-A')");
+            int newProject = Insert("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-B')");
+            int order = Insert("INSERT INTO InvNum (DocType, InvNumber) VALUES (4, 'SOPRJ1')");
+            app.Sql("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, iStockCodeID, cDescription) VALUES (" + order + ", 1, 0, " + item + ", 'Stock line')");
+            int line = Insert("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, iLedgerAccountID, cDescription, iProjectID) VALUES (" + order + ", 2, 1, " + account + ", 'Ledger line', " + oldProject + ")");
+            var frm = app.Open<Utility_Module.frmChangeProjectCodeOnLine>("bbiProjectCode_ItemClick");
+            Pick(frm, "cmbModule", 4);
+            Pick(frm, "cmbDocument", order);
+            Pick(frm, "cmbLine", line);
+            Assert.Equal("L300", Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbLine").Text));
+            Assert.Equal("Ledger line", Ui.Run(() => Ui.Field<TextBox>(frm, "txtLineDescription").Text));
+            Assert.Equal("LPRJ-A", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentPrjCode").Text));
+            Pick(frm, "cmbProjectCode", newProject);
+            Assert.Equal(new[] { "Project Code Successfully updated" }, Click(frm, "cmdSaveNewProjectCode"));
+            Assert.Equal(newProject.ToString(), app.Scalar("SELECT iProjectID FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
+            Assert.Equal(System.DBNull.Value, app.Scalar("SELECT iProjectID FROM _btblInvoiceLines WHERE iInvoiceID = " + order + " AND iLineID = 1"));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ChangeProjectCodeOnLineRefusesWhenNoDocumentIsPicked()
+        {
+            var frm = app.Open<Utility_Module.frmChangeProjectCodeOnLine>("bbiProjectCode_ItemClick");
+            Assert.Equal(new[] { "Please select Document Number" }, Click(frm, "cmdSaveNewProjectCode"));
+            Ui.Run(() => frm.Close());
+        }
     }
 }
