@@ -167,5 +167,28 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "Please select Document Number" }, Click(frm, "cmdSaveNewProjectCode"));
             Ui.Run(() => frm.Close());
         }
+
+        [Fact]
+        public void ResetPrintStatusMarksTheInvoiceAsNotPrinted()
+        {
+            int invoice = Insert("INSERT INTO InvNum (DocType, InvNumber, InvDate, cAccountName, bPrinted) VALUES (0, 'INVPRN1', '2026-03-04', 'Print Customer', 1)");
+            var frm = app.Open<Utility_Module.GUI.frmResetPrintStatus>("bbiInvoiceResetPrintStatus_ItemClick");
+            Assert.False(Ui.Run(() => Ui.Field<Button>(frm, "btnResetStatus").Enabled));
+            Pick(frm, "cmbInvoice", invoice);
+            Assert.Equal("04 Mar 2026  -  Print Customer", Ui.Run(() => Ui.Field<TextBox>(frm, "txtDateCustomer").Text));
+            Assert.Equal(new[] { "Print status of invoice [INVPRN1] successfully reset" }, Click(frm, "btnResetStatus"));
+            Assert.Equal("0", app.Scalar("SELECT bPrinted FROM InvNum WHERE AutoIndex = " + invoice).ToString());
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void ResetPrintStatusRefusesWhenNoInvoiceIsPicked()
+        {
+            var frm = app.Open<Utility_Module.GUI.frmResetPrintStatus>("bbiInvoiceResetPrintStatus_ItemClick");
+            // The button stays disabled until an invoice is picked; its handler refuses as well.
+            Assert.False(Ui.Run(() => Ui.Field<Button>(frm, "btnResetStatus").Enabled));
+            Assert.Equal(new[] { "Please select Invoice No." }, Ui.Messages(() => Ui.Call(frm, "btnResetStatus_Click", null, System.EventArgs.Empty)));
+            Ui.Run(() => frm.Close());
+        }
     }
 }
