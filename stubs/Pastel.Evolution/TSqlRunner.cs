@@ -18,25 +18,32 @@
 //     with named arguments given as untyped values (so PostgreSQL converts them as SQL Server would
 //     convert them implicitly); INOUT parameters answer OUTPUT arguments, a set-returning function a
 //     result set, a scalar one the return value; DROP PROC removes either;
-//   queries: TOP n -> LIMIT n, ISNULL, CAST/CONVERT types (CONVERT to a character type with a style
-//     goes through tsql_convert), FOR XML PATH('x') -> string_agg of the XML text, PIVOT (agg(v) FOR c
-//     IN ([a],[b])) -> a grouped derived table, UPDATE alias SET ... FROM t alias JOIN ... -> UPDATE t
-//     AS alias ... FROM the other tables WHERE the join condition, INSERT without INTO, dbo. dropped,
-//     LIKE -> ILIKE (SQL Server's default collation ignores case), table hints dropped;
-//   DDL: CREATE TABLE with T-SQL types, IDENTITY(s,i), CLUSTERED, ON [filegroup] and trailing commas;
-//     ALTER TABLE ADD / ALTER COLUMN; CREATE FUNCTION whose body returns one expression or query
-//     value (a SQL function; the catalog views of host.sql list it as type FN).
+//   queries: TOP n -> LIMIT n (a UNION member with TOP in parentheses), ISNULL (a number literal as
+//     replacement goes untyped, so it takes the checked value's type), COUNT -> integer, CAST /
+//     CONVERT types (CONVERT to a character type goes through tsql_convert with its style),
+//     SCOPE_IDENTITY() / @@IDENTITY -> lastval(), FOR XML PATH('x') -> string_agg of the XML text,
+//     PIVOT (agg(v) FOR c IN ([a],[b])) -> a grouped derived table, UPDATE alias SET ... FROM t alias
+//     JOIN ... -> UPDATE t AS alias ... FROM the other tables WHERE the join condition, INSERT
+//     without INTO, dbo. dropped, table hints dropped, LIKE -> ILIKE and name = '' / name <> '' ->
+//     the name's text without trailing blanks compared with '' (SQL Server reads '' as 0 for a
+//     number and ignores trailing blanks);
+//   DDL: CREATE TABLE with T-SQL types, IDENTITY(s,i), CLUSTERED, ASC in key lists, DEFAULT,
+//     ON [filegroup] and trailing commas; ALTER TABLE ADD / ALTER COLUMN; CREATE FUNCTION whose body
+//     returns one expression or query value (a SQL function, listed as type FN by host.sql's
+//     catalog views).
 // Variables are bound with their declared type, except character variables, which go untyped like a
 // quoted literal so that SQL Server's implicit conversions (varchar compared with int) still happen.
-// Result columns come back spelled as in the SQL text (alias, else the name as written), a column
-// from * as its table was created (table tsql_names), an unnamed one as ColumnN.
+// Result columns come back spelled as in the SQL text (alias, else the name as written); a column
+// from * as it was created in a table the statement names (table tsql_names, filled by host.sql and
+// by CREATE/ALTER TABLE here); an unnamed one as ColumnN.
 // (DatabaseContext runs each batch inside a savepoint of the open transaction, so a failing batch
 // leaves the transaction usable, as on SQL Server.)
-// Not matched exactly: CONVERT(varchar, float, 128) and other float styles give PostgreSQL's text
-// of the number (shortest exact form); CAST(float/datetime AS varchar) gives PostgreSQL's text;
-// '=' on strings is case- and trailing-blank-sensitive (collation); '' is no number (SQL Server
-// reads it as 0); @@IDENTITY is the session's last identity (lastval()); a failing statement in a
-// batch undoes the whole batch; ISNULL gives its second argument's type when the first is NULL.
+// Not matched exactly: CONVERT(varchar, float, 128) and the other float styles give PostgreSQL's
+// text of the number (shortest exact form); CAST(float/datetime AS varchar) gives PostgreSQL's
+// text; '=' on strings is case- and trailing-blank-sensitive (SQL Server's collation is not);
+// '' is no number except in the name = '' comparison above; @@IDENTITY is the session's last
+// identity value (lastval()); a failing statement undoes its whole batch; ISNULL(NULL, x) has x's
+// type; bit columns are smallint (SQL Server's reader gives bool); SUM of int is bigint.
 using System;
 using System.Collections.Generic;
 using System.Data;
