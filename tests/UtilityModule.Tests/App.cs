@@ -41,7 +41,9 @@ namespace UtilityModule.Tests
                 marshal.CreateControl();
                 var handle = marshal.Handle;
                 ready.Set();
-                Application.Run();
+                // File > Exit ends the message loop; the next test starts the program again.
+                while (true)
+                    Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -142,7 +144,7 @@ namespace UtilityModule.Tests
 
         public static readonly string Root = FindRoot();
 
-        public Utility_Program.Form1 Main;
+        Utility_Program.Form1 main;
         public List<string> StartMessages;
         public bool ConnectedAtStart;
         public string CompanyConnection = Connection(CompanyDb);
@@ -151,12 +153,7 @@ namespace UtilityModule.Tests
         public App()
         {
             Script("stubs/db/start-db.sh", CompanyDb + " " + CommonDb);
-            Ui.Run(() =>
-            {
-                Main = new Utility_Program.Form1(CompanyConnection, CommonConnection);
-                Main.WindowState = FormWindowState.Normal;
-            });
-            StartMessages = Ui.Messages(() => { Main.Show(); Ui.Pump(500); });
+            Start();
             ConnectedAtStart = DatabaseContext.IsConnectionOpen;
             Ui.Run(() =>
             {
@@ -168,6 +165,43 @@ namespace UtilityModule.Tests
         }
 
         public List<string> StartCheck;
+
+        /// <summary>The main window; started again when a test has closed it (File > Exit).</summary>
+        public Utility_Program.Form1 Main
+        {
+            get
+            {
+                if (main == null || main.IsDisposed)
+                    Start();
+                return main;
+            }
+        }
+
+        void Start()
+        {
+            Ui.Run(() =>
+            {
+                main = new Utility_Program.Form1(CompanyConnection, CommonConnection);
+                main.WindowState = FormWindowState.Normal;
+            });
+            StartMessages = Ui.Messages(() => { main.Show(); Ui.Pump(500); });
+        }
+
+        /// <summary>Clicks the main menu item at the end of <paramref name="path"/>, as a user would.</summary>
+        public void Click(params string[] path)
+        {
+            Ui.Run(() =>
+            {
+                ToolStripItemCollection items = Main.MainMenuStrip.Items;
+                ToolStripMenuItem item = null;
+                foreach (string caption in path)
+                {
+                    item = items.OfType<ToolStripMenuItem>().First(i => i.Text == caption);
+                    items = item.DropDownItems;
+                }
+                item.PerformClick();
+            });
+        }
 
         public static string Connection(string database)
         {
@@ -224,7 +258,7 @@ namespace UtilityModule.Tests
 
         public void Dispose()
         {
-            Ui.Run(() => Main.Dispose());
+            Ui.Run(() => main.Dispose());
         }
     }
 
