@@ -184,7 +184,9 @@ namespace UtilityModule.Tests
                 main = new Utility_Program.Form1(CompanyConnection, CommonConnection);
                 main.WindowState = FormWindowState.Normal;
             });
-            StartMessages = Ui.Messages(() => { main.Show(); Ui.Pump(500); });
+            var messages = Ui.Messages(() => { main.Show(); Ui.Pump(500); });
+            if (StartMessages == null)
+                StartMessages = messages;
         }
 
         /// <summary>Clicks the main menu item at the end of <paramref name="path"/>, as a user would.</summary>

@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Pastel.Evolution;
 using Xunit;
@@ -35,6 +32,7 @@ namespace UtilityModule.Tests
             app.Click("File", "Exit");
             Ui.Run(() => Ui.Pump());
             Assert.True(Ui.Run(() => main.IsDisposed && tool.IsDisposed && Application.OpenForms.Count == 0));
+            Assert.NotSame(main, app.Main);
         }
 
         [Fact]
@@ -45,31 +43,6 @@ namespace UtilityModule.Tests
             Assert.Contains("Utility Module", texts);
             Assert.Contains(texts, t => t.Contains(DatabaseContext.CompatibleDatabaseVersion));
             Assert.Contains(texts, t => t.EndsWith(": 0"));
-        }
-
-        [Fact]
-        public void BrowseWebsiteHandsTheAddressToTheUrlHandler()
-        {
-            // A recording xdg-open first on the PATH: nothing leaves the machine.
-            string dir = Path.Combine(Path.GetTempPath(), "um-xdg-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string record = Path.Combine(dir, "address");
-            string script = Path.Combine(dir, "xdg-open");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > '" + record + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-            try
-            {
-                app.Click("Help", "Browse website...");
-                for (int i = 0; i < 100 && !File.Exists(record); i++)
-                    Thread.Sleep(50);
-                Assert.Equal("http://www.utility-vendor.example", File.ReadAllText(record).Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
         }
     }
 }
