@@ -35,5 +35,20 @@ namespace UtilityModule.Tests
             foreach (var name in new[] { "ztrewForCurRevalue", "ztrewForCurRevalueDetails", "ztrewForCurRevalueNextRefNo", "ztrewMergeLog", "ztrewUMDefault", "zfthymeLatestUDFValue", "zspthymeGetInvNumUDFs" })
                 Assert.Equal("1", app.Scalar("select count(*) from sysobjects where name = '" + name + "'").ToString());
         }
+
+        [Fact]
+        public void InvoiceUdfProcedureAnswersTheLatestValuePerField()
+        {
+            app.Sql(@"insert into _rtblUserDict (cTableName, cFieldName, iFieldType) values ('InvNum', 'ucIDStartColour', 0)
+                      insert into _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate)
+                      select idUserDict, 9001, 'Red', '2026-01-01' from _rtblUserDict where cFieldName = 'ucIDStartColour'
+                      insert into _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate)
+                      select idUserDict, 9001, 'Green', '2026-02-01' from _rtblUserDict where cFieldName = 'ucIDStartColour'
+                      insert into _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate)
+                      select idUserDict, 9002, 'Blue', '2026-02-01' from _rtblUserDict where cFieldName = 'ucIDStartColour'");
+            var rows = app.Sql("EXEC zspthymeGetInvNumUDFs @AutoIndex = 9001");
+            Assert.Equal(1, rows.Rows.Count);
+            Assert.Equal("Green", rows.Rows[0]["ucIDStartColour"]);
+        }
     }
 }
