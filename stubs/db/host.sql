@@ -51,7 +51,8 @@ CREATE TABLE Accounts (
     AccountLevel integer NOT NULL DEFAULT 0,
     SubAccOfLink integer NULL,
     ActiveAccount smallint NOT NULL DEFAULT 1,
-    Accounts_iBranchID integer NULL
+    Accounts_iBranchID integer NULL,
+    iCurrencyID integer NULL             -- a foreign bank account's Currency.CurrencyLink (frmRevalueBankAccount)
 );
 
 CREATE TABLE CliClass (
@@ -761,7 +762,7 @@ INSERT INTO tsql_names (tbl, name) VALUES
     ('Accounts', 'AccountLink'), ('Accounts', 'Account'), ('Accounts', 'Master_Sub_Account'),
     ('Accounts', 'Description'), ('Accounts', 'iAccountType'), ('Accounts', 'AccountLevel'),
     ('Accounts', 'SubAccOfLink'), ('Accounts', 'ActiveAccount'),
-    ('Accounts', 'Accounts_iBranchID'), ('', 'CliClass'), ('CliClass', 'IdCliClass'),
+    ('Accounts', 'Accounts_iBranchID'), ('Accounts', 'iCurrencyID'), ('', 'CliClass'), ('CliClass', 'IdCliClass'),
     ('CliClass', 'Code'), ('CliClass', 'Description'), ('CliClass', 'iAccountsIDControlAcc'),
     ('', 'VenClass'), ('VenClass', 'IdVenClass'), ('VenClass', 'Code'),
     ('VenClass', 'Description'), ('VenClass', 'iAccountsIDControlAcc'), ('', 'Client'),
