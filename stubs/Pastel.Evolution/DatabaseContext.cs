@@ -171,21 +171,22 @@ namespace Pastel.Evolution
         }
 
         //====================================================================================================
-        // The program's SQL texts (T-SQL), run by TSqlRunner
+        // The program's SQL texts (T-SQL), run by TSqlRunner; a command's parameters (SqlParameter)
+        // become variables of the batch
         //====================================================================================================
 
-        public static void ExecuteCommandNonQuery(string sql)
+        public static void ExecuteCommandNonQuery(string sql, params IDataParameter[] parameters)
         {
-            RunBatch(sql);
+            RunBatch(sql, parameters);
         }
 
         /// <summary>
         /// First column of the first row of the first result; null when there is none (a NULL value
         /// comes back as DBNull.Value).
         /// </summary>
-        public static object ExecuteCommandScalar(string sql)
+        public static object ExecuteCommandScalar(string sql, params IDataParameter[] parameters)
         {
-            List<DataTable> results = RunBatch(sql);
+            List<DataTable> results = RunBatch(sql, parameters);
             if (results.Count == 0 || results[0].Rows.Count == 0 || results[0].Columns.Count == 0)
                 return null;
             return results[0].Rows[0][0];
@@ -194,27 +195,27 @@ namespace Pastel.Evolution
         /// <summary>
         /// The first result; an empty table when the text returns none.
         /// </summary>
-        public static DataTable ExecuteCommandDataTable(string sql)
+        public static DataTable ExecuteCommandDataTable(string sql, params IDataParameter[] parameters)
         {
-            List<DataTable> results = RunBatch(sql);
+            List<DataTable> results = RunBatch(sql, parameters);
             return results.Count == 0 ? new DataTable() : results[0];
         }
 
         /// <summary>
         /// The first row of the first result, or null.
         /// </summary>
-        public static DataRow ExecuteCommandSingleRow(string sql)
+        public static DataRow ExecuteCommandSingleRow(string sql, params IDataParameter[] parameters)
         {
-            List<DataTable> results = RunBatch(sql);
+            List<DataTable> results = RunBatch(sql, parameters);
             if (results.Count == 0 || results[0].Rows.Count == 0)
                 return null;
             return results[0].Rows[0];
         }
 
-        private static List<DataTable> RunBatch(string sql)
+        private static List<DataTable> RunBatch(string sql, IDataParameter[] parameters)
         {
             NpgsqlConnection conn = Connection;
-            return Step(() => TSqlRunner.Execute(conn, transaction, sql, DefaultCommandTimeout) ?? new List<DataTable>());
+            return Step(() => TSqlRunner.Execute(conn, transaction, sql, DefaultCommandTimeout, parameters) ?? new List<DataTable>());
         }
 
         //====================================================================================================

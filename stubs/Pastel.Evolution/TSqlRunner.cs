@@ -57,12 +57,20 @@ namespace Pastel.Evolution
     internal static partial class TSqlRunner
     {
         /// <summary>Runs a T-SQL batch on PostgreSQL and answers its result sets in order.</summary>
-        public static List<DataTable> Execute(NpgsqlConnection conn, NpgsqlTransaction tran, string sql, int commandTimeout)
+        public static List<DataTable> Execute(NpgsqlConnection conn, NpgsqlTransaction tran, string sql, int commandTimeout, params IDataParameter[] parameters)
         {
             if (string.IsNullOrEmpty(sql))
                 throw new InvalidOperationException("ExecuteReader: CommandText property has not been initialized");
             var session = new TSqlSession(conn, tran, commandTimeout);
             var scope = new TSqlScope(new List<DataTable>());
+            // A command's parameters are variables of the batch, typed by their values.
+            foreach (IDataParameter parameter in parameters)
+            {
+                object value = parameter.Value ?? DBNull.Value;
+                string type = value is string ? "varchar" : value is int || value is short ? "int" : value is long ? "bigint"
+                    : value is double || value is float ? "float" : value is decimal ? "decimal" : value is DateTime ? "datetime" : "varchar";
+                scope.Declare(parameter.ParameterName.TrimStart('@'), TSqlParser.MapType(type, type == "decimal" ? "(38,10)" : "", false)).Value = value;
+            }
             session.RunBatch(sql, scope);
             return scope.Results;
         }
