@@ -326,12 +326,12 @@ namespace Utility_Module
                 if(chkPostProfit.Checked && !chkPostLoss.Checked)
                 {
 
-                    sql += "HAVING (CASE WHEN ((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit)) > 0 THEN ABS(((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit))) ELSE 0 END) > 0 ";
+                    sql += "HAVING (CASE WHEN ((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit)) < 0 THEN ABS(((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit))) ELSE 0 END) > 0 ";
                 }
 
                 if(!chkPostProfit.Checked && chkPostLoss.Checked)
                 {
-                    sql += "HAVING (CASE WHEN ((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit)) < 0 THEN ABS(((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit))) ELSE 0 END) > 0 ";
+                    sql += "HAVING (CASE WHEN ((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit)) > 0 THEN ABS(((SUM(fForeignCredit) - Sum(fForeignDebit)) * @ExRate) - (SUM(Credit) - Sum(Debit))) ELSE 0 END) > 0 ";
                 }
 
                 dtMain = DatabaseContext.ExecuteCommandDataTable(sql);
