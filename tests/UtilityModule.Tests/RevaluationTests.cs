@@ -312,5 +312,53 @@ namespace UtilityModule.Tests
                 .Rows.Cast<DataRow>().Select(r => r["PostAPID"] + " " + r["PostARID"]).ToArray());
             Assert.Equal(0, Count("SELECT COUNT(*) FROM PostAP WHERE Id = 'ADJ' AND AccountLink = " + b));
         }
+
+        [Fact]
+        public void RevalueArByTransactionPostsTheTickedInvoiceAndReverseAllUndoesIt()
+        {
+            // Rate 18.50 (selling; buying 18.00 is not used). 1,000.00 booked at 19,000.00 -> 18,500.00:
+            // a loss of 500.00 that credits the customer. The 500.00 invoice is not ticked.
+            int cur = Currency("RVR", 18.50, 18.00);
+            int a = Party("Client", "RVRA", cur);
+            int inv1 = Invoice("PostAR", a, cur, 19000, 1000);
+            Invoice("PostAR", a, cur, 9000, 500);
+
+            var form = app.Open<Utility_Module.frmFCARTransactionReval>("bbiCurrRevalueARbyTransaction_ItemClick");
+            Ui.Run(() =>
+            {
+                Ui.Field<DevExpress.XtraEditors.DateEdit>(form, "dtCreditTransDate").DateTime = RevalueDate;
+                Ui.Field<DevExpress.XtraEditors.LookUpEdit>(form, "cmbCreditCurrency").EditValue = cur;
+                ((Button)form.Controls.Find("cmdLoad", true).Single()).PerformClick();   // the twin's (private) Refresh button
+            });
+            Assert.Equal(new[] { "RVRA 19000.00 1000.00", "RVRA 9000.00 500.00" },
+                Grid(form).Rows.Cast<DataRow>().Select(r => r["Account"] + " " + Money(r["Debit"]) + " " + Money(r["Foreign Debit"])).OrderBy(s => s).ToArray());
+            Assert.Equal("18.500000", Ui.Run(() => Ui.Field<TextBox>(form, "txtExRate").Text));
+
+            // Refused: nothing ticked.
+            Assert.Equal(new[] { "Please tick the transactions to revalue." }, Click(form, "cmdCreditUpdate"));
+
+            Tick(form, "Index", inv1);
+            Assert.Equal(new[] { "Revaluations Complete" }, Click(form, "cmdCreditUpdate"));
+            Ui.Run(() => form.Close());
+
+            object arId = app.Scalar("SELECT AutoIdx FROM PostAR WHERE Id = 'ADJ' AND AccountLink = " + a);
+            DataRow h = Header("PostARID", arId);
+            string reference = app.Scalar("SELECT Reference FROM PostAR WHERE AutoIdx = " + arId).ToString();
+            Assert.Matches("^FCR[0-9]{8}$", reference);
+            Assert.Equal(a + " 0.00 500.00 " + reference, Posted("PostAR", arId));                   // customer credited
+            Assert.Equal(controlAcc + " 0.00 500.00 " + reference, Posted("PostGL", h["PostGLID1"]));
+            Assert.Equal(lossAcc + " 500.00 0.00 " + reference, Posted("PostGL", h["PostGLID2"]));        // loss account debited
+            Assert.Equal("-500.00", Money(app.Scalar("SELECT Outstanding FROM PostAR WHERE AutoIdx = " + arId)));
+            Assert.Equal(inv1 + " 0", string.Join(",", app.Sql("SELECT PostARID, PostAPID FROM ztrewForCurRevalueDetails WHERE ForCurRevalueID = " + h["ID"])
+                .Rows.Cast<DataRow>().Select(r => r["PostARID"] + " " + r["PostAPID"])));
+
+            var done = ReverseAll<Utility_Module.GUI.frmFCReverseRevaluationsDebtors>("bbiCurrRevalueARReverseAll_ItemClick", "datTPDate", "cmdReverse", ReverseDate);
+            Assert.Equal("Revaluation transactions successfully reversed.", done[1]);
+            h = Header("PostARID", arId);
+            Assert.Equal(a + " 500.00 0.00 " + reference, Posted("PostAR", h["PostARRevID"]));
+            Assert.Equal(controlAcc + " 500.00 0.00 " + reference, Posted("PostGL", h["PostGLRevID1"]));
+            Assert.Equal(lossAcc + " 0.00 500.00 " + reference, Posted("PostGL", h["PostGLRevID2"]));
+            Assert.Equal("I=" + h["PostARRevID"] + ";A=500;D=20261201;F=0", app.Scalar("SELECT cAllocs FROM PostAR WHERE AutoIdx = " + arId));
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Utility_Module
     public class frmFCAPTransactionReval : Form
     {
         private string sql;
-        private Button cmdCreditUpdate;
+        protected Button cmdCreditUpdate;
         private Panel panel1;
         private Button cmdGlobal;
         private Button cmdLast;
@@ -26,7 +26,7 @@ namespace Utility_Module
         private Button cmdPrevious;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private int CurrencyID;
-        private int BranchID;
+        protected int BranchID;
         private Button cmdLoad;
         private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridLookUpEdit1View;
@@ -34,16 +34,16 @@ namespace Utility_Module
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
-        private TextBox txtExRate;
-        private DevExpress.XtraEditors.LookUpEdit cmbCreditCurrency;
+        protected TextBox txtExRate;
+        protected DevExpress.XtraEditors.LookUpEdit cmbCreditCurrency;
         private Label lblCurDebtExRate;
         private Label label141;
         private readonly ConfigFile configFile;
-        private DevExpress.XtraGrid.GridControl gridControl1;
+        protected DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Columns.GridColumn cIndex;
         private DevExpress.XtraGrid.Columns.GridColumn cAccount;
-        private DevExpress.XtraGrid.Columns.GridColumn cSupplier;
+        protected DevExpress.XtraGrid.Columns.GridColumn cSupplier;
         private DevExpress.XtraGrid.Columns.GridColumn cDate;
         private DevExpress.XtraGrid.Columns.GridColumn cDebit;
         private DevExpress.XtraGrid.Columns.GridColumn cCredit;
@@ -56,9 +56,9 @@ namespace Utility_Module
         private DevExpress.XtraGrid.Columns.GridColumn cUpdate;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkEdit;
         private DevExpress.XtraEditors.CheckEdit checkEdit1;
-        private DataTable dtMain;
+        protected DataTable dtMain;
         private double ExRate;
-        private Label lblNoneToShow;
+        protected Label lblNoneToShow;
         private DataTable dtBranches;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel1;
@@ -66,10 +66,10 @@ namespace Utility_Module
         private ToolStripStatusLabel toolStripStatusLabel3;
         private ToolStripStatusLabel toolStripStatusLabel4;
         private ToolStripStatusLabel toolStripStatusLabel5;
-        private Label label2;
+        protected Label label2;
         private Label label3;
         private DevExpress.XtraEditors.GroupControl groupControl3;
-        private DevExpress.XtraEditors.DateEdit dtCreditTransDate;
+        protected DevExpress.XtraEditors.DateEdit dtCreditTransDate;
         private Label label137;
         private IContainer components = null;
 
@@ -199,7 +199,7 @@ namespace Utility_Module
             }
         }
 
-        private void cmdLoad_Click(object sender, EventArgs e)
+        protected virtual void cmdLoad_Click(object sender, EventArgs e)
         {
             if (this.cmbCreditCurrency.EditValue == null)
             {
@@ -262,7 +262,7 @@ namespace Utility_Module
             }
         }
 
-        private void cmdCreditUpdate_Click(object sender, EventArgs e)
+        protected virtual void cmdCreditUpdate_Click(object sender, EventArgs e)
         {
             // Get Transaction details
             var tranCode = TransactionCode.GetByCode("ADJ", Module.AP);
