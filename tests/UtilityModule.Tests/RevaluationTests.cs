@@ -121,7 +121,7 @@ namespace UtilityModule.Tests
         {
             Ui.Run(() =>
             {
-                foreach (DataRow r in ((DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Rows)
+                foreach (DataRow r in Grid(form).Rows)
                     r["Update"] = r[keyColumn].ToString() == key.ToString() ? "1" : "0";
             });
         }
@@ -285,11 +285,7 @@ namespace UtilityModule.Tests
             });
             Assert.Equal(3, Grid(form).Rows.Count);
             Assert.Equal("15.000000", Ui.Run(() => Ui.Field<TextBox>(form, "txtExRate").Text));
-            Ui.Run(() =>
-            {
-                foreach (DataRow r in Grid(form).Rows)
-                    r["Update"] = r["Account"].ToString() == "RVTA" ? "1" : "0";
-            });
+            Tick(form, "Account", "RVTA");
 
             // Refused: no profit account in the supplier defaults.
             app.Sql("UPDATE VenDef SET iRevProfitAcc = NULL");
