@@ -69,7 +69,7 @@ namespace Pastel.Evolution
                 object value = parameter.Value ?? DBNull.Value;
                 string type = value is string ? "varchar" : value is int || value is short ? "int" : value is long ? "bigint"
                     : value is double || value is float ? "float" : value is decimal ? "decimal" : value is DateTime ? "datetime" : "varchar";
-                scope.Declare(parameter.ParameterName.TrimStart('@'), TSqlParser.MapType(type, type == "decimal" ? "(38,10)" : "", false)).Value = value;
+                scope.Declare(parameter.ParameterName.TrimStart('@'), TSqlParser.MapType(type, type == "decimal" ? "(38,10)" : type == "varchar" ? "(max)" : "", false)).Value = value;
             }
             session.RunBatch(sql, scope);
             return scope.Results;
