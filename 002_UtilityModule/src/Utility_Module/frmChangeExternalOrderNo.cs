@@ -1,5 +1,6 @@
 using Pastel.Evolution;
 using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module
@@ -51,8 +52,8 @@ namespace Utility_Module
             txtExtOrderNo.Text = "";
             if (cmbJobNumber.EditValue == null)
                 return;
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SELECT IsNull(cExtOrderNumber, '') FROM JobNum WHERE AutoIndex = {0} ", Convert.ToInt32(cmbJobNumber.EditValue));
-            txtExtOrderNo.Text = Convert.ToString(DatabaseContext.ExecuteCommandScalar(sql));
+            sql = "SELECT IsNull(cExtOrderNumber, '') FROM JobNum WHERE AutoIndex = @AutoIndex ";
+            txtExtOrderNo.Text = Convert.ToString(DatabaseContext.ExecuteCommandScalar(sql, new SqlParameter("@AutoIndex", Convert.ToInt32(cmbJobNumber.EditValue))));
         }
 
         private void cmdChangeOrder_Click(object sender, EventArgs e)
@@ -69,17 +70,17 @@ namespace Utility_Module
             }
             try
             {
-                string extOrderNo = txtExtOrderNo.Text.Trim().Replace("'", "''");
-                string reference = cmbJobNumber.Text.Replace("'", "''");
+                string extOrderNo = txtExtOrderNo.Text.Trim();
+                string reference = cmbJobNumber.Text;
                 DatabaseContext.BeginTran();
-                sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE JobNum SET cExtOrderNumber = '{0}' WHERE AutoIndex = {1} ",
-                                    extOrderNo, Convert.ToInt32(cmbJobNumber.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE JobNum SET cExtOrderNumber = @ExtOrderNum WHERE AutoIndex = @AutoIndex ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@ExtOrderNum", extOrderNo),
+                                                       new SqlParameter("@AutoIndex", Convert.ToInt32(cmbJobNumber.EditValue)));
                 // The job's postings carry the job number as their reference and JCI as their id.
                 foreach (string table in new[] { "PostAR", "PostAP", "PostST", "PostGL" })
                 {
-                    sql = string.Format("UPDATE {0} SET ExtOrderNum = '{1}' WHERE ID = 'JCI' AND Reference = '{2}' ", table, extOrderNo, reference);
-                    DatabaseContext.ExecuteCommandNonQuery(sql);
+                    sql = string.Format("UPDATE {0} SET ExtOrderNum = @ExtOrderNum WHERE ID = 'JCI' AND Reference = @Reference ", table);
+                    DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@ExtOrderNum", extOrderNo), new SqlParameter("@Reference", reference));
                 }
                 DatabaseContext.CommitTran();
                 MessageBox.Show("External Order Number Successfully updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);

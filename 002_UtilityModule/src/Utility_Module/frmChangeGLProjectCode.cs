@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module
@@ -56,8 +57,8 @@ namespace Utility_Module
 
         private void cmbReference_EditValueChanged(object sender, EventArgs e)
         {
-            sql = string.Format("SELECT AutoIdx FROM PostGL WHERE Reference = '{0}' ORDER BY AutoIdx ", cmbReference.Text.Replace("'", "''"));
-            cmbIndex.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+            sql = "SELECT AutoIdx FROM PostGL WHERE Reference = @Reference ORDER BY AutoIdx ";
+            cmbIndex.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@Reference", cmbReference.Text));
             cmbIndex.EditValue = null;
         }
 
@@ -67,14 +68,13 @@ namespace Utility_Module
             txtCurrentPrjCode.Text = "";
             if (cmbIndex.EditValue == null)
                 return;
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture,
-                  @"SELECT IsNull(A.Master_Sub_Account, '') AS Account, IsNull(P.ProjectCode, '') AS ProjectCode
+            sql = @"SELECT IsNull(A.Master_Sub_Account, '') AS Account, IsNull(P.ProjectCode, '') AS ProjectCode
                      FROM PostGL G LEFT JOIN Accounts A
                                           ON A.AccountLink = G.AccountLink
                                    LEFT JOIN Project P
                                           ON P.ProjectLink = G.Project
-                     WHERE G.AutoIdx = {0} ", Convert.ToInt64(cmbIndex.EditValue));
-            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql);
+                     WHERE G.AutoIdx = @AutoIdx ";
+            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql, new SqlParameter("@AutoIdx", Convert.ToInt64(cmbIndex.EditValue)));
             if (row != null)
             {
                 txtAccount.Text = row["Account"].ToString();
@@ -102,9 +102,9 @@ namespace Utility_Module
             try
             {
                 DatabaseContext.BeginTran();
-                sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE PostGL SET Project = {0} WHERE AutoIdx = {1} ",
-                                    Convert.ToInt32(cmbNewPrjCode.EditValue), Convert.ToInt64(cmbIndex.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE PostGL SET Project = @Project WHERE AutoIdx = @AutoIdx ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@Project", Convert.ToInt32(cmbNewPrjCode.EditValue)),
+                                                       new SqlParameter("@AutoIdx", Convert.ToInt64(cmbIndex.EditValue)));
                 DatabaseContext.CommitTran();
                 MessageBox.Show("Project Code Successfully updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Shows the line's project as now saved.

@@ -1,5 +1,6 @@
 using Pastel.Evolution;
 using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module
@@ -51,12 +52,11 @@ namespace Utility_Module
             txtCurrentRep.Text = "";
             if (cmbJobNumber.EditValue == null)
                 return;
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture,
-                  @"SELECT IsNull(R.Code, '') AS Code
+            sql = @"SELECT IsNull(R.Code, '') AS Code
                      FROM JobNum J LEFT JOIN SalesRep R
                                           ON R.idSalesRep = J.RepID
-                     WHERE J.AutoIndex = {0} ", Convert.ToInt32(cmbJobNumber.EditValue));
-            txtCurrentRep.Text = Convert.ToString(DatabaseContext.ExecuteCommandScalar(sql));
+                     WHERE J.AutoIndex = @AutoIndex ";
+            txtCurrentRep.Text = Convert.ToString(DatabaseContext.ExecuteCommandScalar(sql, new SqlParameter("@AutoIndex", Convert.ToInt32(cmbJobNumber.EditValue))));
         }
 
         private void cmdChangeRep_Click(object sender, EventArgs e)
@@ -74,9 +74,9 @@ namespace Utility_Module
             try
             {
                 DatabaseContext.BeginTran();
-                sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE JobNum SET RepID = {0} WHERE AutoIndex = {1} ",
-                                    Convert.ToInt32(cmbNewRepCode.EditValue), Convert.ToInt32(cmbJobNumber.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE JobNum SET RepID = @RepID WHERE AutoIndex = @AutoIndex ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@RepID", Convert.ToInt32(cmbNewRepCode.EditValue)),
+                                                       new SqlParameter("@AutoIndex", Convert.ToInt32(cmbJobNumber.EditValue)));
                 DatabaseContext.CommitTran();
                 MessageBox.Show("Rep Code Successfully updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Shows the job's rep as now saved.

@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module
@@ -71,8 +72,8 @@ namespace Utility_Module
                 cmbDocument.Properties.DataSource = null;
                 return;
             }
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SELECT AutoIndex, InvNumber FROM InvNum WHERE DocType = {0} ORDER BY InvNumber ", Convert.ToInt32(cmbModule.EditValue));
-            cmbDocument.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+            sql = "SELECT AutoIndex, InvNumber FROM InvNum WHERE DocType = @DocType ORDER BY InvNumber ";
+            cmbDocument.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@DocType", Convert.ToInt32(cmbModule.EditValue)));
         }
 
         private void cmbDocument_EditValueChanged(object sender, EventArgs e)
@@ -83,8 +84,7 @@ namespace Utility_Module
                 cmbLine.Properties.DataSource = null;
                 return;
             }
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture,
-                  @"SELECT L.idInvoiceLines,
+            sql = @"SELECT L.idInvoiceLines,
                             L.iLineID,
                             CASE WHEN L.iModule = 0 THEN IsNull(S.Code, 'ITEM DELETED') ELSE IsNull(A.Account, 'GL ACC DELETED') END AS [Item Code]
                      FROM _btblInvoiceLines L LEFT JOIN StkItem S
@@ -93,9 +93,9 @@ namespace Utility_Module
                                               LEFT JOIN Accounts A
                                                      ON A.AccountLink = L.iLedgerAccountID
                                                     AND L.iModule = 1
-                     WHERE L.iInvoiceID = {0}
-                     ORDER BY L.iLineID ", Convert.ToInt64(cmbDocument.EditValue));
-            cmbLine.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+                     WHERE L.iInvoiceID = @iInvoiceID
+                     ORDER BY L.iLineID ";
+            cmbLine.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@iInvoiceID", Convert.ToInt64(cmbDocument.EditValue)));
         }
 
         private void cmbLine_EditValueChanged(object sender, EventArgs e)
@@ -104,12 +104,11 @@ namespace Utility_Module
             txtCurrentPrjCode.Text = "";
             if (cmbLine.EditValue == null)
                 return;
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture,
-                  @"SELECT IsNull(L.cDescription, '') AS cDescription, IsNull(P.ProjectCode, '') AS ProjectCode
+            sql = @"SELECT IsNull(L.cDescription, '') AS cDescription, IsNull(P.ProjectCode, '') AS ProjectCode
                      FROM _btblInvoiceLines L LEFT JOIN Project P
                                                      ON P.ProjectLink = L.iProjectID
-                     WHERE L.idInvoiceLines = {0} ", Convert.ToInt32(cmbLine.EditValue));
-            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql);
+                     WHERE L.idInvoiceLines = @idInvoiceLines ";
+            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql, new SqlParameter("@idInvoiceLines", Convert.ToInt32(cmbLine.EditValue)));
             if (row != null)
             {
                 txtLineDescription.Text = row["cDescription"].ToString();
@@ -137,9 +136,9 @@ namespace Utility_Module
             try
             {
                 DatabaseContext.BeginTran();
-                sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE _btblInvoiceLines SET iProjectID = {0} WHERE idInvoiceLines = {1} ",
-                                    Convert.ToInt32(cmbProjectCode.EditValue), Convert.ToInt32(cmbLine.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE _btblInvoiceLines SET iProjectID = @iProjectID WHERE idInvoiceLines = @idInvoiceLines ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@iProjectID", Convert.ToInt32(cmbProjectCode.EditValue)),
+                                                       new SqlParameter("@idInvoiceLines", Convert.ToInt32(cmbLine.EditValue)));
                 DatabaseContext.CommitTran();
                 MessageBox.Show("Project Code Successfully updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Shows the line's project as now saved.

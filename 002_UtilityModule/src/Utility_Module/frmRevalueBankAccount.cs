@@ -2,6 +2,7 @@ namespace Utility_Module
 {
     using System;
     using System.Data;
+    using System.Data.SqlClient;
     using System.Globalization;
     using System.Threading;
     using System.Windows.Forms;
@@ -68,12 +69,12 @@ namespace Utility_Module
 
         private void LoadGainLossAccounts()
         {
-            sql = string.Format(CultureInfo.InvariantCulture, @"select AccountLink, Master_Sub_Account, IsNull(Description, '') AS Description
+            sql = @"select AccountLink, Master_Sub_Account, IsNull(Description, '') AS Description
                      FROM Accounts
-                     WHERE IsNull(Accounts_iBranchID, 0) = {0}
+                     WHERE IsNull(Accounts_iBranchID, 0) = @BranchID
                        AND ActiveAccount = 1
-                     ORDER BY Master_Sub_Account ", BranchID);
-            cmbGainLossAccount.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+                     ORDER BY Master_Sub_Account ";
+            cmbGainLossAccount.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@BranchID", BranchID));
         }
 
         /// <summary>
@@ -98,15 +99,16 @@ namespace Utility_Module
             ExRate = new ExchangeRate(id).BuyingRate;
             txtExRate.Text = ExRate.ToString("#0.000000");
 
-            sql = string.Format(CultureInfo.InvariantCulture, @"SELECT A.AccountLink AS [Id], A.Master_Sub_Account AS [Account], A.Description AS [Description],
+            sql = @"SELECT A.AccountLink AS [Id], A.Master_Sub_Account AS [Account], A.Description AS [Description],
                             CAST(SUM(IsNull(P.Debit, 0) - IsNull(P.Credit, 0)) AS Decimal(38,2)) AS [Local Balance],
                             CAST(SUM(IsNull(P.fForeignDebit, 0) - IsNull(P.fForeignCredit, 0)) AS Decimal(38,2)) AS [Foreign Balance]
                      FROM PostGL P INNER JOIN Accounts A ON P.AccountLink = A.AccountLink
-                     WHERE A.iAccountType = {0} AND A.iCurrencyID = {1}
-                       AND P.TxDate <= '{2:dd MMM yyyy}' AND IsNull(P.PostGL_iBranchID, 0) = {3}
+                     WHERE A.iAccountType = @iAccountType AND A.iCurrencyID = @CurrencyID
+                       AND P.TxDate <= @TxDate AND IsNull(P.PostGL_iBranchID, 0) = @BranchID
                      GROUP BY A.AccountLink, A.Master_Sub_Account, A.Description
-                     ORDER BY A.Master_Sub_Account ", BankAccountType, CurrencyID, dtDate.DateTime, BranchID);
-            dtMain = DatabaseContext.ExecuteCommandDataTable(sql);
+                     ORDER BY A.Master_Sub_Account ";
+            dtMain = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@iAccountType", BankAccountType), new SqlParameter("@CurrencyID", CurrencyID),
+                new SqlParameter("@TxDate", dtDate.DateTime.Date), new SqlParameter("@BranchID", BranchID));
             dtMain.Columns.Add("New Local Balance", typeof(decimal));
             dtMain.Columns.Add("Profit", typeof(decimal));
             dtMain.Columns.Add("Loss", typeof(decimal));
@@ -204,9 +206,9 @@ namespace Utility_Module
                     long PostGLID1 = PostGL(long.Parse(dr["Id"].ToString()), Profit, Loss, DocumentNumber, Audit, GLPeriodID);
                     long PostGLID2 = PostGL(GainLossAccount, Loss, Profit, DocumentNumber, Audit, GLPeriodID);
 
-                    sql = string.Format(CultureInfo.InvariantCulture, "INSERT INTO [ztrewForCurRevalue] ([CurrencyID], [TxDate], [PostGLID1], [PostGLID2]) VALUES ({0}, '{1:dd MMM yyyy}', {2}, {3}) ",
-                        CurrencyID, DateTime.Now, PostGLID1, PostGLID2);
-                    DatabaseContext.ExecuteCommandNonQuery(sql);
+                    sql = "INSERT INTO [ztrewForCurRevalue] ([CurrencyID], [TxDate], [PostGLID1], [PostGLID2]) VALUES (@CurrencyID, @TxDate, @PostGLID1, @PostGLID2) ";
+                    DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@CurrencyID", CurrencyID), new SqlParameter("@TxDate", DateTime.Today),
+                        new SqlParameter("@PostGLID1", PostGLID1), new SqlParameter("@PostGLID2", PostGLID2));
                 }
                 DatabaseContext.CommitTran();
             }

@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module.GUI
@@ -75,8 +76,8 @@ namespace Utility_Module.GUI
                 cmbAccountType.EditValue = null;
                 return;
             }
-            sql = string.Format("SELECT Description, iAccountType FROM Accounts WHERE AccountLink = {0}", Convert.ToInt32(cmbGLAccounts.EditValue));
-            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql);
+            sql = "SELECT Description, iAccountType FROM Accounts WHERE AccountLink = @AccountLink";
+            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql, new SqlParameter("@AccountLink", Convert.ToInt32(cmbGLAccounts.EditValue)));
             txtAccDescription.Text = row["Description"].ToString();
             cmbAccountType.EditValue = Convert.ToInt32(row["iAccountType"]);
         }
@@ -96,8 +97,8 @@ namespace Utility_Module.GUI
             try
             {
                 DatabaseContext.BeginTran();
-                sql = string.Format("UPDATE Accounts SET iAccountType = {0} WHERE AccountLink = {1} ", Convert.ToInt32(cmbAccountType.EditValue), Convert.ToInt32(cmbGLAccounts.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE Accounts SET iAccountType = @iAccountType WHERE AccountLink = @AccountLink ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@iAccountType", Convert.ToInt32(cmbAccountType.EditValue)), new SqlParameter("@AccountLink", Convert.ToInt32(cmbGLAccounts.EditValue)));
                 DatabaseContext.CommitTran();
                 MessageBox.Show("Account Type Successfully updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

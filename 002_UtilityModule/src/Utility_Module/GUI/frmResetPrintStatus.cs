@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module.GUI
@@ -56,8 +57,8 @@ namespace Utility_Module.GUI
             txtDateCustomer.Text = "";
             if (cmbInvoice.EditValue == null)
                 return;
-            sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SELECT InvDate, IsNull(cAccountName, '') AS cAccountName FROM InvNum WHERE AutoIndex = {0} ", Convert.ToInt64(cmbInvoice.EditValue));
-            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql);
+            sql = "SELECT InvDate, IsNull(cAccountName, '') AS cAccountName FROM InvNum WHERE AutoIndex = @AutoIndex ";
+            DataRow row = DatabaseContext.ExecuteCommandSingleRow(sql, new SqlParameter("@AutoIndex", Convert.ToInt64(cmbInvoice.EditValue)));
             if (row != null)
                 txtDateCustomer.Text = string.Format("{0:dd MMM yyyy}  -  {1}", row["InvDate"], row["cAccountName"]);
         }
@@ -73,8 +74,8 @@ namespace Utility_Module.GUI
             {
                 string invoiceNumber = cmbInvoice.Text;
                 DatabaseContext.BeginTran();
-                sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE InvNum SET bPrinted = 0 WHERE AutoIndex = {0} ", Convert.ToInt64(cmbInvoice.EditValue));
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                sql = "UPDATE InvNum SET bPrinted = 0 WHERE AutoIndex = @AutoIndex ";
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@AutoIndex", Convert.ToInt64(cmbInvoice.EditValue)));
                 DatabaseContext.CommitTran();
                 MessageBox.Show("Print status of invoice [" + invoiceNumber + "] successfully reset", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshInvoices();
