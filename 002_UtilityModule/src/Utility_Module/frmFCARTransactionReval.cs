@@ -2,6 +2,7 @@ namespace Utility_Module
 {
     using System;
     using System.Data;
+    using System.Data.SqlClient;
     using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
@@ -46,9 +47,9 @@ namespace Utility_Module
                 this.txtExRate.Text = this.ExRate.ToString("#0.000000");
                 this.cmdCreditUpdate.Enabled = (num != 0);
                 // The twin's query on PostAR and Client, with the customer's link as the hidden Id.
-                string sql = string.Format(CultureInfo.InvariantCulture, "SELECT  PostAR.Autoidx AS [Index], Client.DCLink AS [Id], Client.Account AS [Account], Client.Name AS [Customer], CONVERT(varchar,PostAR.TxDate,111) AS [Date], CAST(IsNull(PostAR.Debit,0) AS Decimal(38,2)) AS [Debit], CAST(IsNull(PostAR.Credit,0) AS Decimal(38,2)) AS [Credit], CAST(PostAR.fExchangeRate AS Decimal(38,2)) AS [Exchange Rate],  CAST(IsNull(PostAR.fForeignDebit,0) AS Decimal(38,2)) AS [Foreign Debit], CAST(IsNull(PostAR.fForeignCredit,0) AS Decimal(38,2)) AS [Foreign Credit], PostAR.Description AS [Description], CAST(PostAR.Outstanding AS Decimal(38,2)) AS [Outstanding],  CAST(PostAR.fForeignOutstanding AS Decimal(38,2)) AS [Foreign Outstanding], '0' AS [Update] FROM PostAR INNER JOIN Client ON PostAR.AccountLink = Client.DCLink WHERE Client.iCurrencyID = {0} AND PostAR.fForeignOutstanding > 0 AND PostAR.PostAR_iBranchID = {1} AND PostAR.TxDate <= '{2:dd MMM yyyy}' ORDER BY Client.Account ",
-                    this.CurrencyID, this.BranchID, this.dtCreditTransDate.DateTime);
-                this.dtMain = DatabaseContext.ExecuteCommandDataTable(sql);
+                string sql = "SELECT  PostAR.Autoidx AS [Index], Client.DCLink AS [Id], Client.Account AS [Account], Client.Name AS [Customer], CONVERT(varchar,PostAR.TxDate,111) AS [Date], CAST(IsNull(PostAR.Debit,0) AS Decimal(38,2)) AS [Debit], CAST(IsNull(PostAR.Credit,0) AS Decimal(38,2)) AS [Credit], CAST(PostAR.fExchangeRate AS Decimal(38,2)) AS [Exchange Rate],  CAST(IsNull(PostAR.fForeignDebit,0) AS Decimal(38,2)) AS [Foreign Debit], CAST(IsNull(PostAR.fForeignCredit,0) AS Decimal(38,2)) AS [Foreign Credit], PostAR.Description AS [Description], CAST(PostAR.Outstanding AS Decimal(38,2)) AS [Outstanding],  CAST(PostAR.fForeignOutstanding AS Decimal(38,2)) AS [Foreign Outstanding], '0' AS [Update] FROM PostAR INNER JOIN Client ON PostAR.AccountLink = Client.DCLink WHERE Client.iCurrencyID = @CurrencyID AND PostAR.fForeignOutstanding > 0 AND PostAR.PostAR_iBranchID = @BranchID AND PostAR.TxDate <= @TxDate ORDER BY Client.Account ";
+                this.dtMain = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@CurrencyID", this.CurrencyID),
+                    new SqlParameter("@BranchID", this.BranchID), new SqlParameter("@TxDate", this.dtCreditTransDate.DateTime.Date));
                 this.gridControl1.DataSource = this.dtMain;
                 this.lblNoneToShow.Visible = false;
             }
@@ -129,14 +130,13 @@ namespace Utility_Module
                     long Post_AR = SQLTran.PostAR(date, "ADJ", customer.LongID, tranCode.ID, debit, credit, "Foreign Currency Revaluation", 0, Reference, Reference, "",
                         Audit, 0, 0, net, "", "0.00", DateTime.Now, 1, this.CurrencyID, this.ExRate, 0, 0, 0, 0, "", 0, this.BranchID);
 
-                    string sql = string.Format(CultureInfo.InvariantCulture, "INSERT INTO [ztrewForCurRevalue] ([CurrencyID], [TxDate], [PostARID], [PostGLID1], [PostGLID2]) VALUES ({0}, GETDATE(), {1}, {2}, {3}) SELECT CAST(@@Identity AS bigint) ",
-                        this.CurrencyID, Post_AR, Post_GL1, Post_GL2);
-                    long ForCurRevalueID = long.Parse(DatabaseContext.ExecuteCommandScalar(sql).ToString());
+                    string sql = "INSERT INTO [ztrewForCurRevalue] ([CurrencyID], [TxDate], [PostARID], [PostGLID1], [PostGLID2]) VALUES (@CurrencyID, GETDATE(), @PostARID, @PostGLID1, @PostGLID2) SELECT CAST(@@Identity AS bigint) ";
+                    long ForCurRevalueID = long.Parse(DatabaseContext.ExecuteCommandScalar(sql, new SqlParameter("@CurrencyID", this.CurrencyID),
+                        new SqlParameter("@PostARID", Post_AR), new SqlParameter("@PostGLID1", Post_GL1), new SqlParameter("@PostGLID2", Post_GL2)).ToString());
                     foreach (DataRow row in changed)
                     {
-                        sql = string.Format(CultureInfo.InvariantCulture, "INSERT INTO ztrewForCurRevalueDetails (ForCurRevalueID, PostARID, PostAPID) SELECT {0}, {1}, 0 ",
-                            ForCurRevalueID, Convert.ToInt64(row["Index"]));
-                        DatabaseContext.ExecuteCommandNonQuery(sql);
+                        sql = "INSERT INTO ztrewForCurRevalueDetails (ForCurRevalueID, PostARID, PostAPID) SELECT @ForCurRevalueID, @PostARID, 0 ";
+                        DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@ForCurRevalueID", ForCurRevalueID), new SqlParameter("@PostARID", Convert.ToInt64(row["Index"])));
                     }
                 }
                 DatabaseContext.CommitTran();
