@@ -162,7 +162,9 @@ CREATE TABLE _btblInvoiceLines (
     iStockCodeID integer NULL,
     iLedgerAccountID integer NULL,
     cDescription varchar(100) NULL,
-    cLineNotes text NULL
+    cLineNotes text NULL,
+    fQuantity double precision NOT NULL DEFAULT 0,      -- ordered quantity (frmBulkSOQtyUpdate)
+    fQtyToProcess double precision NOT NULL DEFAULT 0   -- quantity to process (frmBulkSOQtyUpdate)
 );
 
 CREATE TABLE _btblJCInvoiceLines (
@@ -795,6 +797,7 @@ INSERT INTO tsql_names (tbl, name) VALUES
     ('_btblInvoiceLines', 'iLineID'), ('_btblInvoiceLines', 'iModule'),
     ('_btblInvoiceLines', 'iStockCodeID'), ('_btblInvoiceLines', 'iLedgerAccountID'),
     ('_btblInvoiceLines', 'cDescription'), ('_btblInvoiceLines', 'cLineNotes'),
+    ('_btblInvoiceLines', 'fQuantity'), ('_btblInvoiceLines', 'fQtyToProcess'),
     ('', '_btblJCInvoiceLines'), ('_btblJCInvoiceLines', 'idJCInvoiceLines'),
     ('_btblJCInvoiceLines', 'iJobNumID'), ('_btblJCInvoiceLines', 'iSource'),
     ('_btblJCInvoiceLines', 'iStockID'), ('_btblJCInvoiceLines', 'iSupplierID'),

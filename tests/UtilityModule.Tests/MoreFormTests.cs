@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Utility_Module;
 using Utility_Module.GUI;
 using Xunit;
 
@@ -41,6 +42,40 @@ namespace UtilityModule.Tests
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbItemCode").EditValue = item);
             Assert.Equal(new[] { "Lot tracking can not be changed on an item with quantity on hand" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdLotTrackingOn").PerformClick()));
             Assert.Equal("0", app.Scalar("SELECT bLotItem FROM StkItem WHERE StockLink = " + item).ToString());
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void BulkSOQtyUpdateSavesTheQuantitiesToProcess()
+        {
+            int item = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO1', 'Bolt')");
+            int order = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0001')");
+            int line1 = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Bolt', 10, 0)");
+            int line2 = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 2, " + item + ", 'Bolt', 4, 0)");
+            var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
+            var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
+            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
+            Assert.Equal(2, Ui.Run(() => grid.Rows.Count));
+            Ui.Run(() => grid.Rows[0].Cells["colQtyToProcess"].Value = 6.5);
+            Ui.Run(() => grid.Rows[1].Cells["colQtyToProcess"].Value = 4.0);
+            Assert.Equal(new[] { "Sales order [BSO0001] successfully updated." }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSave").PerformClick()));
+            Assert.Equal(6.5, System.Convert.ToDouble(app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line1)));
+            Assert.Equal(4.0, System.Convert.ToDouble(app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line2)));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void BulkSOQtyUpdateRefusesMoreThanTheOrderedQuantity()
+        {
+            int item = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO2', 'Nut')");
+            int order = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0002')");
+            int line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Nut', 3, 1)");
+            var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
+            var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
+            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
+            Ui.Run(() => grid.Rows[0].Cells["colQtyToProcess"].Value = 5.0);
+            Assert.Equal(new[] { "The quantity to process of item BSO2 must be between 0 and its ordered quantity" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSave").PerformClick()));
+            Assert.Equal("1", app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
             Ui.Run(() => frm.Close());
         }
     }
