@@ -78,5 +78,49 @@ namespace UtilityModule.Tests
             Assert.Equal("1", app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
             Ui.Run(() => frm.Close());
         }
+
+        /// <summary>A control of frmUDFUpdate (private there) on its derived line form.</summary>
+        static T UdfField<T>(frmUDFLineUpdate frm, string name)
+        {
+            return (T)typeof(frmUDFUpdate).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
+        frmUDFLineUpdate OpenInvoiceLineUdfs(string invoiceNumber, out int line)
+        {
+            if (app.Scalar("SELECT COUNT(*) FROM _rtblUserDict WHERE cFieldName = 'ucIDInvLnColour'").ToString() == "0")
+            {
+                app.Sql("ALTER TABLE _btblInvoiceLines ADD ucIDInvLnColour varchar(50) NULL");
+                app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('_btblInvoiceLines', 'ucIDInvLnColour', 'Colour', 0)");
+            }
+            int invoice = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (0, 4, '" + invoiceNumber + "')");
+            line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, cDescription) VALUES (" + invoice + ", 1, 'Paint')");
+            var frm = app.Open<frmUDFLineUpdate>("BbiUDFDocLines_ItemClick");
+            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbModuleUDFs").EditValue = 8);
+            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").EditValue = invoice);
+            return frm;
+        }
+
+        [Fact]
+        public void UDFLineUpdateSavesTheLinesUDF()
+        {
+            int line;
+            var frm = OpenInvoiceLineUdfs("ULN0001", out line);
+            Assert.Empty(Ui.Messages(() => Ui.Field<LookUpEdit>(frm, "cmbLineNo").EditValue = line));
+            var grid = Ui.Field<DataGridView>(frm, "dgvUDFHeader");
+            Assert.Equal("Colour", Ui.Run(() => grid[1, 0].Value));
+            Ui.Run(() => grid[2, 0].Value = "Red");
+            Assert.Equal(new[] { "Changes Saved" }, Ui.Messages(() => UdfField<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
+            Assert.Equal("Red", app.Scalar("SELECT ucIDInvLnColour FROM _btblInvoiceLines WHERE idInvoiceLines = " + line));
+            Ui.Run(() => frm.Close());
+        }
+
+        [Fact]
+        public void UDFLineUpdateRefusesToSaveWithoutALine()
+        {
+            int line;
+            var frm = OpenInvoiceLineUdfs("ULN0002", out line);
+            Assert.Equal(new[] { "Please select a line" }, Ui.Messages(() => UdfField<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
+            Ui.Run(() => frm.Close());
+        }
     }
 }

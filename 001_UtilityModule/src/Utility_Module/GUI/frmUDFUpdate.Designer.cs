@@ -160,12 +160,12 @@ namespace Utility_Module.GUI
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraEditors.LookUpEdit cmbUDFsInvNo;
-        private DevExpress.XtraEditors.LookUpEdit cmbModuleUDFs;
+        protected DevExpress.XtraEditors.LookUpEdit cmbUDFsInvNo;
+        protected DevExpress.XtraEditors.LookUpEdit cmbModuleUDFs;
         private System.Windows.Forms.Label lblInvoiceNumber;
         private System.Windows.Forms.Label label55;
         private System.Windows.Forms.Button cmdRefresh;
-        private System.Windows.Forms.DataGridView dgvUDFHeader;
+        protected System.Windows.Forms.DataGridView dgvUDFHeader;
         private System.Windows.Forms.Button cmdSaveAllChangesUDFields;
     }
 }

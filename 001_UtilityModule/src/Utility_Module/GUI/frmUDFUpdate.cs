@@ -189,7 +189,7 @@ namespace Utility_Module.GUI
             CmbUDFsInvNo_EditValueChanged(sender, e);
         }
 
-        private void CmbUDFsInvNo_EditValueChanged(object sender, EventArgs e)
+        protected virtual void CmbUDFsInvNo_EditValueChanged(object sender, EventArgs e)
         {
             if (containsItems)
             {
@@ -353,6 +353,8 @@ namespace Utility_Module.GUI
                     whereClause = "Account";
                 }
 
+                UDFTable(ref dbCustomerOrderTable, ref prefix, ref whereClause);
+
                 String methodFilter = "'uc" + prefix + "', 'ui" + prefix + "', 'uf" + prefix + "', 'ud" + prefix + "', 'ub" + prefix + "', 'ul" + prefix + "'";
 
                 int index = prefix.Length + 2;
@@ -378,7 +380,7 @@ namespace Utility_Module.GUI
 
                     try
                     {
-                        sql = "SELECT TOP 1 " + concatenatedFieldNames + " FROM " + dbCustomerOrderTable + " WHERE " + whereClause + " = '" + cmbUDFsInvNo.Text.Replace("'", "''") + "'";
+                        sql = "SELECT TOP 1 " + concatenatedFieldNames + " FROM " + dbCustomerOrderTable + " WHERE " + whereClause + " = '" + RecordKey.Replace("'", "''") + "'";
                         if (dbCustomerOrderTable == "InvNum")
                         {
                             string autoIndex = DatabaseContext.ExecuteCommandScalar("SELECT AutoIndex FROM InvNum WHERE InvNumber = '" + cmbUDFsInvNo.Text.Replace("'", "''") + "'").ToString();
@@ -477,6 +479,22 @@ namespace Utility_Module.GUI
                     dgvUDFHeader.Refresh();
                 }
             }
+        }
+
+        /// <summary>
+        /// The table whose UDFs are listed, their name prefix and the key column; a derived form
+        /// (frmUDFLineUpdate) points them at another table.
+        /// </summary>
+        protected virtual void UDFTable(ref string table, ref string prefix, ref string keyColumn)
+        {
+        }
+
+        /// <summary>
+        /// The key value of the record whose UDFs are listed and saved.
+        /// </summary>
+        protected virtual string RecordKey
+        {
+            get { return cmbUDFsInvNo.Text; }
         }
 
         private DataGridViewRow GetCheckBoxRow(object value)
@@ -586,7 +604,7 @@ namespace Utility_Module.GUI
             CmbUDFsInvNo_EditValueChanged(sender, e);
         }
 
-        private void CmdSaveAllChangesUDFields_Click(object sender, EventArgs e)
+        protected virtual void CmdSaveAllChangesUDFields_Click(object sender, EventArgs e)
         {
             if (cmbModuleUDFs.Text == "")
             {
@@ -647,7 +665,7 @@ namespace Utility_Module.GUI
                         {
                             string sqlStatement = @"UPDATE " + dbCustomerOrderTable + @" 
                                            SET " + cFieldName + @" = '" + cFieldValue + @"' 
-                                           WHERE " + whereClause + @" = '" + cmbUDFsInvNo.Text.Replace("'", "''") + @"' ";
+                                           WHERE " + whereClause + @" = '" + RecordKey.Replace("'", "''") + @"' ";
                             DatabaseContext.ExecuteCommandNonQuery(sqlStatement);
                         }
                     }
