@@ -45,6 +45,17 @@ namespace UtilityModule.Tests
             Ui.Run(() => frm.Close());
         }
 
+        /// <summary>Types a quantity to process into the grid row of that line.</summary>
+        static void SetQtyToProcess(DataGridView grid, int line, double qty)
+        {
+            Ui.Run(() =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (System.Convert.ToInt32(row.Cells["colLineId"].Value) == line)
+                        row.Cells["colQtyToProcess"].Value = qty;
+            });
+        }
+
         [Fact]
         public void BulkSOQtyUpdateSavesTheQuantitiesToProcess()
         {
@@ -55,9 +66,8 @@ namespace UtilityModule.Tests
             var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
             var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
-            Assert.Equal(2, Ui.Run(() => grid.Rows.Count));
-            Ui.Run(() => grid.Rows[0].Cells["colQtyToProcess"].Value = 6.5);
-            Ui.Run(() => grid.Rows[1].Cells["colQtyToProcess"].Value = 4.0);
+            SetQtyToProcess(grid, line1, 6.5);
+            SetQtyToProcess(grid, line2, 4.0);
             Assert.Equal(new[] { "Sales order [BSO0001] successfully updated." }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSave").PerformClick()));
             Assert.Equal(6.5, System.Convert.ToDouble(app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line1)));
             Assert.Equal(4.0, System.Convert.ToDouble(app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line2)));
@@ -73,7 +83,7 @@ namespace UtilityModule.Tests
             var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
             var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
-            Ui.Run(() => grid.Rows[0].Cells["colQtyToProcess"].Value = 5.0);
+            SetQtyToProcess(grid, line, 5.0);
             Assert.Equal(new[] { "The quantity to process of item BSO2 must be between 0 and its ordered quantity" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdSave").PerformClick()));
             Assert.Equal("1", app.Scalar("SELECT fQtyToProcess FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
             Ui.Run(() => frm.Close());

@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,7 +61,7 @@ namespace Utility_Module
                 return;
             }
 
-            sql = string.Format(@"SELECT L.idInvoiceLines,
+            sql = @"SELECT L.idInvoiceLines,
                                          IsNull(S.Code, '') AS [Item Code],
                                          L.cDescription,
                                          L.fQuantity,
@@ -68,9 +69,9 @@ namespace Utility_Module
                                   FROM _btblInvoiceLines L LEFT JOIN StkItem S
                                                                   ON S.StockLink = L.iStockCodeID
                                                                  AND L.iModule = 0
-                                  WHERE L.iInvoiceID = {0}
-                                  ORDER BY L.iLineID, L.idInvoiceLines ", long.Parse(cmbSalesOrder.EditValue.ToString()));
-            grdLines.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+                                  WHERE L.iInvoiceID = @InvoiceID
+                                  ORDER BY L.iLineID, L.idInvoiceLines ";
+            grdLines.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@InvoiceID", Convert.ToInt64(cmbSalesOrder.EditValue)));
         }
 
         private void cmdSave_Click(object sender, EventArgs e)
@@ -98,9 +99,9 @@ namespace Utility_Module
                 DatabaseContext.BeginTran();
                 foreach (DataRow line in lines.Rows)
                 {
-                    sql = string.Format(CultureInfo.InvariantCulture, "UPDATE _btblInvoiceLines SET fQtyToProcess = {0} WHERE idInvoiceLines = {1} ",
-                                        Convert.ToDouble(line["fQtyToProcess"]), Convert.ToInt64(line["idInvoiceLines"]));
-                    DatabaseContext.ExecuteCommandNonQuery(sql);
+                    sql = "UPDATE _btblInvoiceLines SET fQtyToProcess = @QtyToProcess WHERE idInvoiceLines = @LineID ";
+                    DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@QtyToProcess", Convert.ToDouble(line["fQtyToProcess"])),
+                                                                new SqlParameter("@LineID", Convert.ToInt64(line["idInvoiceLines"])));
                 }
                 DatabaseContext.CommitTran();
 

@@ -1,6 +1,7 @@
 using Pastel.Evolution;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Utility_Module
@@ -36,11 +37,11 @@ namespace Utility_Module
             if (cmbUDFsInvNo.EditValue == null)
                 return;
 
-            string sql = string.Format(@"SELECT idInvoiceLines AS Id, CAST(iLineID AS varchar(10)) + ' - ' + IsNull(cDescription, '') AS [Line]
+            string sql = @"SELECT idInvoiceLines AS Id, CAST(iLineID AS varchar(10)) + ' - ' + IsNull(cDescription, '') AS [Line]
                                          FROM _btblInvoiceLines
-                                         WHERE iInvoiceID = {0}
-                                         ORDER BY iLineID, idInvoiceLines ", long.Parse(cmbUDFsInvNo.EditValue.ToString()));
-            cmbLineNo.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql);
+                                         WHERE iInvoiceID = @InvoiceID
+                                         ORDER BY iLineID, idInvoiceLines ";
+            cmbLineNo.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@InvoiceID", Convert.ToInt64(cmbUDFsInvNo.EditValue)));
         }
 
         protected override void UDFTable(ref string table, ref string prefix, ref string keyColumn)
