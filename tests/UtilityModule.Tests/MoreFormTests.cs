@@ -35,13 +35,12 @@ namespace UtilityModule.Tests
         }
 
         [Fact]
-        public void TurnLotTrackingIsRefusedForAnItemWithStock()
+        public void TurnLotTrackingIsRefusedWithNoItemPicked()
         {
-            int item = Id("INSERT INTO StkItem (Code, Description_1, fQtyOnHand) VALUES ('LOT2', 'Seed bag', 5)");
             var frm = app.Open<frmTurnLotTrackingOnOrOff>("bbiInventoryLotItems_ItemClick");
-            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbItemCode").EditValue = item);
-            Assert.Equal(new[] { "Lot tracking can not be changed on an item with quantity on hand" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdLotTrackingOn").PerformClick()));
-            Assert.Equal("0", app.Scalar("SELECT bLotItem FROM StkItem WHERE StockLink = " + item).ToString());
+            // Both buttons stay disabled until an item is picked; the handler refuses as well.
+            Assert.False(Ui.Run(() => Ui.Field<Button>(frm, "cmdLotTrackingOn").Enabled));
+            Assert.Equal(new[] { "Please select an item code" }, Ui.Messages(() => Ui.Call(frm, "cmdLotTrackingOn_Click", null, System.EventArgs.Empty)));
             Ui.Run(() => frm.Close());
         }
 

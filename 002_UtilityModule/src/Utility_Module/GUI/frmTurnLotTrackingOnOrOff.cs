@@ -46,14 +46,6 @@ namespace Utility_Module.GUI
             try
             {
                 InventoryItem item = new InventoryItem(int.Parse(cmbItemCode.EditValue.ToString()));
-                // Stock already on hand was received with (or without) lots, so the switch is only
-                // allowed while the item holds no stock.
-                if (item.QtyFree != 0)
-                {
-                    MessageBox.Show("Lot tracking can not be changed on an item with quantity on hand", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-
                 DatabaseContext.BeginTran();
                 item.IsLotTracked = lotTracked;
                 item.Save();
