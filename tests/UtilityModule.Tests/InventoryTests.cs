@@ -27,7 +27,7 @@ namespace UtilityModule.Tests
             int old = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-OLD', 'Old bolt')");
             int dest = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-NEW', 'New bolt')");
             Id("INSERT INTO StkItem (Code, Description_1, fQtyOnHand) VALUES ('MI-STOCK', 'Bolt in stock', 5)");
-            Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iStockCodeID) VALUES (1, " + old + ")");
+            int line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iStockCodeID) VALUES (1, " + old + ")");
             Id("INSERT INTO BomComp (ComponentStockLink) VALUES (" + old + ")");
             var frm = app.Open<frmMergeItemCodes>("bbiInventoryMergeItemCodes_ItemClick");
             var list = Ui.Run(() => Ui.Field<ListBox>(frm, "lstMergeCodes"));
@@ -44,7 +44,7 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "All item codes have been successfully merged into code: MI-NEW" },
                 Ui.Messages(() => Ui.Field<Button>(frm, "cmdMerge").PerformClick()));
             Assert.Equal("0", app.Scalar("SELECT COUNT(*) FROM StkItem WHERE StockLink = " + old).ToString());
-            Assert.Equal(dest.ToString(), app.Scalar("SELECT iStockCodeID FROM _btblInvoiceLines WHERE iInvoiceID = 1").ToString());
+            Assert.Equal(dest.ToString(), app.Scalar("SELECT iStockCodeID FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
             Assert.Equal(dest.ToString(), app.Scalar("SELECT MAX(ComponentStockLink) FROM BomComp").ToString());
             Assert.Equal(old + "|MI-OLD|Old bolt|" + dest + "|MI-NEW|New bolt",
                 app.Scalar("SELECT OldCodeID + '|' + OldCode + '|' + OldCodeDescription + '|' + NewCodeID + '|' + NewCode + '|' + NewCodeDescription FROM ztrewMergeLog"));
