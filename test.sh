@@ -6,7 +6,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 need=""
 command -v mono >/dev/null || need="$need mono-complete"
-command -v xvfb-run >/dev/null || need="$need xvfb"
+command -v Xvfb >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
 command -v xdg-open >/dev/null || need="$need xdg-utils"
 if [ -n "$need" ]; then
@@ -16,10 +16,18 @@ fi
 bash stubs/db/start-db.sh
 dotnet build UtilityModule.slnx -c Release -nologo -v q
 out=tests/UtilityModule.Tests/bin/Release/net48
+# A display of our own: the first free number, used once the server is up.
+d=90
+while [ -e /tmp/.X$d-lock ] || [ -e /tmp/.X11-unix/X$d ]; do d=$((d + 1)); done
+Xvfb :$d -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+xvfb=$!
+trap 'kill $xvfb 2>/dev/null' EXIT
+for i in $(seq 100); do [ -e /tmp/.X11-unix/X$d ] && break; sleep 0.1; done
 set +e
-xvfb-run -a mono "$out/xunit.console.exe" "$out/UtilityModule.Tests.dll" -parallel none -noshadow | tee /tmp/um-tests.log
+DISPLAY=:$d mono "$out/xunit.console.exe" "$out/UtilityModule.Tests.dll" -parallel none -noshadow | tee /tmp/um-tests.log
 rc=${PIPESTATUS[0]}
 set -e
+grep -q "Total: [0-9]" /tmp/um-tests.log || rc=1
 # The plain closing line: N passed, N failed.
 awk '/Total: [0-9]+, Errors/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Errors:") e = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Skipped:") s = $(i+1) } }
      END { printf "%d passed, %d failed, %d skipped\n", t - f - e - s, f + e, s }' /tmp/um-tests.log

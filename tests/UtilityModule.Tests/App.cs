@@ -253,6 +253,12 @@ namespace UtilityModule.Tests
             return Ui.Run(() => DatabaseContext.ExecuteCommandDataTable(sql));
         }
 
+        /// <summary>Inserts a test row and answers its new identity.</summary>
+        public int Id(string insert)
+        {
+            return Convert.ToInt32(Scalar(insert + "; SELECT @@IDENTITY"));
+        }
+
         public object Scalar(string sql)
         {
             return Ui.Run(() => DatabaseContext.ExecuteCommandScalar(sql));

@@ -19,20 +19,16 @@ namespace UtilityModule.Tests
             this.app = app;
         }
 
-        int Id(string insert)
-        {
-            return Convert.ToInt32(app.Scalar(insert + " SELECT @@IDENTITY"));
-        }
 
         /// <summary>A currency at 15 from 1 Nov and 16 from 10 Dec 2026, a bank account in it with
         /// 1,000 in at 15 and 200 out at 15.5 (local 11,900, foreign 800), opened at 10 Dec 2026
         /// with that currency picked and the account ticked.</summary>
         frmRevalueBankAccount OpenWithBankAccount(string code, out int bank)
         {
-            int currency = Id("INSERT INTO Currency (CurrencyCode, Description, cCurrencySymbol) VALUES ('" + code + "', 'Test " + code + "', '" + code + "')");
+            int currency = app.Id("INSERT INTO Currency (CurrencyCode, Description, cCurrencySymbol) VALUES ('" + code + "', 'Test " + code + "', '" + code + "')");
             app.Sql("INSERT INTO CurrencyRates (iCurrencyID, dRateDate, fBuyRate, fSellRate) VALUES (" + currency + ", '01 Nov 2026', 15, 15)");
             app.Sql("INSERT INTO CurrencyRates (iCurrencyID, dRateDate, fBuyRate, fSellRate) VALUES (" + currency + ", '10 Dec 2026', 16, 16)");
-            bank = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType, iCurrencyID) VALUES ('B" + code + "', 'B" + code + "', 'Bank " + code + "', 1, " + currency + ")");
+            bank = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType, iCurrencyID) VALUES ('B" + code + "', 'B" + code + "', 'Bank " + code + "', 1, " + currency + ")");
             app.Sql("INSERT INTO PostGL (TxDate, AccountLink, Debit, Credit, fForeignDebit, fForeignCredit, iCurrencyID, fExchangeRate, Reference) VALUES ('01 Dec 2026', " + bank + ", 15000, 0, 1000, 0, " + currency + ", 15, 'DEP1')");
             app.Sql("INSERT INTO PostGL (TxDate, AccountLink, Debit, Credit, fForeignDebit, fForeignCredit, iCurrencyID, fExchangeRate, Reference) VALUES ('05 Dec 2026', " + bank + ", 0, 3100, 0, 200, " + currency + ", 15.5, 'PAY1')");
 
@@ -53,7 +49,7 @@ namespace UtilityModule.Tests
         public void RevaluesATickedForeignBankAccountAgainstTheGainLossAccount()
         {
             app.Sql("INSERT INTO GLPeriods (dPeriodStart, dPeriodEnd) VALUES ('01 Dec 2026', '31 Dec 2026')");
-            int gain = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('FXGL', 'FXGL', 'Exchange gain / loss', 26)");
+            int gain = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('FXGL', 'FXGL', 'Exchange gain / loss', 26)");
             var frm = OpenWithBankAccount("BK1", out int bank);
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbGainLossAccount").EditValue = gain);
 

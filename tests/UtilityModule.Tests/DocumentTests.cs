@@ -18,16 +18,12 @@ namespace UtilityModule.Tests
             this.app = app;
         }
 
-        int Id(string insert)
-        {
-            return System.Convert.ToInt32(app.Scalar(insert + "; SELECT @@IDENTITY"));
-        }
 
         [Fact]
         public void ChangeSalesCOSAccountMovesTheGLLine()
         {
-            int sales = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('DS100', 'DS100', 'Sales A', 9)");
-            int cos = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('DS200', 'DS200', 'Sales B', 9)");
+            int sales = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('DS100', 'DS100', 'Sales A', 9)");
+            int cos = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('DS200', 'DS200', 'Sales B', 9)");
             long line = System.Convert.ToInt64(app.Scalar("INSERT INTO PostGL (TxDate, AccountLink, Credit, Reference) VALUES ('" + System.DateTime.Today.ToString("yyyy-MM-dd") + "', " + sales + ", 100, 'DSC1'); SELECT @@IDENTITY"));
             var frm = app.Open<frmChangeSalesCOSAccount>("bbi_Sales_Or_COS_Account_ItemClick");
             Assert.Equal(new[] { "Please select Reference No." }, Ui.Messages(() => Ui.Field<Button>(frm, "cmdChangeAccount").PerformClick()));
@@ -86,8 +82,8 @@ namespace UtilityModule.Tests
         [Fact]
         public void ProcessedDocumentUpdateSavesAJobCardInvoice()
         {
-            int job = Id("INSERT INTO JobNum (InvNumber, cExtOrderNumber, cTaxNumber, cAccountName, Address1, PAddress1) VALUES ('DJC1', 'Old order', 'Old tax', 'Old name', 'Old street', 'Old box')");
-            int gl = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DJ100', 'DJ100', 'Job income')");
+            int job = app.Id("INSERT INTO JobNum (InvNumber, cExtOrderNumber, cTaxNumber, cAccountName, Address1, PAddress1) VALUES ('DJC1', 'Old order', 'Old tax', 'Old name', 'Old street', 'Old box')");
+            int gl = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DJ100', 'DJ100', 'Job income')");
             app.Sql("INSERT INTO _btblJCInvoiceLines (iJobNumID, iSource, iLedgerID, cDescription, cLineNotes) VALUES (" + job + ", 2, " + gl + ", 'Labour', 'Old note')");
             app.Sql("INSERT INTO PostAR (Id, Reference) VALUES ('JCI', 'DJC1'); INSERT INTO PostGL (Id, Reference) VALUES ('JCI', 'DJC1'); INSERT INTO PostGL (Id, Reference) VALUES ('JL', 'DJC1')");
             var frm = app.Open<frmProcessedDocumentUpdate>("bbiProcessedDocumentDetailsUpdate_ItemClick");
@@ -106,7 +102,7 @@ namespace UtilityModule.Tests
         {
             long inv = System.Convert.ToInt64(app.Scalar("INSERT INTO InvNum (DocType, InvNumber) VALUES (0, 'DUDF1'); SELECT @@IDENTITY"));
             var fields = new[] { "ucIDInvNote', 'Note', 0, NULL", "udIDInvDue', 'Due', 3, NULL", "ubIDInvDone', 'Done', 4, NULL", "ulIDInvKind', 'Kind', 5, 'A;B;C'" }
-                .Select(f => Id("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType, cLookupOptions) VALUES ('InvNum', '" + f + ")")).ToArray();
+                .Select(f => app.Id("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType, cLookupOptions) VALUES ('InvNum', '" + f + ")")).ToArray();
             var old = new[] { "Old note", "2026-01-31", "0", "A" };
             for (int i = 0; i < 4; i++)
                 app.Sql("INSERT INTO _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate) VALUES (" + fields[i] + ", " + inv + ", '" + old[i] + "', '01 Jan 2026')");
@@ -142,7 +138,7 @@ namespace UtilityModule.Tests
             // Defining customer UDFs adds their columns to Client, as the accounting system does.
             app.Sql("ALTER TABLE Client ADD ucARNote varchar(50) NULL, udARDue datetime NULL, ubARVip bit NULL");
             app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('Client', 'ucARNote', 'Note', 0), ('Client', 'udARDue', 'Due', 3), ('Client', 'ubARVip', 'VIP', 4)");
-            int customer = Id("INSERT INTO Client (Account, Name, ucARNote, udARDue, ubARVip) VALUES ('DUDFC', 'UDF customer', 'Old note', '31 Jan 2026', 1)");
+            int customer = app.Id("INSERT INTO Client (Account, Name, ucARNote, udARDue, ubARVip) VALUES ('DUDFC', 'UDF customer', 'Old note', '31 Jan 2026', 1)");
             var frm = app.Open<frmUDFUpdate>("BbiUDF_ItemClick");
             var grid = Ui.Field<DataGridView>(frm, "dgvUDFHeader");
             Ui.Run(() =>
@@ -165,8 +161,8 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeGLAccountCodeRenamesTheSubAccount()
         {
-            int parent = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DG100', 'DG100', 'Parent')");
-            int sub = Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, SubAccOfLink) VALUES ('>001', '>001', 'Sub of DG100', " + parent + ")");
+            int parent = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('DG100', 'DG100', 'Parent')");
+            int sub = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, SubAccOfLink) VALUES ('>001', '>001', 'Sub of DG100', " + parent + ")");
             var frm = app.Open<frmChangeGLAccountCode>("bbiGLAccountNumber_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbGLAccounts").EditValue = sub);
             Assert.Equal("Sub of DG100", Ui.Run(() => Ui.Field<TextBox>(frm, "lblAccDescription_17").Text));
@@ -182,7 +178,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeFixedAssetCodeRenamesTheAsset()
         {
-            int asset = Id("INSERT INTO _btblFAAsset (cAssetCode, cAssetDesc) VALUES ('DFA1', 'Forklift')");
+            int asset = app.Id("INSERT INTO _btblFAAsset (cAssetCode, cAssetDesc) VALUES ('DFA1', 'Forklift')");
             var frm = app.Open<frmChangeFixedAssetCode>("bbiFixedAssetsAssetCode_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbAssetCode").EditValue = asset);
             Assert.Equal("Forklift", Ui.Run(() => Ui.Field<TextBox>(frm, "lblChangeAssetCode_16").Text));

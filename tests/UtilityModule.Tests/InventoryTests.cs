@@ -16,19 +16,15 @@ namespace UtilityModule.Tests
             this.app = app;
         }
 
-        int Id(string insert)
-        {
-            return System.Convert.ToInt32(app.Scalar(insert + "; SELECT @@IDENTITY"));
-        }
 
         [Fact]
         public void MergeItemCodesMovesReferencesLogsAndDeletesTheOldItem()
         {
-            int old = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-OLD', 'Old bolt')");
-            int dest = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-NEW', 'New bolt')");
-            Id("INSERT INTO StkItem (Code, Description_1, fQtyOnHand) VALUES ('MI-STOCK', 'Bolt in stock', 5)");
-            int line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iStockCodeID) VALUES (1, " + old + ")");
-            Id("INSERT INTO BomComp (ComponentStockLink) VALUES (" + old + ")");
+            int old = app.Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-OLD', 'Old bolt')");
+            int dest = app.Id("INSERT INTO StkItem (Code, Description_1) VALUES ('MI-NEW', 'New bolt')");
+            app.Id("INSERT INTO StkItem (Code, Description_1, fQtyOnHand) VALUES ('MI-STOCK', 'Bolt in stock', 5)");
+            int line = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iStockCodeID) VALUES (1, " + old + ")");
+            app.Id("INSERT INTO BomComp (ComponentStockLink) VALUES (" + old + ")");
             var frm = app.Open<frmMergeItemCodes>("bbiInventoryMergeItemCodes_ItemClick");
             var list = Ui.Run(() => Ui.Field<ListBox>(frm, "lstMergeCodes"));
 
@@ -57,14 +53,14 @@ namespace UtilityModule.Tests
         public void CreateSegmentedItemCopiesTheItemWithNewSegmentsWarehousesAndPrices()
         {
             app.Sql("INSERT INTO _etblInvSegType (idInvSegType, cDescription) VALUES (1, 'Colour'), (2, 'Size'), (3, 'T3'), (4, 'T4'), (5, 'T5'), (6, 'T6'), (7, 'T7')");
-            int colours = Id("INSERT INTO _etblInvSegGroup (iInvSegTypeID, cDescription) VALUES (1, 'Colours')");
-            int sizes = Id("INSERT INTO _etblInvSegGroup (iInvSegTypeID, cDescription) VALUES (2, 'Sizes')");
-            int red = Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + colours + ", 'RED', 'Red')");
-            int blue = Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + colours + ", 'BLU', 'Blue')");
-            int large = Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + sizes + ", 'L', 'Large')");
-            int whse = Id("INSERT INTO WhseMst (Code, Name) VALUES ('SGW', 'Main')");
+            int colours = app.Id("INSERT INTO _etblInvSegGroup (iInvSegTypeID, cDescription) VALUES (1, 'Colours')");
+            int sizes = app.Id("INSERT INTO _etblInvSegGroup (iInvSegTypeID, cDescription) VALUES (2, 'Sizes')");
+            int red = app.Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + colours + ", 'RED', 'Red')");
+            int blue = app.Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + colours + ", 'BLU', 'Blue')");
+            int large = app.Id("INSERT INTO _etblInvSegValue (iInvSegGroupID, cValue, cDescription) VALUES (" + sizes + ", 'L', 'Large')");
+            int whse = app.Id("INSERT INTO WhseMst (Code, Name) VALUES ('SGW', 'Main')");
             app.Sql("INSERT INTO StkGroup (cGroupCode, cDescription) VALUES ('SGGRP', 'Shirts')");
-            int source = Id("INSERT INTO StkItem (Code, Description_1, ItemGroup, WhseItem, iInvSegValue1ID, iInvSegValue2ID) VALUES ('SG-SHIRT/RED/L', 'Shirt', 'SGGRP', 1, " + red + ", " + large + ")");
+            int source = app.Id("INSERT INTO StkItem (Code, Description_1, ItemGroup, WhseItem, iInvSegValue1ID, iInvSegValue2ID) VALUES ('SG-SHIRT/RED/L', 'Shirt', 'SGGRP', 1, " + red + ", " + large + ")");
             app.Sql("INSERT INTO WhseStk (WHWhseID, WHStockLink, WHStockGroup) VALUES (" + whse + ", " + source + ", 'SGGRP')");
             app.Sql("INSERT INTO _rtblStockLinks (iStockID, cSupInvCode, iDCLink) VALUES (" + source + ", 'SUP-SHIRT', 3)");
             app.Sql("INSERT INTO _etblPriceListPrices (iStockID, iWarehouseID, fExclPrice, fInclPrice) VALUES (" + source + ", " + whse + ", 100, 115)");

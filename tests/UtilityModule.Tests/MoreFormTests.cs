@@ -16,15 +16,11 @@ namespace UtilityModule.Tests
             this.app = app;
         }
 
-        int Id(string insert)
-        {
-            return System.Convert.ToInt32(app.Scalar(insert + "; SELECT @@IDENTITY"));
-        }
 
         [Fact]
         public void TurnLotTrackingOnSetsTheItemsLotFlag()
         {
-            int item = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('LOT1', 'Seed bag')");
+            int item = app.Id("INSERT INTO StkItem (Code, Description_1) VALUES ('LOT1', 'Seed bag')");
             var frm = app.Open<frmTurnLotTrackingOnOrOff>("bbiInventoryLotItems_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbItemCode").EditValue = item);
             Assert.False(Ui.Run(() => Ui.Field<Button>(frm, "cmdLotTrackingOff").Enabled));
@@ -58,10 +54,10 @@ namespace UtilityModule.Tests
         [Fact]
         public void BulkSOQtyUpdateSavesTheQuantitiesToProcess()
         {
-            int item = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO1', 'Bolt')");
-            int order = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0001')");
-            int line1 = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Bolt', 10, 0)");
-            int line2 = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 2, " + item + ", 'Bolt', 4, 0)");
+            int item = app.Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO1', 'Bolt')");
+            int order = app.Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0001')");
+            int line1 = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Bolt', 10, 0)");
+            int line2 = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 2, " + item + ", 'Bolt', 4, 0)");
             var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
             var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
@@ -76,9 +72,9 @@ namespace UtilityModule.Tests
         [Fact]
         public void BulkSOQtyUpdateRefusesMoreThanTheOrderedQuantity()
         {
-            int item = Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO2', 'Nut')");
-            int order = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0002')");
-            int line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Nut', 3, 1)");
+            int item = app.Id("INSERT INTO StkItem (Code, Description_1) VALUES ('BSO2', 'Nut')");
+            int order = app.Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (4, 1, 'BSO0002')");
+            int line = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iStockCodeID, cDescription, fQuantity, fQtyToProcess) VALUES (" + order + ", 1, " + item + ", 'Nut', 3, 1)");
             var frm = app.Open<frmBulkSOQtyUpdate>("bbiBulkQtyUpdateOnSO_ItemClick");
             var grid = Ui.Run(() => Ui.Field<DataGridView>(frm, "grdLines"));
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbSalesOrder").EditValue = order);
@@ -101,8 +97,8 @@ namespace UtilityModule.Tests
                 app.Sql("ALTER TABLE _btblInvoiceLines ADD ucIDInvLnColour varchar(50) NULL");
                 app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('_btblInvoiceLines', 'ucIDInvLnColour', 'Colour', 0)");
             }
-            int invoice = Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (0, 4, '" + invoiceNumber + "')");
-            line = Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, cDescription) VALUES (" + invoice + ", 1, 'Paint')");
+            int invoice = app.Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (0, 4, '" + invoiceNumber + "')");
+            line = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, cDescription) VALUES (" + invoice + ", 1, 'Paint')");
             var frm = app.Open<frmUDFLineUpdate>("BbiUDFDocLines_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbModuleUDFs").EditValue = 8);
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").EditValue = invoice);

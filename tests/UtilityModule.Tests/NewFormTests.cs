@@ -15,11 +15,6 @@ namespace UtilityModule.Tests
             this.app = app;
         }
 
-        /// <summary>Inserts a row and answers its new identity.</summary>
-        int Insert(string sql)
-        {
-            return System.Convert.ToInt32(app.Scalar(sql + "; SELECT SCOPE_IDENTITY()"));
-        }
 
         static void Pick(Form frm, string lookUp, object value)
         {
@@ -34,7 +29,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeGLAccountTypeSetsTheAccountsType()
         {
-            int link = Insert("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('T100', 'T100', 'Type test', 2)");
+            int link = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, iAccountType) VALUES ('T100', 'T100', 'Type test', 2)");
             var frm = app.Open<Utility_Module.GUI.frmChangeGLAccountType>("bbiGLAccountType_ItemClick");
             Pick(frm, "cmbGLAccounts", link);
             Assert.Equal("Type test", Ui.Run(() => Ui.Field<TextBox>(frm, "txtAccDescription").Text));
@@ -56,10 +51,10 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeGLProjectCodeSetsTheLinesProject()
         {
-            int account = Insert("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('P200', 'P200', 'Project test')");
-            int oldProject = Insert("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-A', 'Old project')");
-            int newProject = Insert("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-B', 'New project')");
-            int line = Insert("INSERT INTO PostGL (TxDate, Id, AccountLink, Debit, Reference, Project) VALUES ('2026-01-05', 'JL', " + account + ", 10, 'GLPRJ1', " + oldProject + ")");
+            int account = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description) VALUES ('P200', 'P200', 'Project test')");
+            int oldProject = app.Id("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-A', 'Old project')");
+            int newProject = app.Id("INSERT INTO Project (ProjectCode, ProjectName) VALUES ('PRJ-B', 'New project')");
+            int line = app.Id("INSERT INTO PostGL (TxDate, Id, AccountLink, Debit, Reference, Project) VALUES ('2026-01-05', 'JL', " + account + ", 10, 'GLPRJ1', " + oldProject + ")");
             var frm = app.Open<Utility_Module.frmChangeGLProjectCode>("bbiGLProjectCode_ItemClick");
             Pick(frm, "cmbReference", "GLPRJ1");
             Pick(frm, "cmbIndex", line);
@@ -83,9 +78,9 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeJobRepCodeSetsTheJobsRep()
         {
-            int oldRep = Insert("INSERT INTO SalesRep (Code, Name) VALUES ('R1', 'Old rep')");
-            int newRep = Insert("INSERT INTO SalesRep (Code, Name) VALUES ('R2', 'New rep')");
-            int job = Insert("INSERT INTO JobNum (InvNumber, RepID) VALUES ('JOBREP1', " + oldRep + ")");
+            int oldRep = app.Id("INSERT INTO SalesRep (Code, Name) VALUES ('R1', 'Old rep')");
+            int newRep = app.Id("INSERT INTO SalesRep (Code, Name) VALUES ('R2', 'New rep')");
+            int job = app.Id("INSERT INTO JobNum (InvNumber, RepID) VALUES ('JOBREP1', " + oldRep + ")");
             var frm = app.Open<Utility_Module.frmChangeJobRepCode>("bbiJobNumRepCode_ItemClick");
             Pick(frm, "cmbJobNumber", job);
             Assert.Equal("R1", Ui.Run(() => Ui.Field<TextBox>(frm, "txtCurrentRep").Text));
@@ -99,7 +94,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeJobRepCodeRefusesWhenNoRepIsPicked()
         {
-            int job = Insert("INSERT INTO JobNum (InvNumber) VALUES ('JOBREP2')");
+            int job = app.Id("INSERT INTO JobNum (InvNumber) VALUES ('JOBREP2')");
             var frm = app.Open<Utility_Module.frmChangeJobRepCode>("bbiJobNumRepCode_ItemClick");
             Pick(frm, "cmbJobNumber", job);
             Assert.Equal(new[] { "Please select New Rep Code" }, Click(frm, "cmdChangeRep"));
@@ -110,7 +105,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeExternalOrderNoSetsItOnTheJobAndItsPostings()
         {
-            int job = Insert("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT1', 'OLD')");
+            int job = app.Id("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT1', 'OLD')");
             app.Sql("INSERT INTO PostAR (Id, Reference, ExtOrderNum) VALUES ('JCI', 'JOBEXT1', 'OLD'); INSERT INTO PostGL (Id, Reference, ExtOrderNum) VALUES ('JCI', 'JOBEXT1', 'OLD'), ('JL', 'JOBEXT1', 'OLD')");
             var frm = app.Open<Utility_Module.frmChangeExternalOrderNo>("bbiJobNumExtOrderNum_ItemClick");
             Pick(frm, "cmbJobNumber", job);
@@ -127,7 +122,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeExternalOrderNoRefusesABlankNumber()
         {
-            int job = Insert("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT2', 'KEEP')");
+            int job = app.Id("INSERT INTO JobNum (InvNumber, cExtOrderNumber) VALUES ('JOBEXT2', 'KEEP')");
             var frm = app.Open<Utility_Module.frmChangeExternalOrderNo>("bbiJobNumExtOrderNum_ItemClick");
             Pick(frm, "cmbJobNumber", job);
             Ui.Run(() => Ui.Field<TextBox>(frm, "txtExtOrderNo").Text = " ");
@@ -139,13 +134,13 @@ namespace UtilityModule.Tests
         [Fact]
         public void ChangeProjectCodeOnLineSetsTheLinesProject()
         {
-            int item = Insert("INSERT INTO StkItem (Code) VALUES ('ITEMPRJ')");
-            int account = Insert("INSERT INTO Accounts (Account, Master_Sub_Account) VALUES ('L300', 'L300')");
-            int oldProject = Insert("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-A')");
-            int newProject = Insert("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-B')");
-            int order = Insert("INSERT INTO InvNum (DocType, InvNumber) VALUES (4, 'SOPRJ1')");
+            int item = app.Id("INSERT INTO StkItem (Code) VALUES ('ITEMPRJ')");
+            int account = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account) VALUES ('L300', 'L300')");
+            int oldProject = app.Id("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-A')");
+            int newProject = app.Id("INSERT INTO Project (ProjectCode) VALUES ('LPRJ-B')");
+            int order = app.Id("INSERT INTO InvNum (DocType, InvNumber) VALUES (4, 'SOPRJ1')");
             app.Sql("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, iStockCodeID, cDescription) VALUES (" + order + ", 1, 0, " + item + ", 'Stock line')");
-            int line = Insert("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, iLedgerAccountID, cDescription, iProjectID) VALUES (" + order + ", 2, 1, " + account + ", 'Ledger line', " + oldProject + ")");
+            int line = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, iLedgerAccountID, cDescription, iProjectID) VALUES (" + order + ", 2, 1, " + account + ", 'Ledger line', " + oldProject + ")");
             var frm = app.Open<Utility_Module.frmChangeProjectCodeOnLine>("bbiProjectCode_ItemClick");
             Pick(frm, "cmbModule", 4);
             Pick(frm, "cmbDocument", order);
@@ -171,7 +166,7 @@ namespace UtilityModule.Tests
         [Fact]
         public void ResetPrintStatusMarksTheInvoiceAsNotPrinted()
         {
-            int invoice = Insert("INSERT INTO InvNum (DocType, InvNumber, InvDate, cAccountName, bPrinted) VALUES (0, 'INVPRN1', '2026-03-04', 'Print Customer', 1)");
+            int invoice = app.Id("INSERT INTO InvNum (DocType, InvNumber, InvDate, cAccountName, bPrinted) VALUES (0, 'INVPRN1', '2026-03-04', 'Print Customer', 1)");
             var frm = app.Open<Utility_Module.GUI.frmResetPrintStatus>("bbiInvoiceResetPrintStatus_ItemClick");
             Assert.False(Ui.Run(() => Ui.Field<Button>(frm, "btnResetStatus").Enabled));
             Pick(frm, "cmbInvoice", invoice);

@@ -53,22 +53,18 @@ namespace UtilityModule.Tests
             return Convert.ToInt32(app.Scalar(sql));
         }
 
-        int Id(string insert)
-        {
-            return Convert.ToInt32(app.Scalar(insert + " SELECT CAST(@@IDENTITY AS int)"));
-        }
 
         /// <summary>The id of the row matching where, inserted first when there is none.</summary>
         int Ensure(string table, string idColumn, string where, string columns, string values)
         {
             object id = app.Scalar("SELECT " + idColumn + " FROM " + table + " WHERE " + where);
-            return id == null ? Id("INSERT INTO " + table + " (" + columns + ") VALUES (" + values + ")") : Convert.ToInt32(id);
+            return id == null ? app.Id("INSERT INTO " + table + " (" + columns + ") VALUES (" + values + ")") : Convert.ToInt32(id);
         }
 
         /// <summary>A new currency with its rate on the revaluation date (selling, buying).</summary>
         int Currency(string code, double sell, double buy)
         {
-            int id = Id("INSERT INTO Currency (CurrencyCode, Description, cCurrencySymbol) VALUES ('" + code + "', '" + code + " test', '" + code + "')");
+            int id = app.Id("INSERT INTO Currency (CurrencyCode, Description, cCurrencySymbol) VALUES ('" + code + "', '" + code + " test', '" + code + "')");
             app.Sql("INSERT INTO CurrencyRates (iCurrencyID, dRateDate, fSellRate, fBuyRate) VALUES (" + id + ", '2026-11-30', " + N(sell) + ", " + N(buy) + ")");
             return id;
         }
@@ -78,15 +74,15 @@ namespace UtilityModule.Tests
         {
             string group = "NULL";
             if (!noGroup)
-                group = Id("INSERT INTO " + (table == "Client" ? "CliClass" : "VenClass") + " (Code, iAccountsIDControlAcc) VALUES ('" + code + "', " + controlAcc + ")").ToString();
-            return Id("INSERT INTO " + table + " (Account, Name, iCurrencyID, iClassID) VALUES ('" + code + "', '" + code + " name', " + currency + ", " + group + ")");
+                group = app.Id("INSERT INTO " + (table == "Client" ? "CliClass" : "VenClass") + " (Code, iAccountsIDControlAcc) VALUES ('" + code + "', " + controlAcc + ")").ToString();
+            return app.Id("INSERT INTO " + table + " (Account, Name, iCurrencyID, iClassID) VALUES ('" + code + "', '" + code + " name', " + currency + ", " + group + ")");
         }
 
         /// <summary>An open invoice dated 1 Nov 2026 in PostAR or PostAP: local and foreign amounts on the debit (AR) or credit (AP) side.</summary>
         int Invoice(string table, int party, int currency, double local, double foreign)
         {
             string sides = table == "PostAR" ? "Debit, Credit, fForeignDebit, fForeignCredit" : "Credit, Debit, fForeignCredit, fForeignDebit";
-            return Id("INSERT INTO " + table + " (TxDate, Id, AccountLink, " + sides + ", iCurrencyID, fExchangeRate, Description, Reference, Outstanding, fForeignOutstanding, " + table + "_iBranchID) VALUES ('2026-11-01', 'IN', "
+            return app.Id("INSERT INTO " + table + " (TxDate, Id, AccountLink, " + sides + ", iCurrencyID, fExchangeRate, Description, Reference, Outstanding, fForeignOutstanding, " + table + "_iBranchID) VALUES ('2026-11-01', 'IN', "
                 + party + ", " + N(local) + ", 0, " + N(foreign) + ", 0, " + currency + ", " + N(local / foreign) + ", 'Invoice', 'INV" + party + "', " + N(local) + ", " + N(foreign) + ", 0)");
         }
 
