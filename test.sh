@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds everything and runs every test on a clean checkout: installs what is missing (Debian's
-# mono-complete, xvfb, xauth, xdg-utils, postgresql), starts PostgreSQL, builds, runs the xunit tests
+# mono-complete, xvfb, xauth, postgresql), starts PostgreSQL, builds, runs the xunit tests
 # under Mono and Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -8,7 +8,6 @@ need=""
 command -v mono >/dev/null || need="$need mono-complete"
 command -v Xvfb >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
-command -v xdg-open >/dev/null || need="$need xdg-utils"
 if [ -n "$need" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
