@@ -15,13 +15,13 @@ fi
 bash stubs/db/start-db.sh
 dotnet build UtilityModule.slnx -c Release -nologo -v q
 out=tests/UtilityModule.Tests/bin/Release/net48
-# A display of our own: the first free number, used once the server is up.
-d=90
-while [ -e /tmp/.X$d-lock ] || [ -e /tmp/.X11-unix/X$d ]; do d=$((d + 1)); done
-Xvfb :$d -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+# A display of our own: Xvfb picks a free number and writes it to fd 3 once it takes connections.
+fifo=$(mktemp -u)
+mkfifo "$fifo"
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$fifo" >/dev/null 2>&1 &
 xvfb=$!
-trap 'kill $xvfb 2>/dev/null' EXIT
-for i in $(seq 100); do [ -e /tmp/.X11-unix/X$d ] && break; sleep 0.1; done
+trap 'kill $xvfb 2>/dev/null; rm -f "$fifo"' EXIT
+read -r -t 60 d <"$fifo"
 set +e
 DISPLAY=:$d mono "$out/xunit.console.exe" "$out/UtilityModule.Tests.dll" -parallel none -noshadow | tee /tmp/um-tests.log
 rc=${PIPESTATUS[0]}
