@@ -345,8 +345,6 @@ namespace Pastel.Evolution
                 p.Value = DBNull.Value;
             else if (value is bool)
                 p.Value = (bool)value ? "1" : "0";
-            else if (value is DateTime)
-                p.Value = ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
             else
                 p.Value = Convert.ToString(value, CultureInfo.InvariantCulture);
             return p;
@@ -381,24 +379,12 @@ namespace Pastel.Evolution
         }
 
         /// <summary>
-        /// A bit column's value, whether the host schema stores it as boolean, number or text.
+        /// A bit column's value (the host schema stores it as a number).
         /// </summary>
         internal static bool ToBool(object value)
         {
             if (value == null || value == DBNull.Value)
                 return false;
-            if (value is bool)
-                return (bool)value;
-            if (value is string)
-            {
-                string s = ((string)value).Trim().ToLowerInvariant();
-                return s == "1" || s == "t" || s == "true" || s == "y" || s == "yes" || s == "on";
-            }
-            if (value is System.Collections.BitArray)
-            {
-                System.Collections.BitArray bits = (System.Collections.BitArray)value;
-                return bits.Length > 0 && bits[0];
-            }
             return Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0;
         }
     }

@@ -112,7 +112,6 @@ namespace Pastel.Evolution
             IsLotTracked = DatabaseContext.ToBool(row["blotitem"]);
             _LotsExpire = DatabaseContext.ToBool(row["blotmustexpire"]);
             qtyOnHand = DatabaseContext.ToDouble(row["fqtyonhand"]);
-            userFields.Loaded(row);
         }
 
         /// <summary>
@@ -277,19 +276,9 @@ namespace Pastel.Evolution
     public class UserFieldCollection
     {
         private readonly Dictionary<string, object> pending = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        private DataRow stored;
 
         public object this[string name]
         {
-            get
-            {
-                object value;
-                if (pending.TryGetValue(name, out value))
-                    return value;
-                if (stored != null && stored.Table.Columns.Contains(name))
-                    return stored[name];
-                throw new ArgumentException("The inventory item has no field " + name + ".");
-            }
             set
             {
                 pending[DatabaseContext.Identifier(name)] = value;
@@ -299,11 +288,6 @@ namespace Pastel.Evolution
         internal Dictionary<string, object> Pending
         {
             get { return pending; }
-        }
-
-        internal void Loaded(DataRow row)
-        {
-            stored = row;
         }
 
         internal void Clear()

@@ -4,12 +4,10 @@ namespace Pastel.Evolution
 {
     public class WarehouseContext
     {
-        private readonly InventoryItem item;
         private readonly Warehouse warehouse;
 
         public WarehouseContext(InventoryItem item, Warehouse warehouse)
         {
-            this.item = item;
             this.warehouse = warehouse;
         }
 
@@ -22,11 +20,6 @@ namespace Pastel.Evolution
         /// The item's group in this warehouse; when unset, the item's own group is stored.
         /// </summary>
         public InventoryGroup Group { get; set; }
-
-        internal InventoryItem Item
-        {
-            get { return item; }
-        }
 
         internal bool Saved { get; set; }
     }

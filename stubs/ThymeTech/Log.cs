@@ -7,20 +7,15 @@ namespace ThymeTech
     public static class Log
     {
         private static RichTextBox box;
-        private static Control owner;
         private static string timeFormat = "HH:mm:ss";
-        private static bool flag;
 
         /// <summary>
-        /// Sets the box that receives the lines, the control whose thread owns it and the format
-        /// of each line's time stamp.
+        /// Sets the box that receives the lines and the format of each line's time stamp.
         /// </summary>
         public static void Initialize(RichTextBox logBox, Control logOwner, string logTimeFormat, bool logFlag)
         {
             box = logBox;
-            owner = logOwner;
             timeFormat = string.IsNullOrEmpty(logTimeFormat) ? "HH:mm:ss" : logTimeFormat;
-            flag = logFlag;
         }
 
         /// <summary>
@@ -37,10 +32,7 @@ namespace ThymeTech
                 + (string.IsNullOrEmpty(extra) ? "" : " " + extra)
                 + Environment.NewLine;
 
-            if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
-                owner.Invoke(new Action(() => box.AppendText(line)));
-            else
-                box.AppendText(line);
+            box.AppendText(line);
         }
     }
 }

@@ -551,54 +551,26 @@ CREATE FUNCTION stuff(text, integer, integer, text) RETURNS text LANGUAGE sql IM
                 ELSE overlay($1 placing coalesce($4, '') from $2 for $3) END
 $$;
 
--- ROUND on float, and ROUND(x, n, f): f <> 0 truncates.
-CREATE FUNCTION round(double precision, integer) RETURNS double precision LANGUAGE sql IMMUTABLE AS
-    'SELECT round($1::numeric, $2)::double precision';
+-- ROUND(x, n, f) on float: f <> 0 truncates.
 CREATE FUNCTION round(double precision, integer, integer) RETURNS double precision LANGUAGE sql IMMUTABLE AS
     'SELECT CASE WHEN $3 = 0 THEN round($1::numeric, $2) ELSE trunc($1::numeric, $2) END::double precision';
-CREATE FUNCTION round(numeric, integer, integer) RETURNS numeric LANGUAGE sql IMMUTABLE AS
-    'SELECT CASE WHEN $3 = 0 THEN round($1, $2) ELSE trunc($1, $2) END';
 
 -- String + string concatenates (NULL gives NULL, as with CONCAT_NULL_YIELDS_NULL).
 CREATE FUNCTION tsql_concat(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql_concat);
 
 -- CONVERT(varchar, x, style) text; the runner calls it as tsql_convert(x, style) and casts to the
--- target type. Date styles as SQL Server writes them; float styles 0/1/2 and 3/126/128/129 (the
--- latter as the shortest exact text, which SQL Server does not match in every case).
+-- target type. Date styles 102, 111 and 120 as SQL Server writes them; float style 128 as the
+-- shortest exact text (which SQL Server does not match in every case).
 CREATE FUNCTION tsql_convert(timestamp, integer) RETURNS text LANGUAGE sql STABLE AS $$
     SELECT CASE $2
-        WHEN 0 THEN to_char($1, 'Mon FMDD YYYY FMHH12:MIAM')
-        WHEN 100 THEN to_char($1, 'Mon FMDD YYYY FMHH12:MIAM')
-        WHEN 1 THEN to_char($1, 'MM/DD/YY')      WHEN 101 THEN to_char($1, 'MM/DD/YYYY')
-        WHEN 2 THEN to_char($1, 'YY.MM.DD')      WHEN 102 THEN to_char($1, 'YYYY.MM.DD')
-        WHEN 3 THEN to_char($1, 'DD/MM/YY')      WHEN 103 THEN to_char($1, 'DD/MM/YYYY')
-        WHEN 4 THEN to_char($1, 'DD.MM.YY')      WHEN 104 THEN to_char($1, 'DD.MM.YYYY')
-        WHEN 5 THEN to_char($1, 'DD-MM-YY')      WHEN 105 THEN to_char($1, 'DD-MM-YYYY')
-        WHEN 6 THEN to_char($1, 'DD Mon YY')     WHEN 106 THEN to_char($1, 'DD Mon YYYY')
-        WHEN 7 THEN to_char($1, 'Mon DD, YY')    WHEN 107 THEN to_char($1, 'Mon DD, YYYY')
-        WHEN 8 THEN to_char($1, 'HH24:MI:SS')    WHEN 108 THEN to_char($1, 'HH24:MI:SS')
-        WHEN 10 THEN to_char($1, 'MM-DD-YY')     WHEN 110 THEN to_char($1, 'MM-DD-YYYY')
-        WHEN 11 THEN to_char($1, 'YY/MM/DD')     WHEN 111 THEN to_char($1, 'YYYY/MM/DD')
-        WHEN 12 THEN to_char($1, 'YYMMDD')       WHEN 112 THEN to_char($1, 'YYYYMMDD')
-        WHEN 20 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS')
-        WHEN 120 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS')
-        WHEN 21 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS.MS')
-        WHEN 121 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS.MS')
-        WHEN 23 THEN to_char($1, 'YYYY-MM-DD')
-        WHEN 126 THEN to_char($1, 'YYYY-MM-DD"T"HH24:MI:SS.MS')
-        ELSE to_char($1, 'Mon FMDD YYYY FMHH12:MIAM') END
+        WHEN 102 THEN to_char($1, 'YYYY.MM.DD')
+        WHEN 111 THEN to_char($1, 'YYYY/MM/DD')
+        WHEN 120 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS') END
 $$;
 CREATE FUNCTION tsql_convert(double precision, integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT CASE WHEN $2 = 1 THEN to_char($1, 'FM9.9999999EEEE')
-                WHEN $2 = 2 THEN to_char($1, 'FM9.999999999999999EEEE')
-                WHEN $2 IN (3, 126, 128, 129) THEN $1::text
-                ELSE CASE WHEN $1 = 0 OR abs($1) >= 1e-4 AND abs($1) < 1e6
-                          THEN trim(trailing '.' from trim(trailing '0' from round($1::numeric, 6 - 1 - floor(log(abs(nullif($1, 0))))::integer)::text))
-                          ELSE to_char($1, 'FM9.99999EEEE') END END
+    SELECT CASE WHEN $2 = 128 THEN $1::text END
 $$;
-CREATE FUNCTION tsql_convert(numeric, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1::text';
-CREATE FUNCTION tsql_convert(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1';
 
 ---------------------------------------------------------------------------------------------------
 -- Catalog stand-ins: object ids, object properties, sysobjects, sys.objects, sys.procedures
@@ -645,9 +617,6 @@ CREATE FUNCTION objectproperty(integer, text) RETURNS integer LANGUAGE sql STABL
     SELECT CASE lower($2)
         WHEN 'isprocedure' THEN (o.type = 'P')::integer
         WHEN 'isusertable' THEN (o.type = 'U')::integer
-        WHEN 'isview' THEN (o.type = 'V')::integer
-        WHEN 'istable' THEN (o.type = 'U')::integer
-        WHEN 'isscalarfunction' THEN (o.type = 'FN')::integer
         ELSE NULL END
       FROM tsql_objects o WHERE o.id = $1
 $$;
@@ -663,8 +632,6 @@ CREATE VIEW sys.objects AS
       FROM tsql_objects;
 CREATE VIEW sys.procedures AS
     SELECT name, object_id, schema_id, type, type_desc FROM sys.objects WHERE type = 'P';
-CREATE VIEW sys.tables AS
-    SELECT name, object_id, schema_id, type, type_desc FROM sys.objects WHERE type = 'U';
 
 
 ---------------------------------------------------------------------------------------------------
