@@ -675,7 +675,15 @@ namespace Pastel.Evolution
                 int eq = Find(s, e, j => t[j].IsOp("="));
                 Seq(eq - 1, eq);      // the column, without its qualifier
                 Append("=");
-                Seq(eq + 1, e);
+                if (t[eq + 1].Kind == TSqlTokKind.Str && t[eq + 1].Text == "" && (eq + 2 == e || t[eq + 2].Is("WHERE")))
+                {
+                    // '' takes the column's type as SQL Server converts it (host.sql's tsql_blank)
+                    Append("tsql_blank(" + Ident(target) + ".");
+                    Seq(eq - 1, eq);
+                    Append(")");
+                    Seq(eq + 2, e);   // without FROM, the WHERE clause ends the last item
+                }
+                else Seq(eq + 1, e);
             }
             var conditions = new List<KeyValuePair<int, int>>();
             if (from < b)

@@ -26,7 +26,9 @@
 //     JOIN ... -> UPDATE t AS alias ... FROM the other tables WHERE the join condition, INSERT
 //     without INTO, dbo. dropped, table hints dropped, LIKE -> ILIKE and name = '' / name <> '' ->
 //     the name's text without trailing blanks compared with '' (SQL Server reads '' as 0 for a
-//     number and ignores trailing blanks);
+//     number and ignores trailing blanks), UPDATE ... SET c = '' -> c = tsql_blank(c), '' converted
+//     to c's type as SQL Server converts it (1900-01-01 for a date/time, 0 for a number other
+//     than decimal, which refuses it);
 //   DDL: CREATE TABLE with T-SQL types, IDENTITY(s,i), CLUSTERED, ASC in key lists, DEFAULT,
 //     ON [filegroup] and trailing commas; ALTER TABLE ADD / ALTER COLUMN; CREATE FUNCTION whose body
 //     returns one expression or query value (a SQL function, listed as type FN by host.sql's
@@ -41,9 +43,10 @@
 // Not matched exactly: CONVERT(varchar, float, 128) and the other float styles give PostgreSQL's
 // text of the number (shortest exact form); CAST(float/datetime AS varchar) gives PostgreSQL's
 // text; '=' on strings is case- and trailing-blank-sensitive (SQL Server's collation is not);
-// '' is no number except in the name = '' comparison above; @@IDENTITY is the session's last
-// identity value (lastval()); a failing statement undoes its whole batch; ISNULL(NULL, x) has x's
-// type; bit columns are smallint (SQL Server's reader gives bool); SUM of int is bigint.
+// '' is no number except in the name = '' comparison and SET c = '' above; @@IDENTITY is the
+// session's last identity value (lastval()); a failing statement undoes its whole batch;
+// ISNULL(NULL, x) has x's type; bit columns are smallint (SQL Server's reader gives bool); SUM of
+// int is bigint.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -572,6 +572,17 @@ CREATE FUNCTION tsql_convert(double precision, integer) RETURNS text LANGUAGE sq
     SELECT CASE WHEN $2 = 128 THEN $1::text END
 $$;
 
+-- UPDATE ... SET c = '': the runner sets c = tsql_blank(c), '' converted to c's type as SQL Server
+-- converts it: 1900-01-01 for a date/time, 0 for a number other than decimal (which refuses '').
+CREATE FUNCTION tsql_blank(anyelement) RETURNS anyelement LANGUAGE plpgsql STABLE AS $$
+DECLARE
+    category "char" := (SELECT typcategory FROM pg_type WHERE oid = pg_typeof($1));
+BEGIN
+    IF category = 'D' THEN RETURN '1900-01-01 00:00:00'; END IF;
+    IF category = 'N' AND pg_typeof($1) <> 'numeric'::regtype THEN RETURN 0; END IF;
+    RETURN '';
+END $$;
+
 ---------------------------------------------------------------------------------------------------
 -- Catalog stand-ins: object ids, object properties, sysobjects, sys.objects, sys.procedures
 ---------------------------------------------------------------------------------------------------

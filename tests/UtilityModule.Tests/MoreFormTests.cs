@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Utility_Module;
@@ -94,8 +95,8 @@ namespace UtilityModule.Tests
         {
             if (app.Scalar("SELECT COUNT(*) FROM _rtblUserDict WHERE cFieldName = 'ucIDInvLnColour'").ToString() == "0")
             {
-                app.Sql("ALTER TABLE _btblInvoiceLines ADD ucIDInvLnColour varchar(50) NULL");
-                app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('_btblInvoiceLines', 'ucIDInvLnColour', 'Colour', 0)");
+                app.Sql("ALTER TABLE _btblInvoiceLines ADD ucIDInvLnColour varchar(50) NULL, udIDInvLnDue datetime NULL");
+                app.Sql("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType) VALUES ('_btblInvoiceLines', 'ucIDInvLnColour', 'Colour', 0), ('_btblInvoiceLines', 'udIDInvLnDue', 'Due', 3)");
             }
             int invoice = app.Id("INSERT INTO InvNum (DocType, DocState, InvNumber) VALUES (0, 4, '" + invoiceNumber + "')");
             line = app.Id("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, cDescription) VALUES (" + invoice + ", 1, 'Paint')");
@@ -114,8 +115,11 @@ namespace UtilityModule.Tests
             var grid = Ui.Field<DataGridView>(frm, "dgvUDFHeader");
             Assert.Equal("Colour", Ui.Run(() => grid[1, 0].Value));
             Ui.Run(() => grid[2, 0].Value = "Red");
+            // The blank date is saved as '', which SQL Server stores as 1900-01-01.
             Assert.Equal(new[] { "Changes Saved" }, Ui.Messages(() => UdfField<Button>(frm, "cmdSaveAllChangesUDFields").PerformClick()));
-            Assert.Equal("Red", app.Scalar("SELECT ucIDInvLnColour FROM _btblInvoiceLines WHERE idInvoiceLines = " + line));
+            Assert.Equal("Red|1900-01-01", app.Scalar("SELECT ucIDInvLnColour + '|' + CONVERT(varchar(10), udIDInvLnDue, 120) FROM _btblInvoiceLines WHERE idInvoiceLines = " + line));
+            Ui.Run(() => UdfField<Button>(frm, "cmdRefresh").PerformClick());
+            Assert.Equal(new[] { "Colour=Red", "Due=1900/01/01" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value).ToArray()));
             Ui.Run(() => frm.Close());
         }
 

@@ -28,10 +28,12 @@ namespace Utility_Module
         #region << Overrides of frmUDFUpdate >> ----------------------------------------------------------
 
         /// <summary>
-        /// A new document lists its lines; the UDF grid waits for a line.
+        /// A new document lists its lines; the UDF grid waits for a line. Refresh keeps the picked line
+        /// when it is still one of the document's lines, and reads its UDFs again.
         /// </summary>
         protected override void CmbUDFsInvNo_EditValueChanged(object sender, EventArgs e)
         {
+            object line = cmbLineNo.EditValue;
             cmbLineNo.Properties.DataSource = null;
             cmbLineNo.EditValue = null;
             if (cmbUDFsInvNo.EditValue == null)
@@ -41,7 +43,10 @@ namespace Utility_Module
                                          FROM _btblInvoiceLines
                                          WHERE iInvoiceID = @InvoiceID
                                          ORDER BY iLineID, idInvoiceLines ";
-            cmbLineNo.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@InvoiceID", Convert.ToInt64(cmbUDFsInvNo.EditValue)));
+            DataTable lines = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@InvoiceID", Convert.ToInt64(cmbUDFsInvNo.EditValue)));
+            cmbLineNo.Properties.DataSource = lines;
+            if (line != null && lines.Select("Id = " + Convert.ToInt64(line)).Length > 0)
+                cmbLineNo.EditValue = line;
         }
 
         protected override void UDFTable(ref string table, ref string prefix, ref string keyColumn)
