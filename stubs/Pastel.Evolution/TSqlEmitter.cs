@@ -27,12 +27,6 @@ namespace Pastel.Evolution
             "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "JOIN", "OUTER"
         };
 
-        static readonly HashSet<string> TableHints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        {
-            "NOLOCK", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "TABLOCK", "TABLOCKX", "PAGLOCK",
-            "READCOMMITTED", "REPEATABLEREAD", "SERIALIZABLE", "READPAST", "XLOCK", "NOWAIT"
-        };
-
         readonly TSqlSession session;
         readonly TSqlScope scope;
         readonly Func<string, string> functionParam;
@@ -64,15 +58,13 @@ namespace Pastel.Evolution
             var first = t[r.Start];
             if (first.Is("SELECT"))
             {
-                int stop = Query(r.Start, r.End, selectMode);
-                if (stop < r.End) Seq(stop, r.End);
+                Query(r.Start, r.End, selectMode);
             }
             else if (first.Is("UPDATE")) Update(r.Start, r.End);
             else if (first.Is("INSERT"))
             {
                 Append("INSERT");
                 int i = r.Start + 1;
-                if (!t[i].Is("INTO")) Append("INTO");
                 Seq(i, r.End);
             }
             else if (first.Is("CREATE") && r.Count > 1 && r[1].Is("TABLE")) CreateTable(r.Start, r.End);
@@ -250,11 +242,6 @@ namespace Pastel.Evolution
                             i = Query(i, b, TSqlSelectMode.Inner) - 1;
                             break;
                         }
-                        if (k.Is("WITH") && i + 1 < b && t[i + 1].IsOp("(") && i + 2 < b && TableHints.Contains(t[i + 2].Text))
-                        {
-                            i = Close(i + 1);   // table hints have no counterpart
-                            break;
-                        }
                         if (k.Is("LIKE")) { Append("ILIKE"); break; }   // SQL Server's default collation ignores case
                         Append(k.Kind == TSqlTokKind.Quoted ? Ident(k.Text) : k.Text);
                         break;
@@ -267,8 +254,6 @@ namespace Pastel.Evolution
                             Append(")");
                             i = close;
                         }
-                        else if (k.Text == "!<") Append(">=");
-                        else if (k.Text == "!>") Append("<=");
                         else if (k.Text == ";") { }
                         else Append(k.Text);
                         break;
@@ -310,9 +295,6 @@ namespace Pastel.Evolution
             {
                 case "fetch_status":
                     Params.Add(new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Integer, Value = session.FetchStatus });
-                    return "$" + Params.Count;
-                case "rowcount":
-                    Params.Add(new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Integer, Value = session.RowCount });
                     return "$" + Params.Count;
                 case "identity":
                     return "lastval()";
@@ -367,14 +349,12 @@ namespace Pastel.Evolution
             }
             if (name == "COUNT" && !(close + 1 < t.Count && t[close + 1].Is("OVER")))
             {
-                // COUNT is int in T-SQL (COUNT_BIG is bigint)
+                // COUNT is int in T-SQL
                 Append("CAST(count(");
                 Seq(open + 1, close);
                 Append(") AS integer)");
                 return true;
             }
-            if (name == "COUNT_BIG") { Append("count("); Seq(open + 1, close); Append(")"); return true; }
-            if (name == "SCOPE_IDENTITY" && close == open + 1) { Append("lastval()"); return true; }
             if (name == "ISNULL")
             {
                 var args = SplitCommas(open + 1, close);
@@ -397,32 +377,18 @@ namespace Pastel.Evolution
 
         // ------------------------------------------------------------------ SELECT
 
-        /// <summary>Emits one SELECT starting at a (up to b or a depth-0 UNION); returns where it stopped.</summary>
+        /// <summary>Emits one SELECT starting at a (up to b); returns where it stopped.</summary>
         int Query(int a, int b, TSqlSelectMode mode)
         {
-            int end = Find(a + 1, b, j => t[j].Is("UNION") || t[j].Is("EXCEPT") || t[j].Is("INTERSECT"));
+            int end = b;
             int i = a + 1;
-            int topAt = i < end && (t[i].Is("DISTINCT") || t[i].Is("ALL")) ? i + 1 : i;
-            // a member of a UNION with its own TOP goes in parentheses (LIMIT applies to it alone)
-            bool wrap = topAt < end && t[topAt].Is("TOP")
-                && (end < b || (a > 0 && (t[a - 1].Is("UNION") || t[a - 1].Is("ALL") || t[a - 1].Is("EXCEPT") || t[a - 1].Is("INTERSECT"))));
-            if (wrap) Append("(");
             Append("SELECT");
             string limit = null;
             if (i < end && (t[i].Is("DISTINCT") || t[i].Is("ALL"))) { Append(t[i].Text.ToUpperInvariant()); i++; }
             if (i < end && t[i].Is("TOP"))
             {
                 i++;
-                if (t[i].IsOp("("))
-                {
-                    int c = Close(i);
-                    var inner = new TSqlEmitter(session, scope, functionParam);
-                    inner.t = t;
-                    inner.Seq(i + 1, c);
-                    limit = RenumberInto(inner);
-                    i = c + 1;
-                }
-                else limit = t[i++].Text;
+                limit = t[i++].Text;
                 if (i < end && t[i].Is("PERCENT")) throw new TSqlException("TOP ... PERCENT is not covered");
             }
             int from = Find(i, end, j => t[j].Is("FROM") || t[j].Is("INTO"));
@@ -440,18 +406,7 @@ namespace Pastel.Evolution
                 if (from < clausesEnd) FromAndRest(from, clausesEnd);
             }
             if (limit != null) { Append("LIMIT"); Append(limit); }
-            if (wrap) Append(")");
             return end;
-        }
-
-        /// <summary>Copies another emitter's text and parameters into this one (renumbering $n).</summary>
-        string RenumberInto(TSqlEmitter inner)
-        {
-            string text = inner.sb.ToString();
-            int offset = Params.Count;
-            Params.AddRange(inner.Params);
-            if (offset == 0) return text;
-            return System.Text.RegularExpressions.Regex.Replace(text, @"\$(\d+)", m => "$" + (int.Parse(m.Groups[1].Value) + offset));
         }
 
         void SelectList(int a, int b, TSqlSelectMode mode)
@@ -586,47 +541,27 @@ namespace Pastel.Evolution
             Seq(k, b);
         }
 
-        /// <summary>SELECT items ... FOR XML PATH('x'): the rows' items as XML text, concatenated.</summary>
+        /// <summary>SELECT items ... FOR XML PATH(''): the rows' items as XML text, concatenated.</summary>
         void XmlPathAggregate(int listStart, int listEnd, int from, int forXml, int end)
         {
             int pathPos = forXml + 2;
             if (pathPos >= end || !t[pathPos].Is("PATH")) throw new TSqlException("Only FOR XML PATH is covered");
-            string rowTag = "row";
-            int after = pathPos + 1;
-            if (after < end && t[after].IsOp("("))
-            {
-                int c = Close(after);
-                if (c > after + 1) rowTag = t[after + 1].Text;
-                after = c + 1;
-            }
-            if (after < end) throw new TSqlException("FOR XML options are not covered");
-            int order = Find(from, forXml, j => t[j].Is("ORDER") && j + 1 < forXml && t[j + 1].Is("BY"));
 
             Append("string_agg(");
-            if (rowTag != "") Append(Literal("<" + rowTag + ">") + " ||");
             var items = SplitCommas(listStart, listEnd);
             for (int n = 0; n < items.Count; n++)
             {
                 if (n > 0) Append("||");
                 int s = items[n].Key, e = items[n].Value;
-                string tag = null;
-                int exprEnd = e;
-                if (e - s >= 3 && t[e - 2].Is("AS")) { tag = t[e - 1].Text; exprEnd = e - 2; }
-                else if (e - s == 1 && t[s].IsName) tag = t[s].Text;
-                else if (e - s == 3 && t[s].IsName && t[s + 1].IsOp(".") && t[s + 2].IsName) tag = t[s + 2].Text;
                 Append("coalesce(");
-                if (tag != null) Append(Literal("<" + tag + ">") + " ||");
                 Append("replace(replace(replace((");
-                Seq(s, exprEnd);
+                Seq(s, e);
                 Append(")::text, '&', '&amp;'), '<', '&lt;'), '>', '&gt;')");
-                if (tag != null) Append("|| " + Literal("</" + tag + ">"));
                 Append(", '')");
             }
-            if (rowTag != "") Append("|| " + Literal("</" + rowTag + ">"));
             Append(", ''");
-            if (order < forXml) { Seq(order, forXml); }
             Append(")");
-            if (from < order) Seq(from, order);
+            if (from < forXml) Seq(from, forXml);
         }
 
         // ------------------------------------------------------------------ UPDATE
@@ -644,7 +579,6 @@ namespace Pastel.Evolution
             while (i + 2 < b && t[i + 1].IsOp(".") && t[i + 2].IsName) i += 2;
             string target = t[i].Text;
             int targetEnd = i + 1;
-            if (targetEnd < b && t[targetEnd].Is("WITH") && targetEnd + 1 < b && t[targetEnd + 1].IsOp("(")) targetEnd = Close(targetEnd + 1) + 1;
             int set = targetEnd;
             if (!t[set].Is("SET")) throw new TSqlException("Expected SET");
             int from = Find(set + 1, b, j => t[j].Is("FROM"));
@@ -742,8 +676,7 @@ namespace Pastel.Evolution
                 s.NameEnd = i;
                 string alias = t[s.NameEnd - 1].Text;
                 if (i < b && t[i].Is("AS")) i++;
-                if (i < b && t[i].IsName && !t[i].Is("ON") && !JoinWords.Contains(t[i].Text) && !t[i].Is("WITH")) alias = t[i++].Text;
-                if (i < b && t[i].Is("WITH") && i + 1 < b && t[i + 1].IsOp("(")) i = Close(i + 1) + 1;
+                if (i < b && t[i].IsName && !t[i].Is("ON") && !JoinWords.Contains(t[i].Text)) alias = t[i++].Text;
                 s.Alias = alias;
                 s.End = i;
                 s.CondStart = s.CondEnd = i;
@@ -760,7 +693,7 @@ namespace Pastel.Evolution
 
         // ------------------------------------------------------------------ DDL
 
-        /// <summary>CREATE TABLE with T-SQL types, IDENTITY(s,i), CLUSTERED, ON [filegroup], trailing commas.</summary>
+        /// <summary>CREATE TABLE with T-SQL types, IDENTITY(s,i), ON [filegroup], trailing commas.</summary>
         void CreateTable(int a, int b)
         {
             int i = a + 2;
@@ -770,9 +703,6 @@ namespace Pastel.Evolution
             int open = i + 1;
             if (!t[open].IsOp("(")) throw new TSqlException("Expected ( after CREATE TABLE " + table);
             int close = Close(open);
-            for (int j = close + 1; j < b; j++)
-                if (!(t[j].Is("ON") || t[j].Is("TEXTIMAGE_ON") || t[j].IsName || t[j].IsOp("(") || t[j].IsOp(")") || t[j].IsOp(",") || t[j].IsOp("=")))
-                    throw new TSqlException("CREATE TABLE option not covered");
             Append("CREATE TABLE");
             Seq(nameStart, i + 1);
             Append("(");
@@ -791,11 +721,6 @@ namespace Pastel.Evolution
         void ColumnOrConstraint(string table, int s, int e)
         {
             var k = t[s];
-            if (k.Kind == TSqlTokKind.Word && (k.Is("CONSTRAINT") || k.Is("PRIMARY") || k.Is("UNIQUE") || k.Is("FOREIGN") || k.Is("CHECK")))
-            {
-                ConstraintWords(s, e);
-                return;
-            }
             Append(k.Kind == TSqlTokKind.Quoted ? Ident(k.Text) : k.Text);
             session.NewNames.Add(new KeyValuePair<string, string>(table, k.Text));
             int typeEnd = TypeEnd(s + 1, e);
@@ -821,42 +746,11 @@ namespace Pastel.Evolution
                     }
                     Append("GENERATED BY DEFAULT AS IDENTITY (START WITH " + seed + " INCREMENT BY " + step + ")");
                 }
-                else if (k.Is("CLUSTERED") || k.Is("NONCLUSTERED")) { }
-                else if (k.IsOp("("))
-                {
-                    int c = Close(j);
-                    if (j > s && (t[j - 1].Is("KEY") || t[j - 1].Is("UNIQUE") || t[j - 1].Is("CLUSTERED") || t[j - 1].Is("NONCLUSTERED")))
-                    {
-                        // key column list: PostgreSQL takes no ASC / DESC here
-                        Append("(");
-                        bool firstKey = true;
-                        for (int x = j + 1; x < c; x++)
-                        {
-                            if (t[x].IsOp(",") || t[x].Is("ASC") || t[x].Is("DESC")) continue;
-                            if (!firstKey) Append(",");
-                            firstKey = false;
-                            Seq(x, x + 1);
-                        }
-                        Append(")");
-                    }
-                    else Seq(j, c + 1);
-                    j = c;
-                }
-                else if (k.Is("COLLATE")) j++;
-                else if (k.Is("ON") && j + 1 < e && t[j + 1].IsName) j++;   // filegroup
-                else if (k.Is("WITH") && j + 1 < e && t[j + 1].IsOp("(")) j = Close(j + 1);
-                else if (k.Is("DEFAULT"))
-                {
-                    Append("DEFAULT");
-                    int c = j + 1;
-                    if (t[c].IsOp("(")) { int cc = Close(c); Seq(c, cc + 1); j = cc; }
-                    else { Seq(c, c + 1); j = c; }
-                }
                 else Seq(j, j + 1);
             }
         }
 
-        /// <summary>ALTER TABLE t ADD column definitions / DROP COLUMN / ALTER COLUMN c type.</summary>
+        /// <summary>ALTER TABLE t ADD column definitions.</summary>
         void AlterTable(int a, int b)
         {
             int i = a + 2;
@@ -878,20 +772,6 @@ namespace Pastel.Evolution
                     ColumnOrConstraint(t[i - 1].Text, s, part.Value);
                 }
             }
-            else if (t[i].Is("ALTER") && t[i + 1].Is("COLUMN"))
-            {
-                Append("ALTER COLUMN");
-                Seq(i + 2, i + 3);
-                int typeEnd = TypeEnd(i + 3, b);
-                Append("TYPE");
-                Append(TypeAt(i + 3, typeEnd, false).PgType);
-                for (int j = typeEnd; j < b; j++)
-                {
-                    if (t[j].Is("NOT") && j + 1 < b && t[j + 1].Is("NULL")) { Append(", ALTER COLUMN"); Seq(i + 2, i + 3); Append("SET NOT NULL"); j++; }
-                    else if (t[j].Is("NULL")) { Append(", ALTER COLUMN"); Seq(i + 2, i + 3); Append("DROP NOT NULL"); }
-                }
-            }
-            else Seq(i, b);
         }
     }
 }

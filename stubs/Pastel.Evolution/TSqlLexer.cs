@@ -7,14 +7,13 @@ namespace Pastel.Evolution
 {
     internal enum TSqlTokKind { Word, Quoted, Var, SysVar, Str, Num, Op }
 
-    /// <summary>One T-SQL token. Word: keyword or plain identifier; Quoted: [x] or "x" (Text without
+    /// <summary>One T-SQL token. Word: keyword or plain identifier; Quoted: [x] (Text without
     /// the brackets); Var: @x; SysVar: @@x; Str: string literal (Text unescaped); Num; Op.</summary>
     internal sealed class TSqlTok
     {
         public TSqlTokKind Kind;
         public string Text;
         public int Pos;
-        public int EndPos;
 
         public bool Is(string word)
         {
@@ -30,17 +29,12 @@ namespace Pastel.Evolution
         {
             get { return Kind == TSqlTokKind.Word || Kind == TSqlTokKind.Quoted; }
         }
-
-        public override string ToString()
-        {
-            return Kind + ":" + Text;
-        }
     }
 
     internal static class TSqlLexer
     {
-        /// <summary>Splits a T-SQL text into tokens: comments dropped, N'..' and '..' strings, [x] and
-        /// "x" identifiers, @variables, @@system values, numbers (a number stops before letters, so
+        /// <summary>Splits a T-SQL text into tokens: -- comments dropped, N'..' and '..' strings, [x]
+        /// identifiers, @variables, @@system values, numbers (a number stops before letters, so
         /// "5ORDER" is 5 and ORDER), and operators.</summary>
         public static List<TSqlTok> Lex(string sql)
         {
@@ -53,17 +47,6 @@ namespace Pastel.Evolution
                 if (c == '-' && i + 1 < n && sql[i + 1] == '-')
                 {
                     while (i < n && sql[i] != '\n' && sql[i] != '\r') i++;
-                    continue;
-                }
-                if (c == '/' && i + 1 < n && sql[i + 1] == '*')
-                {
-                    int depth = 0;
-                    do
-                    {
-                        if (i + 1 < n && sql[i] == '/' && sql[i + 1] == '*') { depth++; i += 2; }
-                        else if (i + 1 < n && sql[i] == '*' && sql[i + 1] == '/') { depth--; i += 2; }
-                        else i++;
-                    } while (depth > 0 && i < n);
                     continue;
                 }
                 int start = i;
@@ -83,12 +66,12 @@ namespace Pastel.Evolution
                         }
                         sb.Append(sql[i++]);
                     }
-                    Add(toks, TSqlTokKind.Str, sb.ToString(), start, i);
+                    Add(toks, TSqlTokKind.Str, sb.ToString(), start);
                     continue;
                 }
-                if (c == '[' || c == '"')
+                if (c == '[')
                 {
-                    char close = c == '[' ? ']' : '"';
+                    char close = ']';
                     i++;
                     var sb = new StringBuilder();
                     while (true)
@@ -102,7 +85,7 @@ namespace Pastel.Evolution
                         }
                         sb.Append(sql[i++]);
                     }
-                    Add(toks, TSqlTokKind.Quoted, sb.ToString(), start, i);
+                    Add(toks, TSqlTokKind.Quoted, sb.ToString(), start);
                     continue;
                 }
                 if (c == '@')
@@ -110,38 +93,31 @@ namespace Pastel.Evolution
                     bool sys = i + 1 < n && sql[i + 1] == '@';
                     i += sys ? 2 : 1;
                     while (i < n && IsWordChar(sql[i])) i++;
-                    Add(toks, sys ? TSqlTokKind.SysVar : TSqlTokKind.Var, sql.Substring(start + (sys ? 2 : 1), i - start - (sys ? 2 : 1)), start, i);
+                    Add(toks, sys ? TSqlTokKind.SysVar : TSqlTokKind.Var, sql.Substring(start + (sys ? 2 : 1), i - start - (sys ? 2 : 1)), start);
                     continue;
                 }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
                 {
                     while (i < n && char.IsDigit(sql[i])) i++;
                     if (i < n && sql[i] == '.') { i++; while (i < n && char.IsDigit(sql[i])) i++; }
-                    if (i + 1 < n && (sql[i] == 'e' || sql[i] == 'E')
-                        && (char.IsDigit(sql[i + 1]) || ((sql[i + 1] == '+' || sql[i + 1] == '-') && i + 2 < n && char.IsDigit(sql[i + 2]))))
-                    {
-                        i += 2;
-                        while (i < n && char.IsDigit(sql[i])) i++;
-                    }
-                    Add(toks, TSqlTokKind.Num, sql.Substring(start, i - start), start, i);
+                    Add(toks, TSqlTokKind.Num, sql.Substring(start, i - start), start);
                     continue;
                 }
                 if (char.IsLetter(c) || c == '_' || c == '#')
                 {
                     while (i < n && IsWordChar(sql[i])) i++;
-                    Add(toks, TSqlTokKind.Word, sql.Substring(start, i - start), start, i);
+                    Add(toks, TSqlTokKind.Word, sql.Substring(start, i - start), start);
                     continue;
                 }
                 string op = c.ToString();
                 if (i + 1 < n)
                 {
                     string two = sql.Substring(i, 2);
-                    if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "!<" || two == "!>"
-                        || two == "+=" || two == "-=" || two == "*=" || two == "/=" || two == "::")
+                    if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "!<" || two == "!>")
                         op = two;
                 }
                 i += op.Length;
-                Add(toks, TSqlTokKind.Op, op, start, i);
+                Add(toks, TSqlTokKind.Op, op, start);
             }
             return toks;
         }
@@ -151,9 +127,9 @@ namespace Pastel.Evolution
             return char.IsLetterOrDigit(c) || c == '_' || c == '#' || c == '$';
         }
 
-        static void Add(List<TSqlTok> toks, TSqlTokKind kind, string text, int start, int end)
+        static void Add(List<TSqlTok> toks, TSqlTokKind kind, string text, int start)
         {
-            toks.Add(new TSqlTok { Kind = kind, Text = text, Pos = start, EndPos = end });
+            toks.Add(new TSqlTok { Kind = kind, Text = text, Pos = start });
         }
     }
 

@@ -11,12 +11,9 @@ namespace Pastel.Evolution
     internal sealed class TSqlBlock : TSqlStmt { public List<TSqlStmt> Body = new List<TSqlStmt>(); }
     internal sealed class TSqlIf : TSqlStmt { public TSqlRange Cond; public TSqlStmt Then, Else; }
     internal sealed class TSqlWhile : TSqlStmt { public TSqlRange Cond; public TSqlStmt Body; }
-    internal sealed class TSqlBreak : TSqlStmt { public bool Continue; }
-    internal sealed class TSqlReturn : TSqlStmt { public TSqlRange Value; }
     internal sealed class TSqlDeclareVar { public string Name; public TSqlType Type; public TSqlRange Init; }
     internal sealed class TSqlDeclare : TSqlStmt { public List<TSqlDeclareVar> Vars = new List<TSqlDeclareVar>(); }
     internal sealed class TSqlDeclareCursor : TSqlStmt { public string Name; public TSqlRange Query; }
-    internal sealed class TSqlSet : TSqlStmt { public string Var; public string Op; public TSqlRange Value; }
     internal sealed class TSqlCursorOp : TSqlStmt { public string Op; public string Cursor; public List<string> Into = new List<string>(); }
     internal sealed class TSqlExecArg { public string Name; public TSqlRange Value; public bool Output; }
     internal sealed class TSqlExec : TSqlStmt
@@ -29,7 +26,6 @@ namespace Pastel.Evolution
     internal sealed class TSqlCreateProc : TSqlStmt { public string Name; public string Definition; }
     internal sealed class TSqlCreateFunction : TSqlStmt { public TSqlRange Range; }
     internal sealed class TSqlDropProc : TSqlStmt { public List<string> Names = new List<string>(); }
-    internal sealed class TSqlIgnored : TSqlStmt { }
     /// <summary>A query or other statement handed on as translated text (SELECT, INSERT, UPDATE,
     /// DELETE, CREATE TABLE, ALTER TABLE, DROP ...).</summary>
     internal sealed class TSqlQuery : TSqlStmt { public TSqlRange Range; }
@@ -85,30 +81,24 @@ namespace Pastel.Evolution
         }
 
         /// <summary>Parses the parameter list and body of a kept CREATE PROC text.</summary>
-        public static void ParseProcedure(string definition, out List<TSqlDeclareVar> parameters, out List<bool> outputs, out List<TSqlStmt> body)
+        public static void ParseProcedure(string definition, out List<TSqlDeclareVar> parameters, out List<TSqlStmt> body)
         {
             var parser = new TSqlParser(definition);
             parser.Expect("CREATE");
             if (!parser.Accept("PROC") && !parser.Accept("PROCEDURE")) throw new TSqlException("Not a procedure definition.");
             parser.Name();
             parameters = new List<TSqlDeclareVar>();
-            outputs = new List<bool>();
             bool paren = parser.AcceptOp("(");
             while (parser.Peek(0) != null && parser.Peek(0).Kind == TSqlTokKind.Var)
             {
                 var v = new TSqlDeclareVar { Name = parser.t[parser.p++].Text };
                 parser.Accept("AS");
                 v.Type = parser.Type(false);
-                if (parser.AcceptOp("=")) v.Init = parser.ExprUntil(true, "OUTPUT", "OUT", "READONLY");
-                bool output = parser.Accept("OUTPUT") || parser.Accept("OUT");
-                parser.Accept("READONLY");
+                if (parser.AcceptOp("=")) v.Init = parser.ExprUntil(true);
                 parameters.Add(v);
-                outputs.Add(output);
                 if (!parser.AcceptOp(",")) break;
             }
             if (paren) parser.ExpectOp(")");
-            if (parser.Accept("WITH"))
-                while (!parser.At("AS")) parser.p++;
             parser.Expect("AS");
             body = new List<TSqlStmt>();
             while (parser.p < parser.t.Count)
@@ -271,7 +261,7 @@ namespace Pastel.Evolution
                     if (first == "CREATE" || first == "ALTER") { var prevk = t[p - 1]; if (prevk.Is("AS")) continue; }
                 }
                 if (k.Is("SET") && first == "UPDATE" && !setSeen) { setSeen = true; continue; }
-                if (k.Is("WITH")) continue;   // table hints, CREATE options; no CTEs in the code
+                if (k.Is("WITH")) continue;   // CREATE options; no CTEs in the code
                 break;
             }
             return new TSqlRange(t, start, p);
@@ -318,17 +308,7 @@ namespace Pastel.Evolution
                     s.Body = NextStatement();
                     return s;
                 }
-                case "BREAK": p++; return new TSqlBreak();
-                case "CONTINUE": p++; return new TSqlBreak { Continue = true };
-                case "RETURN":
-                {
-                    p++;
-                    var s = new TSqlReturn();
-                    if (p < t.Count && !IsStatementStart(p) && !t[p].IsOp(";")) s.Value = ExprUntil(false);
-                    return s;
-                }
                 case "DECLARE": return Declare();
-                case "SET": return Set();
                 case "OPEN": case "CLOSE": case "DEALLOCATE":
                 {
                     p++;
@@ -338,13 +318,11 @@ namespace Pastel.Evolution
                 case "FETCH":
                 {
                     p++;
-                    if (At("NEXT") || At("PRIOR") || At("FIRST") || At("LAST"))
+                    if (At("NEXT"))
                     {
-                        if (!At("NEXT")) throw Error("Only FETCH NEXT is covered");
                         p++;
                     }
                     Accept("FROM");
-                    Accept("GLOBAL");
                     var s = new TSqlCursorOp { Op = "FETCH", Cursor = Name() };
                     if (Accept("INTO"))
                     {
@@ -357,8 +335,6 @@ namespace Pastel.Evolution
                     return s;
                 }
                 case "EXEC": case "EXECUTE": return Exec();
-                case "PRINT": p++; ExprUntil(false); return new TSqlIgnored();
-                case "GO": p++; return null;
                 case "CREATE": return Create();
                 case "DROP":
                 {
@@ -367,8 +343,7 @@ namespace Pastel.Evolution
                     {
                         p += 2;
                         var s = new TSqlDropProc();
-                        if (At("IF") && Peek(1) != null && Peek(1).Is("EXISTS")) throw Error("DROP ... IF EXISTS is not covered");
-                        do s.Names.Add(Name()); while (AcceptOp(","));
+                        s.Names.Add(Name());
                         return s;
                     }
                     return new TSqlQuery { Range = SqlStatement() };
@@ -388,7 +363,7 @@ namespace Pastel.Evolution
         TSqlStmt Declare()
         {
             p++;
-            if (p + 1 < t.Count && t[p].IsName && (t[p + 1].Is("CURSOR") || (t[p + 1].Is("INSENSITIVE") || t[p + 1].Is("SCROLL"))))
+            if (p + 1 < t.Count && t[p].IsName && (t[p + 1].Is("CURSOR")))
             {
                 var c = new TSqlDeclareCursor { Name = t[p].Text };
                 p++;
@@ -396,11 +371,6 @@ namespace Pastel.Evolution
                 Expect("FOR");
                 if (!At("SELECT")) throw Error("Expected SELECT");
                 c.Query = SqlStatement();
-                if (Accept("FOR"))
-                {
-                    Accept("READ"); Accept("ONLY");
-                    if (Accept("UPDATE")) { if (Accept("OF")) do Name(); while (AcceptOp(",")); }
-                }
                 return c;
             }
             var d = new TSqlDeclare();
@@ -415,23 +385,6 @@ namespace Pastel.Evolution
                 d.Vars.Add(v);
             } while (AcceptOp(","));
             return d;
-        }
-
-        TSqlStmt Set()
-        {
-            p++;
-            if (p < t.Count && t[p].Kind == TSqlTokKind.Var)
-            {
-                var s = new TSqlSet { Var = t[p++].Text };
-                if (p >= t.Count || t[p].Kind != TSqlTokKind.Op) throw Error("Expected =");
-                s.Op = t[p++].Text;
-                if (s.Op != "=" && s.Op != "+=" && s.Op != "-=" && s.Op != "*=" && s.Op != "/=") throw Error("Expected =");
-                s.Value = ExprUntil(false);
-                return s;
-            }
-            // SET NOCOUNT ON, SET ANSI_NULLS ON, ... : session options without effect here.
-            while (p < t.Count && !t[p].IsOp(";") && !IsStatementStart(p)) p++;
-            return new TSqlIgnored();
         }
 
         TSqlStmt Exec()

@@ -5,30 +5,31 @@
 // variables, cursors and procedure calls are interpreted here; each query or DML/DDL statement is
 // translated to PostgreSQL text (TSqlEmitter) with the variables as positional parameters, and run
 // on the given connection, in the given transaction. General rules only, one per construct:
-//   lexing: N'..', [x] and "x" names (emitted quoted in lower case; plain names go unquoted, so
-//     PostgreSQL folds them and any spelling matches), @v, @@fetch_status / @@rowcount / @@identity,
-//     comments, a number glued to a keyword (5ORDER);
-//   statements: BEGIN ... END, IF cond stmt [ELSE stmt], IF [NOT] EXISTS (query), WHILE, BREAK,
-//     CONTINUE, RETURN, DECLARE @v type [= expr], SET @v = expr, SELECT @a = expr, ... [FROM ...]
+//   lexing: N'..', [x] names (emitted quoted in lower case; plain names go unquoted, so
+//     PostgreSQL folds them and any spelling matches), @v, @@fetch_status / @@identity,
+//     -- comments, a number glued to a keyword (5ORDER);
+//   statements: BEGIN ... END, IF cond stmt [ELSE stmt], IF [NOT] EXISTS (query), WHILE,
+//     DECLARE @v type [= expr], SELECT @a = expr, ... [FROM ...]
 //     (the last row assigns; no row leaves the variables), cursors (DECLARE c CURSOR ... FOR select,
 //     OPEN (reads the rows), FETCH NEXT FROM c INTO, @@fetch_status 0/-1, CLOSE, DEALLOCATE),
 //     EXEC proc [@p =] value [OUTPUT], EXEC @r = proc, EXEC (string expression);
 //   procedures: CREATE PROC is kept in table tsql_procedures (so it outlives the connection) and run
-//     by this interpreter on EXEC; any other procedure is a PostgreSQL function of that name, called
-//     with named arguments given as untyped values (so PostgreSQL converts them as SQL Server would
-//     convert them implicitly); INOUT parameters answer OUTPUT arguments, a set-returning function a
-//     result set, a scalar one the return value; DROP PROC removes either;
-//   queries: TOP n -> LIMIT n (a UNION member with TOP in parentheses), ISNULL (a number literal as
+//     by this interpreter on EXEC proc @p = value; any other procedure is a PostgreSQL function of
+//     that name, called with named arguments given as untyped values (so PostgreSQL converts them as
+//     SQL Server would convert them implicitly; a variable, a literal or NULL, any other argument is
+//     left out); INOUT parameters answer OUTPUT arguments, a scalar function the return value;
+//     DROP PROC name removes a kept procedure;
+//   queries: TOP n -> LIMIT n, ISNULL (a number literal as
 //     replacement goes untyped, so it takes the checked value's type), COUNT -> integer, CAST /
 //     CONVERT types (CONVERT to a character type goes through tsql_convert with its style),
-//     SCOPE_IDENTITY() / @@IDENTITY -> lastval(), FOR XML PATH('x') -> string_agg of the XML text,
+//     @@IDENTITY -> lastval(), FOR XML PATH('') -> string_agg of the XML text,
 //     PIVOT (agg(v) FOR c IN ([a],[b])) -> a grouped derived table, UPDATE alias SET ... FROM t alias
-//     JOIN ... -> UPDATE t AS alias ... FROM the other tables WHERE the join condition, INSERT
-//     without INTO, dbo. dropped, table hints dropped, LIKE -> ILIKE and name = '' / name <> '' ->
+//     JOIN ... -> UPDATE t AS alias ... FROM the other tables WHERE the join condition,
+//     dbo. dropped, LIKE -> ILIKE and name = '' / name <> '' ->
 //     the name's text without trailing blanks compared with '' (SQL Server reads '' as 0 for a
 //     number and ignores trailing blanks);
-//   DDL: CREATE TABLE with T-SQL types, IDENTITY(s,i), CLUSTERED, ASC in key lists, DEFAULT,
-//     ON [filegroup] and trailing commas; ALTER TABLE ADD / ALTER COLUMN; CREATE FUNCTION whose body
+//   DDL: CREATE TABLE with T-SQL types, IDENTITY(s,i),
+//     ON [filegroup] and trailing commas; ALTER TABLE ADD; CREATE FUNCTION whose body
 //     returns one expression or query value (a SQL function, listed as type FN by host.sql's
 //     catalog views).
 // Variables are bound with their declared type, except character variables, which go untyped like a
@@ -87,7 +88,6 @@ namespace Pastel.Evolution
     {
         readonly Dictionary<string, TSqlVar> vars = new Dictionary<string, TSqlVar>(StringComparer.OrdinalIgnoreCase);
         public readonly List<DataTable> Results;
-        public object ReturnValue;
 
         public TSqlScope(List<DataTable> results) { Results = results; }
 
@@ -107,7 +107,7 @@ namespace Pastel.Evolution
         }
     }
 
-    internal enum TSqlFlow { Normal, Break, Continue, Return }
+    internal enum TSqlFlow { Normal }
 
     internal sealed class TSqlCursor
     {
@@ -124,7 +124,6 @@ namespace Pastel.Evolution
         readonly int timeout;
         readonly Dictionary<string, TSqlCursor> cursors = new Dictionary<string, TSqlCursor>(StringComparer.OrdinalIgnoreCase);
         public int FetchStatus = -1;
-        public int RowCount;
         /// <summary>Names created by the statement being run (table, name; table "" for a table's
         /// own name), for tsql_names.</summary>
         public readonly List<KeyValuePair<string, string>> NewNames = new List<KeyValuePair<string, string>>();
@@ -328,8 +327,7 @@ namespace Pastel.Evolution
         {
             foreach (var s in statements)
             {
-                var flow = Run(s, scope);
-                if (flow != TSqlFlow.Normal) return flow;
+                Run(s, scope);
             }
             return TSqlFlow.Normal;
         }
@@ -368,21 +366,9 @@ namespace Pastel.Evolution
             {
                 while (Condition(loop.Cond, scope))
                 {
-                    var flow = Run(loop.Body, scope);
-                    if (flow == TSqlFlow.Break) break;
-                    if (flow == TSqlFlow.Return) return flow;
+                    Run(loop.Body, scope);
                 }
                 return TSqlFlow.Normal;
-            }
-
-            var brk = s as TSqlBreak;
-            if (brk != null) return brk.Continue ? TSqlFlow.Continue : TSqlFlow.Break;
-
-            var ret = s as TSqlReturn;
-            if (ret != null)
-            {
-                if (!ret.Value.IsEmpty) scope.ReturnValue = Evaluate(ret.Value, "integer", scope);
-                return TSqlFlow.Return;
             }
 
             var decl = s as TSqlDeclare;
@@ -393,15 +379,6 @@ namespace Pastel.Evolution
                     var v = scope.Declare(d.Name, d.Type);
                     if (!d.Init.IsEmpty) v.Value = Evaluate(d.Init, d.Type.PgType, scope);
                 }
-                return TSqlFlow.Normal;
-            }
-
-            var set = s as TSqlSet;
-            if (set != null)
-            {
-                if (set.Op != "=") throw new TSqlException("SET @v " + set.Op + " is not covered");
-                var v = scope.Get(set.Var);
-                v.Value = Evaluate(set.Value, v.Type.PgType, scope);
                 return TSqlFlow.Normal;
             }
 
@@ -437,15 +414,11 @@ namespace Pastel.Evolution
                 foreach (var name in drop.Names)
                 {
                     if (NonQuery("DELETE FROM tsql_procedures WHERE name = $1", new[] { Untyped(name) }) > 0) continue;
-                    var found = Scalar("SELECT p.oid::regprocedure::text FROM pg_proc p JOIN pg_description d ON d.objoid = p.oid AND d.classoid = 'pg_proc'::regclass "
-                        + "WHERE p.pronamespace = 'public'::regnamespace AND p.proname = lower($1) AND d.description LIKE 'P:%' LIMIT 1", new[] { Untyped(name) });
-                    if (found is DBNull) throw new TSqlException("Cannot drop the procedure '" + name + "', because it does not exist or you do not have permission.");
-                    NonQuery("DROP FUNCTION " + (string)found, null);
+                    throw new TSqlException("Cannot drop the procedure '" + name + "', because it does not exist or you do not have permission.");
                 }
                 return TSqlFlow.Normal;
             }
 
-            if (s is TSqlIgnored) return TSqlFlow.Normal;
             throw new TSqlException("Statement not covered: " + s.GetType().Name);
         }
 
@@ -485,29 +458,24 @@ namespace Pastel.Evolution
                     if (assign)
                     {
                         object[] last = null;
-                        int rows = 0;
                         while (reader.Read())
                         {
                             last = new object[reader.FieldCount];
                             reader.GetValues(last);
-                            rows++;
                         }
                         if (last != null)
                             for (int i = 0; i < em.AssignedVars.Count; i++) scope.Get(em.AssignedVars[i]).Value = last[i];
-                        RowCount = rows;
                     }
                     else if (reader.FieldCount > 0)
                     {
                         var dt = ReadTable(reader, em.Spellings);
                         scope.Results.Add(dt);
-                        RowCount = dt.Rows.Count;
                     }
-                    else RowCount = reader.RecordsAffected;
                 }
                 return;
             }
             string text = em.Statement(r, TSqlSelectMode.Inner);
-            RowCount = NonQuery(text, em.Params);
+            NonQuery(text, em.Params);
             RegisterNewNames();
         }
 
@@ -532,7 +500,6 @@ namespace Pastel.Evolution
                             c.Rows.Add(row);
                         }
                     c.Position = 0;
-                    RowCount = c.Rows.Count;
                     break;
                 }
                 case "FETCH":
@@ -578,47 +545,35 @@ namespace Pastel.Evolution
         void RunProcedure(TSqlExec e, string definition, TSqlScope caller)
         {
             List<TSqlDeclareVar> parameters;
-            List<bool> outputs;
             List<TSqlStmt> body;
-            TSqlParser.ParseProcedure(definition, out parameters, out outputs, out body);
+            TSqlParser.ParseProcedure(definition, out parameters, out body);
             var scope = new TSqlScope(caller.Results);
             foreach (var p in parameters)
             {
                 var v = scope.Declare(p.Name, p.Type);
                 if (!p.Init.IsEmpty) v.Value = Evaluate(p.Init, p.Type.PgType, scope);
             }
-            var outs = new List<KeyValuePair<TSqlVar, TSqlVar>>();
             for (int n = 0; n < e.Args.Count; n++)
             {
                 var a = e.Args[n];
-                int index = a.Name == null ? n : parameters.FindIndex(p => string.Equals(p.Name, a.Name, StringComparison.OrdinalIgnoreCase));
-                if (index < 0 || index >= parameters.Count)
-                    throw new TSqlException("Procedure " + e.Proc + " has no parameter " + (a.Name == null ? "number " + (n + 1) : "@" + a.Name) + ".");
+                int index = parameters.FindIndex(p => string.Equals(p.Name, a.Name, StringComparison.OrdinalIgnoreCase));
+                if (index < 0)
+                    throw new TSqlException("Procedure " + e.Proc + " has no parameter " + ("@" + a.Name) + ".");
                 var target = scope.Get(parameters[index].Name);
-                if (a.Value.Count == 1 && a.Value[0].Is("DEFAULT")) continue;
                 target.Value = Evaluate(a.Value, target.Type.PgType, caller);
-                if (a.Output && a.Value.Count == 1 && a.Value[0].Kind == TSqlTokKind.Var)
-                    outs.Add(new KeyValuePair<TSqlVar, TSqlVar>(target, caller.Get(a.Value[0].Text)));
             }
             Run(body, scope);
-            foreach (var o in outs) o.Value.Value = ConvertTo(o.Value.Type, o.Key.Value);
-            if (e.ReturnVar != null)
-            {
-                var r = caller.Get(e.ReturnVar);
-                r.Value = ConvertTo(r.Type, scope.ReturnValue ?? 0);
-            }
         }
 
         /// <summary>EXEC of a procedure that is a PostgreSQL function (the host procedures).</summary>
         void CallFunction(TSqlExec e, TSqlScope scope)
         {
-            bool retset = false;
             string modes = null;
             bool found = false;
             using (var cmd = Command("SELECT p.proretset, coalesce(array_to_string(p.proargmodes, ''), '') FROM pg_proc p "
                 + "WHERE p.pronamespace = 'public'::regnamespace AND p.proname = lower($1) LIMIT 1", new[] { Untyped(e.Proc) }))
             using (var r = cmd.ExecuteReader())
-                if (r.Read()) { found = true; retset = r.GetBoolean(0); modes = r.GetString(1); }
+                if (r.Read()) { found = true; modes = r.GetString(1); }
             if (!found) throw new TSqlException("Could not find stored procedure '" + e.Proc + "'.");
 
             var ps = new List<NpgsqlParameter>();
@@ -635,17 +590,8 @@ namespace Pastel.Evolution
                     if (a.Output) outs.Add(new KeyValuePair<string, TSqlVar>((a.Name ?? "").ToLowerInvariant(), scope.Get(v[0].Text)));
                 }
                 else if (v.Count == 1 && (v[0].Kind == TSqlTokKind.Str || v[0].Kind == TSqlTokKind.Num)) value = "'" + v[0].Text.Replace("'", "''") + "'";
-                else if (v.Count == 2 && v[0].IsOp("-") && v[1].Kind == TSqlTokKind.Num) value = "'-" + v[1].Text + "'";
                 else if (v.Count == 1 && v[0].Is("NULL")) value = "NULL";
-                else if (v.Count == 1 && v[0].Is("DEFAULT")) continue;
-                else
-                {
-                    var em = new TSqlEmitter(this, scope);
-                    string expr = em.Expression(v);
-                    int offset = ps.Count;
-                    ps.AddRange(em.Params);
-                    value = offset == 0 ? expr : System.Text.RegularExpressions.Regex.Replace(expr, @"\$(\d+)", m => "$" + (int.Parse(m.Groups[1].Value) + offset));
-                }
+                else continue;
                 args.Add(a.Name != null ? TSqlEmitter.Ident(a.Name) + " => " + value : value);
             }
             string call = TSqlEmitter.Ident(e.Proc) + "(" + string.Join(", ", args) + ")";
@@ -656,18 +602,6 @@ namespace Pastel.Evolution
                 return;
             }
             bool hasOut = modes.Contains('o') || modes.Contains('b');
-            if (retset || modes.Contains('t'))
-            {
-                Registry();
-                using (var cmd = Command("SELECT * FROM " + call, ps))
-                using (var r = cmd.ExecuteReader())
-                {
-                    var dt = ReadTable(r, null);
-                    scope.Results.Add(dt);
-                    RowCount = dt.Rows.Count;
-                }
-                return;
-            }
             if (hasOut)
             {
                 using (var cmd = Command("SELECT * FROM " + call, ps))
@@ -689,7 +623,7 @@ namespace Pastel.Evolution
 
         // ------------------------------------------------------------------ CREATE FUNCTION
 
-        /// <summary>CREATE FUNCTION name (@p type, ...) RETURNS type [WITH ...] AS BEGIN RETURN expr END
+        /// <summary>CREATE FUNCTION name (@p type, ...) RETURNS type [WITH EXECUTE AS ...] AS BEGIN RETURN expr END
         /// (or AS RETURN expr) becomes a SQL function returning that expression's value.</summary>
         void CreateFunction(TSqlRange r, TSqlScope scope)
         {
@@ -723,13 +657,9 @@ namespace Pastel.Evolution
             string returns = TypeOf(t, retStart, i);
             if (t[i].Is("WITH"))
             {
-                // options: EXECUTE AS CALLER | OWNER | SELF | 'user', SCHEMABINDING, ... ON NULL INPUT
-                do
-                {
-                    i++;
-                    if (t[i].Is("EXECUTE") || t[i].Is("EXEC")) i += 3;
-                    else while (i < r.End && !t[i].IsOp(",") && !t[i].Is("AS") && !t[i].Is("BEGIN")) i++;
-                } while (i < r.End && t[i].IsOp(","));
+                // option: EXECUTE AS CALLER | OWNER | SELF | 'user'
+                i++;
+                if (t[i].Is("EXECUTE") || t[i].Is("EXEC")) i += 3;
             }
             if (t[i].Is("AS")) i++;
             int bodyEnd = r.End;
