@@ -380,25 +380,24 @@ namespace Pastel.Evolution
         /// <summary>Emits one SELECT starting at a (up to b); returns where it stopped.</summary>
         int Query(int a, int b, TSqlSelectMode mode)
         {
-            int end = b;
             int i = a + 1;
             Append("SELECT");
             string limit = null;
-            if (i < end && (t[i].Is("DISTINCT") || t[i].Is("ALL"))) { Append(t[i].Text.ToUpperInvariant()); i++; }
-            if (i < end && t[i].Is("TOP"))
+            if (i < b && (t[i].Is("DISTINCT") || t[i].Is("ALL"))) { Append(t[i].Text.ToUpperInvariant()); i++; }
+            if (i < b && t[i].Is("TOP"))
             {
                 i++;
                 limit = t[i++].Text;
-                if (i < end && t[i].Is("PERCENT")) throw new TSqlException("TOP ... PERCENT is not covered");
+                if (i < b && t[i].Is("PERCENT")) throw new TSqlException("TOP ... PERCENT is not covered");
             }
-            int from = Find(i, end, j => t[j].Is("FROM") || t[j].Is("INTO"));
-            int forXml = Find(i, end, j => t[j].Is("FOR") && j + 1 < end && t[j + 1].Is("XML"));
+            int from = Find(i, b, j => t[j].Is("FROM") || t[j].Is("INTO"));
+            int forXml = Find(i, b, j => t[j].Is("FOR") && j + 1 < b && t[j + 1].Is("XML"));
             int listEnd = Math.Min(from, forXml);
             int clausesEnd = forXml;
 
-            if (forXml < end)
+            if (forXml < b)
             {
-                XmlPathAggregate(i, listEnd, from, clausesEnd, end);
+                XmlPathAggregate(i, listEnd, from, clausesEnd, b);
             }
             else
             {
@@ -406,7 +405,7 @@ namespace Pastel.Evolution
                 if (from < clausesEnd) FromAndRest(from, clausesEnd);
             }
             if (limit != null) { Append("LIMIT"); Append(limit); }
-            return end;
+            return b;
         }
 
         void SelectList(int a, int b, TSqlSelectMode mode)
@@ -578,11 +577,10 @@ namespace Pastel.Evolution
             int targetStart = i;
             while (i + 2 < b && t[i + 1].IsOp(".") && t[i + 2].IsName) i += 2;
             string target = t[i].Text;
-            int targetEnd = i + 1;
-            int set = targetEnd;
+            int set = i + 1;
             if (!t[set].Is("SET")) throw new TSqlException("Expected SET");
             int from = Find(set + 1, b, j => t[j].Is("FROM"));
-            int where = Find(from, b, j => t[j].Is("WHERE"));
+            int where = Find(set + 1, b, j => t[j].Is("WHERE"));
             int option = Find(where, b, j => t[j].Is("OPTION"));
 
             Source targetSource = null;
@@ -601,7 +599,7 @@ namespace Pastel.Evolution
                 Append(Ident(target));
             }
             Append("SET");
-            var sets = SplitCommas(set + 1, from);
+            var sets = SplitCommas(set + 1, Math.Min(from, where));
             for (int n = 0; n < sets.Count; n++)
             {
                 if (n > 0) Append(",");
@@ -609,13 +607,12 @@ namespace Pastel.Evolution
                 int eq = Find(s, e, j => t[j].IsOp("="));
                 Seq(eq - 1, eq);      // the column, without its qualifier
                 Append("=");
-                if (t[eq + 1].Kind == TSqlTokKind.Str && t[eq + 1].Text == "" && (eq + 2 == e || t[eq + 2].Is("WHERE")))
+                if (e == eq + 2 && t[eq + 1].Kind == TSqlTokKind.Str && t[eq + 1].Text == "")
                 {
                     // '' takes the column's type as SQL Server converts it (host.sql's tsql_blank)
                     Append("tsql_blank(" + Ident(target) + ".");
                     Seq(eq - 1, eq);
                     Append(")");
-                    Seq(eq + 2, e);   // without FROM, the WHERE clause ends the last item
                 }
                 else Seq(eq + 1, e);
             }

@@ -25,7 +25,7 @@ namespace Pastel.Evolution
     }
     internal sealed class TSqlCreateProc : TSqlStmt { public string Name; public string Definition; }
     internal sealed class TSqlCreateFunction : TSqlStmt { public TSqlRange Range; }
-    internal sealed class TSqlDropProc : TSqlStmt { public List<string> Names = new List<string>(); }
+    internal sealed class TSqlDropProc : TSqlStmt { public string Name; }
     /// <summary>A query or other statement handed on as translated text (SELECT, INSERT, UPDATE,
     /// DELETE, CREATE TABLE, ALTER TABLE, DROP ...).</summary>
     internal sealed class TSqlQuery : TSqlStmt { public TSqlRange Range; }
@@ -342,9 +342,7 @@ namespace Pastel.Evolution
                     if (next != null && (next.Is("PROC") || next.Is("PROCEDURE")))
                     {
                         p += 2;
-                        var s = new TSqlDropProc();
-                        s.Names.Add(Name());
-                        return s;
+                        return new TSqlDropProc { Name = Name() };
                     }
                     return new TSqlQuery { Range = SqlStatement() };
                 }

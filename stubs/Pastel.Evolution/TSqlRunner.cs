@@ -107,8 +107,6 @@ namespace Pastel.Evolution
         }
     }
 
-    internal enum TSqlFlow { Normal }
-
     internal sealed class TSqlCursor
     {
         public TSqlRange Query;
@@ -323,13 +321,12 @@ namespace Pastel.Evolution
             Run(statements, scope);
         }
 
-        TSqlFlow Run(List<TSqlStmt> statements, TSqlScope scope)
+        void Run(List<TSqlStmt> statements, TSqlScope scope)
         {
             foreach (var s in statements)
             {
                 Run(s, scope);
             }
-            return TSqlFlow.Normal;
         }
 
         object Evaluate(TSqlRange expr, string pgType, TSqlScope scope)
@@ -346,19 +343,20 @@ namespace Pastel.Evolution
             return Convert.ToInt32(Scalar(sql, em.Params)) == 1;
         }
 
-        TSqlFlow Run(TSqlStmt s, TSqlScope scope)
+        void Run(TSqlStmt s, TSqlScope scope)
         {
             var block = s as TSqlBlock;
-            if (block != null) return Run(block.Body, scope);
+            if (block != null) { Run(block.Body, scope); return; }
 
             var query = s as TSqlQuery;
-            if (query != null) { RunQuery(query.Range, scope); return TSqlFlow.Normal; }
+            if (query != null) { RunQuery(query.Range, scope); return; }
 
             var iff = s as TSqlIf;
             if (iff != null)
             {
-                if (Condition(iff.Cond, scope)) return Run(iff.Then, scope);
-                return iff.Else != null ? Run(iff.Else, scope) : TSqlFlow.Normal;
+                if (Condition(iff.Cond, scope)) Run(iff.Then, scope);
+                else if (iff.Else != null) Run(iff.Else, scope);
+                return;
             }
 
             var loop = s as TSqlWhile;
@@ -368,7 +366,7 @@ namespace Pastel.Evolution
                 {
                     Run(loop.Body, scope);
                 }
-                return TSqlFlow.Normal;
+                return;
             }
 
             var decl = s as TSqlDeclare;
@@ -379,7 +377,7 @@ namespace Pastel.Evolution
                     var v = scope.Declare(d.Name, d.Type);
                     if (!d.Init.IsEmpty) v.Value = Evaluate(d.Init, d.Type.PgType, scope);
                 }
-                return TSqlFlow.Normal;
+                return;
             }
 
             var cursorDecl = s as TSqlDeclareCursor;
@@ -387,14 +385,14 @@ namespace Pastel.Evolution
             {
                 if (cursors.ContainsKey(cursorDecl.Name)) throw new TSqlException("A cursor with the name '" + cursorDecl.Name + "' already exists.");
                 cursors[cursorDecl.Name] = new TSqlCursor { Query = cursorDecl.Query, Scope = scope };
-                return TSqlFlow.Normal;
+                return;
             }
 
             var op = s as TSqlCursorOp;
-            if (op != null) { CursorOp(op, scope); return TSqlFlow.Normal; }
+            if (op != null) { CursorOp(op, scope); return; }
 
             var exec = s as TSqlExec;
-            if (exec != null) { Exec(exec, scope); return TSqlFlow.Normal; }
+            if (exec != null) { Exec(exec, scope); return; }
 
             var proc = s as TSqlCreateProc;
             if (proc != null)
@@ -402,21 +400,18 @@ namespace Pastel.Evolution
                 if (!(Scalar("SELECT object_id($1)", new[] { Untyped(proc.Name) }) is DBNull))
                     throw new TSqlException("There is already an object named '" + proc.Name + "' in the database.");
                 NonQuery("INSERT INTO tsql_procedures (name, definition) VALUES ($1, $2)", new[] { Untyped(proc.Name), Untyped(proc.Definition) });
-                return TSqlFlow.Normal;
+                return;
             }
 
             var fn = s as TSqlCreateFunction;
-            if (fn != null) { CreateFunction(fn.Range, scope); return TSqlFlow.Normal; }
+            if (fn != null) { CreateFunction(fn.Range, scope); return; }
 
             var drop = s as TSqlDropProc;
             if (drop != null)
             {
-                foreach (var name in drop.Names)
-                {
-                    if (NonQuery("DELETE FROM tsql_procedures WHERE name = $1", new[] { Untyped(name) }) > 0) continue;
-                    throw new TSqlException("Cannot drop the procedure '" + name + "', because it does not exist or you do not have permission.");
-                }
-                return TSqlFlow.Normal;
+                if (NonQuery("DELETE FROM tsql_procedures WHERE name = $1", new[] { Untyped(drop.Name) }) == 0)
+                    throw new TSqlException("Cannot drop the procedure '" + drop.Name + "', because it does not exist or you do not have permission.");
+                return;
             }
 
             throw new TSqlException("Statement not covered: " + s.GetType().Name);
