@@ -101,6 +101,7 @@ namespace UtilityModule.Tests
         public void UserDefinedFieldsOfAnInvoiceAreListedByTypeAndSaved()
         {
             long inv = System.Convert.ToInt64(app.Scalar("INSERT INTO InvNum (DocType, InvNumber) VALUES (0, 'DUDF1'); SELECT @@IDENTITY"));
+            app.Sql("INSERT INTO InvNum (DocType, InvNumber) VALUES (1, 'DUDF1C')");   // a credit note: not an invoice
             var fields = new[] { "ucIDInvNote', 'Note', 0, NULL", "udIDInvDue', 'Due', 3, NULL", "ubIDInvDone', 'Done', 4, NULL", "ulIDInvKind', 'Kind', 5, 'A;B;C'" }
                 .Select(f => app.Id("INSERT INTO _rtblUserDict (cTableName, cFieldName, cFieldDescription, iFieldType, cLookupOptions) VALUES ('InvNum', '" + f + ")")).ToArray();
             var old = new[] { "Old note", "2026-01-31", "0", "A" };
@@ -114,6 +115,7 @@ namespace UtilityModule.Tests
                 Ui.Field<LookUpEdit>(frm, "cmbModuleUDFs").EditValue = 8;
                 Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").EditValue = inv;
             });
+            Assert.DoesNotContain("DUDF1C", Ui.Run(() => ((System.Data.DataTable)Ui.Field<LookUpEdit>(frm, "cmbUDFsInvNo").Properties.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Reference"].ToString()).ToArray()));
             Assert.Equal(new[] { "Note=Old note", "Due=2026/01/31", "Done=False", "Kind=A" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value).ToArray()));
             Ui.Run(() =>
             {

@@ -1,5 +1,6 @@
 using Pastel.Evolution;
 using System;
+using System.Globalization;
 
 namespace Utility_Module
 {
@@ -64,9 +65,9 @@ namespace Utility_Module
         {
             // Placeholder numbers do not follow the parameter list. MFPID is {23}, and cPayeeName,
             // bPrintCheque, Reference2 and BranchID follow as {24} to {27}, so the argument list
-            // must keep this order. TxBranchID is the only value written without quotes. The date
-            // uses the current culture's abbreviated month name.
-            sql = string.Format(@"DECLARE @RC bigint 
+            // must keep this order. TxBranchID is the only value written without quotes. Dates and
+            // amounts are written in the invariant culture, whatever culture the caller runs under.
+            sql = string.Format(CultureInfo.InvariantCulture, @"DECLARE @RC bigint 
                      EXEC _bspPostGLTrans 
                         @AutoIdx           = @RC OUTPUT, 
                         @TxDate            = '{0:dd MMM yyyy}', 
@@ -164,7 +165,7 @@ sql +=
             // Argument order differs from the parameter order. Outstanding and ForeignOutstanding
             // are {19} and {20}, InvNumKey is {21}, and Reference2 comes before SettlementTermsID.
             // Rep, till, link-account and property fields are always sent as 0.
-            sql = string.Format(@"DECLARE @RC bigint 
+            sql = string.Format(CultureInfo.InvariantCulture, @"DECLARE @RC bigint 
                      EXEC _bspPostARTrans 
                         @AutoIdx            = @RC OUTPUT, 
                         @TxDate             = '{0:dd MMM yyyy}', 
@@ -256,7 +257,7 @@ sql +=
             int SettlementTermsID,
             int BranchID)
         {
-            sql = string.Format(@"DECLARE @RC bigint 
+            sql = string.Format(CultureInfo.InvariantCulture, @"DECLARE @RC bigint 
                      EXEC _bspPostAPTrans 
                         @AutoIdx            = @RC OUTPUT, 
                         @TxDate             = '{0:dd MMM yyyy}', 

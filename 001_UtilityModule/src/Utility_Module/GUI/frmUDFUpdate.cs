@@ -96,47 +96,47 @@ namespace Utility_Module.GUI
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 6)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 1 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 7)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 2 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 8)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 0 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 9)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 8 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 10)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 7 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 11)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 6 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 12)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 5 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 13)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 3 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 14)
             {
-                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
+                sql = "SELECT AutoIndex AS Id, InvNumber AS [Reference] FROM InvNum WHERE DocType = 4 AND InvNumber <> '' AND InvNumber IS NOT NULL ORDER BY InvNumber";
                 lblInvoiceNumber.Text = "Inv No:";
             }
             else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 15)
@@ -630,7 +630,7 @@ namespace Utility_Module.GUI
 
                         string dbCustomerOrderTable = dgvUDFHeader[3, i].Value.ToString();
                         string cFieldName = dgvUDFHeader[0, i].Value.ToString();
-                        string cFieldValue = dgvUDFHeader[2, i].Value.ToString().Replace("'", "");
+                        string cFieldValue = dgvUDFHeader[2, i].Value.ToString();
                         string whereClause = dgvUDFHeader[4, i].Value.ToString();
 
                         string type = dgvUDFHeader[5, i].Value.ToString();
@@ -657,14 +657,14 @@ namespace Utility_Module.GUI
                             if (cFieldValue.Trim() != currentValue.Trim())
                             {
                                 string sqlStatement = $@"INSERT INTO _etblUserHistLink (UserDictID, TableID, UserValue, LastModifiedDate, _etblUserHistLink_iBranchID, _etblUserHistLink_iCreatedBranchID) 
-                                     VALUES ({idUserDict}, {tableID}, '{cFieldValue}', GETDATE(), 0, 0) ";
+                                     VALUES ({idUserDict}, {tableID}, '{cFieldValue.Replace("'", "''")}', GETDATE(), 0, 0) ";
                                 DatabaseContext.ExecuteCommandNonQuery(sqlStatement);
                             }
                         }
                         else
                         {
                             string sqlStatement = @"UPDATE " + dbCustomerOrderTable + @" 
-                                           SET " + cFieldName + @" = '" + cFieldValue + @"' 
+                                           SET " + cFieldName + @" = '" + cFieldValue.Replace("'", "''") + @"' 
                                            WHERE " + whereClause + @" = '" + RecordKey.Replace("'", "''") + @"' ";
                             DatabaseContext.ExecuteCommandNonQuery(sqlStatement);
                         }
