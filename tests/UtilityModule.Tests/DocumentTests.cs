@@ -66,7 +66,8 @@ namespace UtilityModule.Tests
         {
             long inv = System.Convert.ToInt64(app.Scalar("INSERT INTO InvNum (DocType, DocState, InvNumber, ExtOrderNum, cTaxNumber, cAccountName, Address1, Address2, PAddress1) VALUES (0, 4, 'DPD1', 'Old order', 'Old tax', 'Old name', 'Old street', 'Old town', 'Old box'); SELECT @@IDENTITY"));
             app.Sql("INSERT INTO _btblInvoiceLines (iInvoiceID, iLineID, iModule, cDescription, cLineNotes) VALUES (" + inv + ", 1, 1, 'Line', 'Old note')");
-            app.Sql("INSERT INTO PostAR (Reference, InvNumKey) VALUES ('DPD1', " + inv + "); INSERT INTO PostST (Reference, InvNumKey) VALUES ('DPD1', " + inv + "); INSERT INTO PostGL (Reference) VALUES ('DPD1')");
+            app.Sql("INSERT INTO PostAR (Reference, InvNumKey, cAuditNumber) VALUES ('DPD1', " + inv + ", 'DPDA1'); INSERT INTO PostST (Reference, InvNumKey) VALUES ('DPD1', " + inv + "); INSERT INTO PostGL (Reference, cAuditNumber) VALUES ('DPD1', 'DPDA1')");
+            app.Sql("INSERT INTO PostGL (Reference, cAuditNumber, ExtOrderNum) VALUES ('DPD1', 'DPDA2', 'Other')");   // another posting with the same reference
             var frm = app.Open<frmProcessedDocumentUpdate>("bbiProcessedDocumentDetailsUpdate_ItemClick");
             var refused = Ui.Messages(() => Ui.Field<Button>(frm, "btnSave").PerformClick());
             Assert.StartsWith("Failed to save changes", Assert.Single(refused));
@@ -75,7 +76,8 @@ namespace UtilityModule.Tests
             Assert.Equal(new[] { "Old order", "Old tax", "Old name", "Old box\n\n\n\n\n", "Old street\nOld town\n\n\n\n", "Old note" }, shown.Select(t => t.Replace("\r", "")));
             Assert.Equal("New 0|New 1|New 2|New street|New town||New box|", app.Scalar("SELECT ExtOrderNum + '|' + cTaxNumber + '|' + cAccountName + '|' + Address1 + '|' + Address2 + '|' + Address3 + '|' + PAddress1 + '|' + PAddress2 FROM InvNum WHERE AutoIndex = " + inv));
             Assert.Equal("New note", app.Scalar("SELECT cLineNotes FROM _btblInvoiceLines WHERE iInvoiceID = " + inv));
-            Assert.Equal("New 0|New 0|New 0", app.Scalar("SELECT A.ExtOrderNum + '|' + S.ExtOrderNum + '|' + G.ExtOrderNum FROM PostAR A, PostST S, PostGL G WHERE A.Reference = 'DPD1' AND S.Reference = 'DPD1' AND G.Reference = 'DPD1'"));
+            Assert.Equal("New 0|New 0|New 0", app.Scalar("SELECT A.ExtOrderNum + '|' + S.ExtOrderNum + '|' + G.ExtOrderNum FROM PostAR A, PostST S, PostGL G WHERE A.Reference = 'DPD1' AND S.Reference = 'DPD1' AND G.cAuditNumber = 'DPDA1'"));
+            Assert.Equal("Other", app.Scalar("SELECT ExtOrderNum FROM PostGL WHERE cAuditNumber = 'DPDA2'"));
             Ui.Run(() => frm.Close());
         }
 
@@ -185,6 +187,11 @@ namespace UtilityModule.Tests
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbAssetCode").EditValue = asset);
             Assert.Equal("Forklift", Ui.Run(() => Ui.Field<TextBox>(frm, "lblChangeAssetCode_16").Text));
             Assert.Equal(new[] { "Please enter in a valid (new) asset code " }, Ui.Messages(() => Ui.Field<Button>(frm, "cmbUpdateAssetCode").PerformClick()));
+            Ui.Run(() => Ui.Field<TextBox>(frm, "txtNewAssetCode").Text = "DFA2");
+            app.Sql("INSERT INTO _btblFAAsset (cAssetCode, cAssetDesc) VALUES ('DFA3', 'Crane')");
+            Ui.Run(() => Ui.Field<TextBox>(frm, "txtNewAssetCode").Text = "DFA3");
+            Assert.Equal(new[] { "Asset Code DFA3 is already in use, please enter in a different (new) asset code " }, Ui.Messages(() => Ui.Field<Button>(frm, "cmbUpdateAssetCode").PerformClick()));
+            Assert.Equal("DFA1", app.Scalar("SELECT cAssetCode FROM _btblFAAsset WHERE idAssetNo = " + asset));
             Ui.Run(() => Ui.Field<TextBox>(frm, "txtNewAssetCode").Text = "DFA2");
             Assert.Equal(new[] { "Asset Code has been changed" }, Ui.Messages(() => Ui.Field<Button>(frm, "cmbUpdateAssetCode").PerformClick()));
             Assert.Equal("DFA2", app.Scalar("SELECT cAssetCode FROM _btblFAAsset WHERE idAssetNo = " + asset));

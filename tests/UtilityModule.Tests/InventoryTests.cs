@@ -35,11 +35,14 @@ namespace UtilityModule.Tests
             Assert.Equal("Old bolt", Ui.Run(() => Ui.Field<TextBox>(frm, "lblOldCodeDescription").Text));
             Assert.Empty(Ui.Messages(() => Ui.Field<Button>(frm, "cmdAdd").PerformClick()));
             Assert.Equal("MI-OLD", Ui.Run(() => (string)list.Items[0]));
+            Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbOldMergeItemCode").Text = "MI-NEW");   // the destination listed too
+            Assert.Empty(Ui.Messages(() => Ui.Field<Button>(frm, "cmdAdd").PerformClick()));
 
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbDestMergeItemCode").Text = "MI-NEW");
             Assert.Equal(new[] { "All item codes have been successfully merged into code: MI-NEW" },
                 Ui.Messages(() => Ui.Field<Button>(frm, "cmdMerge").PerformClick()));
             Assert.Equal("0", app.Scalar("SELECT COUNT(*) FROM StkItem WHERE StockLink = " + old).ToString());
+            Assert.Equal("1", app.Scalar("SELECT COUNT(*) FROM StkItem WHERE StockLink = " + dest).ToString());
             Assert.Equal(dest.ToString(), app.Scalar("SELECT iStockCodeID FROM _btblInvoiceLines WHERE idInvoiceLines = " + line).ToString());
             Assert.Equal(dest.ToString(), app.Scalar("SELECT MAX(ComponentStockLink) FROM BomComp").ToString());
             Assert.Equal(old + "|MI-OLD|Old bolt|" + dest + "|MI-NEW|New bolt",

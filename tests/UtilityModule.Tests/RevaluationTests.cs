@@ -273,6 +273,7 @@ namespace UtilityModule.Tests
             Invoice("PostAP", b, cur, 16000, 1000);
 
             var form = app.Open<Utility_Module.frmFCAPTransactionReval>("bbiCurrRevalueAPbyTransaction_ItemClick");
+            Assert.Empty(Click(form, "cmdCreditUpdate"));   // nothing loaded yet: no Revalue
             Ui.Run(() =>
             {
                 Ui.Field<DevExpress.XtraEditors.DateEdit>(form, "dtCreditTransDate").DateTime = RevalueDate;

@@ -238,8 +238,11 @@ namespace Utility_Module
                     this.lblNoneToShow.Visible = false;
                     this.gridView1.BestFitColumns();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    // The rows listed are not those of this currency and rate: no Revalue until a load succeeds.
+                    this.cmdCreditUpdate.Enabled = false;
+                    MessageBox.Show("Failed to load the transactions" + Environment.NewLine + "Error: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -721,6 +724,7 @@ namespace Utility_Module
             // 
             this.cmdCreditUpdate.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.cmdCreditUpdate.FlatStyle = FlatStyle.System;
+            this.cmdCreditUpdate.Enabled = false;
             this.cmdCreditUpdate.Location = new Point(911, 525);
             this.cmdCreditUpdate.Name = "cmdCreditUpdate";
             this.cmdCreditUpdate.Size = new Size(68, 25);

@@ -53,8 +53,11 @@ namespace Utility_Module
                 this.gridControl1.DataSource = this.dtMain;
                 this.lblNoneToShow.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The rows listed are not those of this currency and rate: no Revalue until a load succeeds.
+                this.cmdCreditUpdate.Enabled = false;
+                MessageBox.Show("Failed to load the transactions" + Environment.NewLine + "Error: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -282,7 +282,7 @@ namespace Utility_Module
             BranchID = cmbBranch.EditValue == null ? 0 : int.Parse(cmbBranch.EditValue.ToString());
 
             // The default revaluation profit and loss accounts come from the supplier defaults row
-            // for this branch. A value of 0 means none is set.
+            // for this branch. A value of 0 means none is set, as when the branch has no defaults row.
             sql = string.Format(@"select IsNull(iRevProfitAcc, 0) AS iRevProfitAcc, 
                             IsNull(iRevLossAcc, 0) AS iRevLossAcc
                      from VenDef
@@ -290,8 +290,8 @@ namespace Utility_Module
 
             var dr = DatabaseContext.ExecuteCommandSingleRow(sql);
 
-            cmbProfitAccount.EditValue = int.Parse(dr["iRevProfitAcc"].ToString());
-            cmbLossAccount.EditValue = int.Parse(dr["iRevLossAcc"].ToString());
+            cmbProfitAccount.EditValue = dr == null ? 0 : int.Parse(dr["iRevProfitAcc"].ToString());
+            cmbLossAccount.EditValue = dr == null ? 0 : int.Parse(dr["iRevLossAcc"].ToString());
 
             // Reloads the grid, since the query filters on BranchID.
             cmdLoad_Click(sender, e);
@@ -376,9 +376,11 @@ namespace Utility_Module
                     lblNoneToShow.Visible = false;
                     gridView1.BestFitColumns();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    // The rows listed are not those of this currency and rate: no Revalue until a load succeeds.
+                    cmdCreditUpdate.Enabled = false;
+                    MessageBox.Show("Failed to load the transactions" + Environment.NewLine + "Error: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

@@ -267,8 +267,8 @@ namespace Utility_Module
 
             DataRow dr = DatabaseContext.ExecuteCommandSingleRow(sql);
 
-            cmbProfitAccount.EditValue = Int32.Parse(dr["iRevProfitAcc"].ToString());
-            cmbLossAccount.EditValue = Int32.Parse(dr["iRevLossAcc"].ToString());
+            cmbProfitAccount.EditValue = dr == null ? 0 : Int32.Parse(dr["iRevProfitAcc"].ToString());
+            cmbLossAccount.EditValue = dr == null ? 0 : Int32.Parse(dr["iRevLossAcc"].ToString());
             btnRefresh_Click(sender, e);
         }
 
@@ -340,8 +340,11 @@ namespace Utility_Module
 
                 gridView1.BestFitColumns();
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                // The rows listed are not those of this currency and rate: no Revalue until a load succeeds.
+                cmdDebitUpdate.Enabled = false;
+                MessageBox.Show("Failed to load the transactions" + Environment.NewLine + "Error: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

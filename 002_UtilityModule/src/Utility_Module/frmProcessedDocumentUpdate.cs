@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Pastel.Evolution;
 using System.Threading;
@@ -275,17 +276,20 @@ namespace Utility_Module
 
                 DatabaseContext.ExecuteCommandNonQuery(sql);
 
+                // The document's own GL entries: its reference, and the audit number of its customer or supplier posting.
                 if (type <= 9)
                     sql = "UPDATE PostGL" + Environment.NewLine +
-                         "                             SET ExtOrderNum = '" + this.txtExtOrderNumber.Text.Trim().Replace("'", "") + "'" + Environment.NewLine +
-                         "                             WHERE Reference = '" + invoiceReference + "' ";
+                         "                             SET ExtOrderNum = @ExtOrderNum" + Environment.NewLine +
+                         "                             WHERE Reference = @Reference" + Environment.NewLine +
+                         "                               AND cAuditNumber IN (SELECT cAuditNumber FROM PostAR WHERE InvNumKey = @InvNumKey UNION SELECT cAuditNumber FROM PostAP WHERE InvNumKey = @InvNumKey) ";
                 else
                     sql = "UPDATE PostGL" + Environment.NewLine +
                           "                             SET ExtOrderNum = '" + this.txtExtOrderNumber.Text.Trim().Replace("'", "") + "'" + Environment.NewLine +
                           "                             WHERE ID = 'JCI'" + Environment.NewLine +
                           "                               AND Reference = '" + invoiceReference + "' ";
 
-                DatabaseContext.ExecuteCommandNonQuery(sql);
+                DatabaseContext.ExecuteCommandNonQuery(sql, new SqlParameter("@ExtOrderNum", this.txtExtOrderNumber.Text.Trim().Replace("'", "")),
+                    new SqlParameter("@Reference", invoiceNumber), new SqlParameter("@InvNumKey", this.cmbDocumentNumber.EditValue));
 
                 foreach (DataGridViewRow row in grdLineNotes.Rows)
                 {

@@ -2,6 +2,7 @@ using Pastel.Evolution;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -120,6 +121,12 @@ namespace Utility_Module.GUI
             if (cmbAssetCode.Text.Trim() == txtNewAssetCode.Text.Trim())
             {
                 MessageBox.Show("Please enter in a different (new) asset code ");
+                return;
+            }
+            // A code that another asset already carries would be shared by both after the rename.
+            if (Convert.ToInt32(DatabaseContext.ExecuteCommandScalar("SELECT COUNT(*) FROM _btblFAAsset WHERE cAssetCode = @Code", new SqlParameter("@Code", txtNewAssetCode.Text.Trim()))) > 0)
+            {
+                MessageBox.Show("Asset Code " + txtNewAssetCode.Text.Trim() + " is already in use, please enter in a different (new) asset code ");
                 return;
             }
 

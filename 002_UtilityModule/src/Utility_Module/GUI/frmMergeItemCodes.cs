@@ -167,6 +167,9 @@ namespace Utility_Module.GUI
                     // Each listed code is looked up again at merge time. A lookup that throws
                     // aborts the whole batch through the catch below.
                     InventoryItem iiSrcItem = new InventoryItem(item);
+                    // The destination itself, listed too, has nothing to move and must not be deleted.
+                    if (iiSrcItem.LongID == iiDestItem.LongID)
+                        continue;
 
                     // Both values are StockLink numbers, not item codes. Every reference table is
                     // repointed before the log insert and the delete. The delete must stay last
