@@ -56,7 +56,10 @@ unix_socket_directories = ''
 EOF
 fi
 
-if ! $RUN "$BIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
+# Started unless a server answers on the port: a postmaster.pid left by a killed server may name a
+# process that now is another one, so pg_ctl's status is no proof.
+if ! "$BIN/pg_isready" -q -h 127.0.0.1 -p "$PORT"; then
+    rm -f "$PGDATA/postmaster.pid"
     $RUN "$BIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w -t 60 -o "-p $PORT" start >/dev/null
 fi
 
