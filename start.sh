@@ -6,7 +6,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 bash stubs/db/start-db.sh
 pg="${UM_PG:-Host=127.0.0.1;Port=5433;Username=postgres}"
-exe=002_UtilityModule/src/Utility_Program/bin/Release/net48/Utility_Program.exe
+exe=src/Utility_Program/bin/Release/net48/Utility_Program.exe
 [ -f "$exe" ] || dotnet build UtilityModule.slnx -c Release -nologo -v q
 run=(mono "$exe" "$pg;Database=um_company|$pg;Database=um_common")
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
