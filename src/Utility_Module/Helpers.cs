@@ -39,8 +39,8 @@ namespace Utility_Module
 
                     // IsNull turns an unset link into 0, so the conversion sees 0 rather than a
                     // database NULL. TOP 1 reads only the first defaults row.
-                    String siql = "SELECT TOP 1 IsNull(iRevProfitAcc, 0) FROM VenDef ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    String sql = "SELECT TOP 1 IsNull(iRevProfitAcc, 0) FROM VenDef ";
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -50,8 +50,8 @@ namespace Utility_Module
             {
                 // There is no WHERE clause, so every VenDef row gets the value. The value must not
                 // be null because its ID is read, and nothing here catches the exception.
-                String siql = String.Format("UPDATE VenDef SET iRevProfitAcc = {0} ", value.ID);
-                DatabaseContext.ExecuteCommandNonQuery(siql);
+                String sql = String.Format("UPDATE VenDef SET iRevProfitAcc = {0} ", value.ID);
+                DatabaseContext.ExecuteCommandNonQuery(sql);
             }
         }
 
@@ -69,8 +69,8 @@ namespace Utility_Module
                 try
                 {
 
-                    String siql = "SELECT TOP 1 IsNull(iRevLossAcc, 0) FROM VenDef ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    String sql = "SELECT TOP 1 IsNull(iRevLossAcc, 0) FROM VenDef ";
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -78,8 +78,8 @@ namespace Utility_Module
             }
             set
             {
-                String siql = String.Format("UPDATE VenDef SET iRevLossAcc = {0} ", value.ID);
-                DatabaseContext.ExecuteCommandNonQuery(siql);
+                String sql = String.Format("UPDATE VenDef SET iRevLossAcc = {0} ", value.ID);
+                DatabaseContext.ExecuteCommandNonQuery(sql);
             }
         }
 
@@ -97,8 +97,8 @@ namespace Utility_Module
                 try
                 {
 
-                    String siql = "SELECT TOP 1 IsNull(iRevProfitAcc, 0) FROM CliDef ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    String sql = "SELECT TOP 1 IsNull(iRevProfitAcc, 0) FROM CliDef ";
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -106,8 +106,8 @@ namespace Utility_Module
             }
             set
             {
-                String siql = String.Format("UPDATE CliDef SET iRevProfitAcc = {0} ", value.ID);
-                DatabaseContext.ExecuteCommandNonQuery(siql);
+                String sql = String.Format("UPDATE CliDef SET iRevProfitAcc = {0} ", value.ID);
+                DatabaseContext.ExecuteCommandNonQuery(sql);
             }
         }
 
@@ -124,8 +124,8 @@ namespace Utility_Module
                 try
                 {
 
-                    String siql = "SELECT TOP 1 IsNull(iRevLossAcc, 0) FROM CliDef ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    String sql = "SELECT TOP 1 IsNull(iRevLossAcc, 0) FROM CliDef ";
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -133,8 +133,8 @@ namespace Utility_Module
             }
             set
             {
-                String siql = String.Format("UPDATE CliDef SET iRevLossAcc = {0} ", value.ID);
-                DatabaseContext.ExecuteCommandNonQuery(siql);
+                String sql = String.Format("UPDATE CliDef SET iRevLossAcc = {0} ", value.ID);
+                DatabaseContext.ExecuteCommandNonQuery(sql);
             }
         }
 
@@ -151,10 +151,10 @@ namespace Utility_Module
                     // Reads Account1Link of the transaction code the customer defaults point to.
                     // With the LEFT JOIN, an unset or unmatched code gives NULL, the conversion
                     // throws, and the getter returns null.
-                    String siql = @"SELECT L.Account1Link
+                    String sql = @"SELECT L.Account1Link
                                 FROM CliDef C LEFT JOIN TrCodes L
                                                      ON C.iLEXTrCodeID = L.idTrCodes ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -173,10 +173,10 @@ namespace Utility_Module
                 try
                 {
 
-                    String siql = @"SELECT L.Account1Link
+                    String sql = @"SELECT L.Account1Link
                                 FROM CliDef C LEFT JOIN TrCodes L
                                                      ON C.iPEXTrCodeID = L.idTrCodes ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -196,10 +196,10 @@ namespace Utility_Module
 
                     // Same lookup as the customer version, against the supplier defaults in
                     // VenDef.
-                    String siql = @"SELECT L.Account1Link
+                    String sql = @"SELECT L.Account1Link
                                 FROM VenDef C LEFT JOIN TrCodes L
                                                      ON C.iLEXTrCodeID = L.idTrCodes ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }
@@ -217,10 +217,10 @@ namespace Utility_Module
                 try
                 {
 
-                    String siql = @"SELECT L.Account1Link
+                    String sql = @"SELECT L.Account1Link
                                 FROM VenDef C LEFT JOIN TrCodes L
                                                      ON C.iPEXTrCodeID = L.idTrCodes ";
-                    Int32 iLink = ExecuteCommand<Int32>(siql);
+                    Int32 iLink = ExecuteCommand<Int32>(sql);
 
                     return new GLAccount(iLink);
                 }

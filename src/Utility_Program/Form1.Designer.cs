@@ -21,7 +21,7 @@ namespace Utility_Program
             tabPage1 = new System.Windows.Forms.TabPage();
             button2 = new System.Windows.Forms.Button();
             tabPage2 = new System.Windows.Forms.TabPage();
-            Suppk = new DevExpress.XtraBars.BarManager(components);
+            barManager2 = new DevExpress.XtraBars.BarManager(components);
             barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -375,7 +375,7 @@ namespace Utility_Program
             bbiCurrRevalueBankAccountsRevalue = new DevExpress.XtraBars.BarButtonItem();
             pnlMainMenu = new System.Windows.Forms.Panel();
             tabPage1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(Suppk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(barManager2)).BeginInit();
             tabSalesOrders.SuspendLayout();
             groupBox29.SuspendLayout();
             groupBox18.SuspendLayout();
@@ -441,14 +441,14 @@ namespace Utility_Program
             tabPage2.Text = "tabPage2";
             tabPage2.UseVisualStyleBackColor = true;
             // 
-            // Suppk
+            // barManager2
             // 
-            Suppk.DockControls.Add(barDockControlTop);
-            Suppk.DockControls.Add(barDockControlBottom);
-            Suppk.DockControls.Add(barDockControlLeft);
-            Suppk.DockControls.Add(barDockControlRight);
-            Suppk.Form = this;
-            Suppk.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            barManager2.DockControls.Add(barDockControlTop);
+            barManager2.DockControls.Add(barDockControlBottom);
+            barManager2.DockControls.Add(barDockControlLeft);
+            barManager2.DockControls.Add(barDockControlRight);
+            barManager2.Form = this;
+            barManager2.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             barSubItem1,
             barSubItem2,
             barSubItem3,
@@ -485,14 +485,14 @@ namespace Utility_Program
             barStaticItem6,
             barStaticItem7,
             barStaticItem8});
-            Suppk.MaxItemId = 44;
+            barManager2.MaxItemId = 44;
             // 
             // barDockControlTop
             // 
             barDockControlTop.CausesValidation = false;
             barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             barDockControlTop.Location = new System.Drawing.Point(0, 0);
-            barDockControlTop.Manager = Suppk;
+            barDockControlTop.Manager = barManager2;
             barDockControlTop.Size = new System.Drawing.Size(984, 0);
             // 
             // barDockControlBottom
@@ -500,7 +500,7 @@ namespace Utility_Program
             barDockControlBottom.CausesValidation = false;
             barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             barDockControlBottom.Location = new System.Drawing.Point(0, 689);
-            barDockControlBottom.Manager = Suppk;
+            barDockControlBottom.Manager = barManager2;
             barDockControlBottom.Size = new System.Drawing.Size(984, 0);
             // 
             // barDockControlLeft
@@ -508,7 +508,7 @@ namespace Utility_Program
             barDockControlLeft.CausesValidation = false;
             barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
             barDockControlLeft.Location = new System.Drawing.Point(0, 0);
-            barDockControlLeft.Manager = Suppk;
+            barDockControlLeft.Manager = barManager2;
             barDockControlLeft.Size = new System.Drawing.Size(0, 689);
             // 
             // barDockControlRight
@@ -516,7 +516,7 @@ namespace Utility_Program
             barDockControlRight.CausesValidation = false;
             barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             barDockControlRight.Location = new System.Drawing.Point(984, 0);
-            barDockControlRight.Manager = Suppk;
+            barDockControlRight.Manager = barManager2;
             barDockControlRight.Size = new System.Drawing.Size(0, 689);
             // 
             // barSubItem1
@@ -3797,7 +3797,7 @@ namespace Utility_Program
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
             Load += new System.EventHandler(Form1_Load);
             tabPage1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(Suppk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(barManager2)).EndInit();
             tabSalesOrders.ResumeLayout(false);
             groupBox29.ResumeLayout(false);
             groupBox29.PerformLayout();

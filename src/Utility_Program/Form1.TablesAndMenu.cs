@@ -259,9 +259,9 @@ namespace Utility_Program
 
         private void bbiInventoryLotItems_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Utility_Module.GUI.frmTurnLotTrackingOnOrOff FrmTurnLotTrackingOnOrOff = new Utility_Module.GUI.frmTurnLotTrackingOnOrOff();
-            FrmTurnLotTrackingOnOrOff.MdiParent = this;
-            FrmTurnLotTrackingOnOrOff.Show();
+            Utility_Module.GUI.frmTurnLotTrackingOnOrOff frmTurnLotTrackingOnOrOff = new Utility_Module.GUI.frmTurnLotTrackingOnOrOff();
+            frmTurnLotTrackingOnOrOff.MdiParent = this;
+            frmTurnLotTrackingOnOrOff.Show();
         }
 
         private void bbiInventoryMergeItemCodes_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -271,7 +271,7 @@ namespace Utility_Program
         private ComboBox comboBox16;
         private TextBox label169;
         private TextBox label170;
-        private DevExpress.XtraBars.BarManager Suppk;
+        private DevExpress.XtraBars.BarManager barManager2;
         private DevExpress.XtraBars.BarSubItem barSubItem1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;

@@ -55,14 +55,14 @@ namespace Utility_Program
                     } // foreach
                     cmdLine = cmdLine.Trim( );
 
-                    string argAccDbPath = cmdLine.Split( new Char[] { '|' } )[0];
-                    // Text before the first '|' is the database path and text after it is the tax
-                    // file path. Anything after a second '|' is dropped. With no '|', index 1
+                    string evolutionConnectionString = cmdLine.Split( new Char[] { '|' } )[0];
+                    // Text before the first '|' is the company database's connection string and text
+                    // after it is the common database's. Anything after a second '|' is dropped. With no '|', index 1
                     // throws and the catch below reports it.
-                    string argTax1FilePath = cmdLine.Split( new Char[] { '|' } )[1];
+                    string commonConnectionString = cmdLine.Split( new Char[] { '|' } )[1];
 
                     // Call the application.
-                    Application.Run( new Form1( argAccDbPath, argTax1FilePath) );
+                    Application.Run( new Form1( evolutionConnectionString, commonConnectionString) );
                 }// if
             }
             catch ( Exception ex )

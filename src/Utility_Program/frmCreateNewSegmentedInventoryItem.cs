@@ -145,13 +145,13 @@ namespace Utility_Program
 
                     // A segment type with no groups disables both its group and value pickers, and
                     // its Value field stays null.
-                    cmbSegmentType1Group.Enabled = (dtInvSegGroup1.Rows.Count == 0 ? false : true);
-                    cmbSegmentType2Group.Enabled = (dtInvSegGroup2.Rows.Count == 0 ? false : true);
-                    cmbSegmentType3Group.Enabled = (dtInvSegGroup3.Rows.Count == 0 ? false : true);
-                    cmbSegmentType4Group.Enabled = (dtInvSegGroup4.Rows.Count == 0 ? false : true);
-                    cmbSegmentType5Group.Enabled = (dtInvSegGroup5.Rows.Count == 0 ? false : true);
-                    cmbSegmentType6Group.Enabled = (dtInvSegGroup6.Rows.Count == 0 ? false : true);
-                    cmbSegmentType7Group.Enabled = (dtInvSegGroup7.Rows.Count == 0 ? false : true);
+                    cmbSegmentType1Group.Enabled = dtInvSegGroup1.Rows.Count > 0;
+                    cmbSegmentType2Group.Enabled = dtInvSegGroup2.Rows.Count > 0;
+                    cmbSegmentType3Group.Enabled = dtInvSegGroup3.Rows.Count > 0;
+                    cmbSegmentType4Group.Enabled = dtInvSegGroup4.Rows.Count > 0;
+                    cmbSegmentType5Group.Enabled = dtInvSegGroup5.Rows.Count > 0;
+                    cmbSegmentType6Group.Enabled = dtInvSegGroup6.Rows.Count > 0;
+                    cmbSegmentType7Group.Enabled = dtInvSegGroup7.Rows.Count > 0;
 
                     cmbSegmentType1Value.Enabled = cmbSegmentType1Group.Enabled;
                     cmbSegmentType2Value.Enabled = cmbSegmentType2Group.Enabled;

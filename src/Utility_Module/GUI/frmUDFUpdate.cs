@@ -216,154 +216,154 @@ namespace Utility_Module.GUI
 
                 dgvUDFHeader.ScrollBars = ScrollBars.Vertical;
 
-                String dbCustomerOrderTable = "";
+                String table = "";
                 String prefix = "";
-                String whereClause = "";
+                String keyColumn = "";
 
                 if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 0)
                 {
-                    dbCustomerOrderTable = "_rtblContracts";
+                    table = "_rtblContracts";
                     prefix = "CTC";
-                    whereClause = "cContractNumber";
+                    keyColumn = "cContractNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 1)
                 {
-                    dbCustomerOrderTable = "Client";
+                    table = "Client";
                     prefix = "AR";
-                    whereClause = "Account";
+                    keyColumn = "Account";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 2)
                 {
-                    dbCustomerOrderTable = "EmplMain";
+                    table = "EmplMain";
                     prefix = "EM";
-                    whereClause = "Code";
+                    keyColumn = "Code";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 3)
                 {
-                    dbCustomerOrderTable = "_btblFAAsset";
+                    table = "_btblFAAsset";
                     prefix = "FA";
-                    whereClause = "cAssetCode";
+                    keyColumn = "cAssetCode";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 4)
                 {
-                    dbCustomerOrderTable = "Accounts";
+                    table = "Accounts";
                     prefix = "GL";
-                    whereClause = "Master_Sub_Account";
+                    keyColumn = "Master_Sub_Account";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 5)
                 {
-                    dbCustomerOrderTable = "_rtblIncidents";
+                    table = "_rtblIncidents";
                     prefix = "INC";
-                    whereClause = "cYourRef";
+                    keyColumn = "cYourRef";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 6)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDCrn";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 7)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDGrv";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 8)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDInv";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 9)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDJCInv";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 10)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDPOSCrn";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 11)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDPOSInv";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 12)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDPOrd";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 13)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDRts";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 14)
                 {
-                    dbCustomerOrderTable = "InvNum";
+                    table = "InvNum";
                     prefix = "IDSOrd";
-                    whereClause = "InvNumber";
+                    keyColumn = "InvNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 15)
                 {
-                    dbCustomerOrderTable = "StkItem";
+                    table = "StkItem";
                     prefix = "II";
-                    whereClause = "Code";
+                    keyColumn = "Code";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 16)
                 {
-                    dbCustomerOrderTable = "_btblJCMaster";
+                    table = "_btblJCMaster";
                     prefix = "JC";
-                    whereClause = "cJobCode";
+                    keyColumn = "cJobCode";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 17)
                 {
-                    dbCustomerOrderTable = "_rtblKnowledgeBase";
+                    table = "_rtblKnowledgeBase";
                     prefix = "KB";
-                    whereClause = "cArticleNumber";
+                    keyColumn = "cArticleNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 18)
                 {
-                    dbCustomerOrderTable = "_rtblPeople";
+                    table = "_rtblPeople";
                     prefix = "PPL";
-                    whereClause = "cFirstName";
+                    keyColumn = "cFirstName";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 19)
                 {
-                    dbCustomerOrderTable = "_rtblProspect";
+                    table = "_rtblProspect";
                     prefix = "PRO";
-                    whereClause = "cCompanyName";
+                    keyColumn = "cCompanyName";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 20)
                 {
-                    dbCustomerOrderTable = "_rtblOpportunity";
+                    table = "_rtblOpportunity";
                     prefix = "SFAOpp";
-                    whereClause = "cOpportunityNumber";
+                    keyColumn = "cOpportunityNumber";
                 }
                 else if (int.Parse(cmbModuleUDFs.EditValue.ToString()) == 21)
                 {
-                    dbCustomerOrderTable = "Vendor";
+                    table = "Vendor";
                     prefix = "AP";
-                    whereClause = "Account";
+                    keyColumn = "Account";
                 }
 
-                UDFTable(ref dbCustomerOrderTable, ref prefix, ref whereClause);
+                UDFTable(ref table, ref prefix, ref keyColumn);
 
-                String methodFilter = "'uc" + prefix + "', 'ui" + prefix + "', 'uf" + prefix + "', 'ud" + prefix + "', 'ub" + prefix + "', 'ul" + prefix + "'";
+                String fieldNamePrefixes = "'uc" + prefix + "', 'ui" + prefix + "', 'uf" + prefix + "', 'ud" + prefix + "', 'ub" + prefix + "', 'ul" + prefix + "'";
 
-                int index = prefix.Length + 2;
-                sql = string.Format("SELECT cFieldName, cFieldDescription FROM _rtblUserDict WHERE cTableName = '{0}' AND LEFT(cFieldName, {1}) IN ({2})  ", dbCustomerOrderTable, index, methodFilter);
+                int prefixLength = prefix.Length + 2;
+                sql = string.Format("SELECT cFieldName, cFieldDescription FROM _rtblUserDict WHERE cTableName = '{0}' AND LEFT(cFieldName, {1}) IN ({2})  ", table, prefixLength, fieldNamePrefixes);
 
                 string concatenatedFieldNames = "";
                 DataTable dataTable = DatabaseContext.ExecuteCommandDataTable(sql);
 
-                if (!(dataTable.Rows.Count > 0))
+                if (dataTable.Rows.Count == 0)
                 {
                     MessageBox.Show("There are no UDFs for " + cmbModuleUDFs.Text + " document type", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -380,8 +380,8 @@ namespace Utility_Module.GUI
 
                     try
                     {
-                        sql = "SELECT TOP 1 " + concatenatedFieldNames + " FROM " + dbCustomerOrderTable + " WHERE " + whereClause + " = '" + RecordKey.Replace("'", "''") + "'";
-                        if (dbCustomerOrderTable == "InvNum")
+                        sql = "SELECT TOP 1 " + concatenatedFieldNames + " FROM " + table + " WHERE " + keyColumn + " = '" + RecordKey.Replace("'", "''") + "'";
+                        if (table == "InvNum")
                         {
                             string autoIndex = DatabaseContext.ExecuteCommandScalar("SELECT AutoIndex FROM InvNum WHERE InvNumber = '" + cmbUDFsInvNo.Text.Replace("'", "''") + "'").ToString();
                             long autoIndexId;
@@ -397,7 +397,7 @@ namespace Utility_Module.GUI
 
                         DataTable dt = DatabaseContext.ExecuteCommandDataTable(sql);
 
-                        if (dbCustomerOrderTable == "InvNum")
+                        if (table == "InvNum")
                         {
                             // Loop over the columns, stepping backwards
                             for (int col = dt.Columns.Count - 1; col >= 0; col--)
@@ -415,28 +415,28 @@ namespace Utility_Module.GUI
                         for (int i = 0; i < dt.Columns.Count; i++)
                         {
                             sql = string.Format("SELECT iFieldType FROM _rtblUserDict WHERE cFieldName = '{0}'", dataTable.Rows[i][0]);
-                            int retVal = int.Parse(DatabaseContext.ExecuteCommandScalar(sql).ToString());
+                            int fieldType = int.Parse(DatabaseContext.ExecuteCommandScalar(sql).ToString());
                             try
                             {
-                                if (retVal == 0)
+                                if (fieldType == 0)
                                 {
                                     dgvUDFHeader.Rows.Add(GetTextRow());
                                     if(dr != null)
                                         dgvUDFHeader[2, i].Value = dr[i].ToString();
                                 }
-                                if (retVal == 1)
+                                if (fieldType == 1)
                                 {
                                     dgvUDFHeader.Rows.Add(GetTextRow());
                                     if (dr != null)
                                         dgvUDFHeader[2, i].Value = dr[i].ToString();
                                 }
-                                if (retVal == 2)
+                                if (fieldType == 2)
                                 {
                                     dgvUDFHeader.Rows.Add(GetTextRow());
                                     if (dr != null)
                                         dgvUDFHeader[2, i].Value = dr[i].ToString();
                                 }                             
-                                if (retVal == 3)
+                                if (fieldType == 3)
                                 {
                                     dgvUDFHeader.Rows.Add(GetDateRow());
                                     
@@ -446,21 +446,21 @@ namespace Utility_Module.GUI
                                     else
                                         dgvUDFHeader[2, i].Value ="";
                                 }
-                                if (retVal == 4)
+                                if (fieldType == 4)
                                 {
                                     dgvUDFHeader.Rows.Add(GetCheckBoxRow( dr != null ?  dr[i].ToString() : ""));
                                 }
-                                if (retVal == 5)
+                                if (fieldType == 5)
                                 {
                                     sql = "SELECT IsNull(cLookupOptions, '') FROM _rtblUserDict WHERE cFieldName = '" + dataTable.Rows[i][0] + "' ";
-                                    string lookupItem = DatabaseContext.ExecuteCommandScalar(sql).ToString();
-                                    dgvUDFHeader.Rows.Add(GetComboBoxRow(lookupItem.Split(';'), dr != null ? dr[i].ToString() : "" ));
+                                    string lookupOptions = DatabaseContext.ExecuteCommandScalar(sql).ToString();
+                                    dgvUDFHeader.Rows.Add(GetComboBoxRow(lookupOptions.Split(';'), dr != null ? dr[i].ToString() : "" ));
                                 }
 
-                                dgvUDFHeader[3, i].Value = dbCustomerOrderTable;
-                                dgvUDFHeader[4, i].Value = whereClause;
+                                dgvUDFHeader[3, i].Value = table;
+                                dgvUDFHeader[4, i].Value = keyColumn;
                                 dgvUDFHeader[0, i].Value = dataTable.Rows[i][0].ToString();
-                                dgvUDFHeader[5, i].Value = retVal;
+                                dgvUDFHeader[5, i].Value = fieldType;
 
                                 sql = "SELECT cFieldDescription FROM _rtblUserDict WHERE cFieldName = '" + dataTable.Rows[i][0] + "'";
                                 dgvUDFHeader[1, i].Value = DatabaseContext.ExecuteCommandScalar(sql).ToString();
@@ -628,10 +628,10 @@ namespace Utility_Module.GUI
                         if (dgvUDFHeader[2, i].Value == null)
                             continue;
 
-                        string dbCustomerOrderTable = dgvUDFHeader[3, i].Value.ToString();
+                        string table = dgvUDFHeader[3, i].Value.ToString();
                         string cFieldName = dgvUDFHeader[0, i].Value.ToString();
                         string cFieldValue = dgvUDFHeader[2, i].Value.ToString();
-                        string whereClause = dgvUDFHeader[4, i].Value.ToString();
+                        string keyColumn = dgvUDFHeader[4, i].Value.ToString();
 
                         string type = dgvUDFHeader[5, i].Value.ToString();
                         if (type == "4")
@@ -647,10 +647,10 @@ namespace Utility_Module.GUI
                                 cFieldValue = DateTime.Parse(cFieldValue).ToString("yyyy-MM-dd");
                         }
 
-                        if (dbCustomerOrderTable.ToLower() == "invnum")
+                        if (table.ToLower() == "invnum")
                         {
                             var idUserDict = Helpers.ExecuteCommand<int>("SELECT idUserDict From _rtblUserDict WHERE cFieldName = '" + cFieldName + "'");
-                            var tableID = Helpers.ExecuteCommand<long>("SELECT AutoIndex FROM InvNum WHERE " + whereClause + " = '" + cmbUDFsInvNo.Text.Replace("'", "''") + "' ");
+                            var tableID = Helpers.ExecuteCommand<long>("SELECT AutoIndex FROM InvNum WHERE " + keyColumn + " = '" + cmbUDFsInvNo.Text.Replace("'", "''") + "' ");
 
                             DataTable dt1 = DatabaseContext.ExecuteCommandDataTable($"SELECT TOP 1 UserValue From _etblUserHistLink WHERE UserDictID = {idUserDict} AND TableID = {tableID} ORDER BY LastModifiedDate DESC");
                             string currentValue = dt1.Rows.Count == 0 ? "" : dt1.Rows[0][0].ToString();
@@ -663,9 +663,9 @@ namespace Utility_Module.GUI
                         }
                         else
                         {
-                            string sqlStatement = @"UPDATE " + dbCustomerOrderTable + @" 
+                            string sqlStatement = @"UPDATE " + table + @" 
                                            SET " + cFieldName + @" = '" + cFieldValue.Replace("'", "''") + @"' 
-                                           WHERE " + whereClause + @" = '" + RecordKey.Replace("'", "''") + @"' ";
+                                           WHERE " + keyColumn + @" = '" + RecordKey.Replace("'", "''") + @"' ";
                             DatabaseContext.ExecuteCommandNonQuery(sqlStatement);
                         }
                     }
