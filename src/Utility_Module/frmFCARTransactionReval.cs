@@ -10,9 +10,9 @@ namespace Utility_Module
     using ThymeTech;
 
     /// <summary>
-    /// Accounts Receivable > Revalue by Transaction: the screen and flow of the supplier twin
-    /// (frmFCAPTransactionReval, whose layout, branch bar, currency list and Select All this form
-    /// keeps), for customers. It lists the open foreign customer transactions (PostAR) at the
+    /// Accounts Receivable > Revalue by Transaction: the screen and flow of the supplier form it
+    /// derives from (frmFCAPTransactionReval, whose layout, branch bar, currency list and Select
+    /// All this form keeps), for customers. It lists the open foreign customer transactions (PostAR) at the
     /// currency's selling rate, as the customer revaluation uses it, and revalues the ticked ones
     /// per customer.
     /// </summary>
@@ -35,7 +35,7 @@ namespace Utility_Module
         {
             if (this.cmbCreditCurrency.EditValue == null)
             {
-                // The twin shows the empty view.
+                // The base form shows the empty view.
                 base.cmdLoad_Click(sender, e);
                 return;
             }
@@ -46,7 +46,7 @@ namespace Utility_Module
                 this.ExRate = (num == 0) ? 0 : new ExchangeRate(num).SellingRate;
                 this.txtExRate.Text = this.ExRate.ToString("#0.000000");
                 this.cmdCreditUpdate.Enabled = (num != 0);
-                // The twin's query on PostAR and Client, with the customer's link as the hidden Id.
+                // The base form's query, on PostAR and Client, with the customer's link as the hidden Id.
                 string sql = "SELECT  PostAR.Autoidx AS [Index], Client.DCLink AS [Id], Client.Account AS [Account], Client.Name AS [Customer], CONVERT(varchar,PostAR.TxDate,111) AS [Date], CAST(IsNull(PostAR.Debit,0) AS Decimal(38,2)) AS [Debit], CAST(IsNull(PostAR.Credit,0) AS Decimal(38,2)) AS [Credit], CAST(PostAR.fExchangeRate AS Decimal(38,2)) AS [Exchange Rate],  CAST(IsNull(PostAR.fForeignDebit,0) AS Decimal(38,2)) AS [Foreign Debit], CAST(IsNull(PostAR.fForeignCredit,0) AS Decimal(38,2)) AS [Foreign Credit], PostAR.Description AS [Description], CAST(PostAR.Outstanding AS Decimal(38,2)) AS [Outstanding],  CAST(PostAR.fForeignOutstanding AS Decimal(38,2)) AS [Foreign Outstanding], '0' AS [Update] FROM PostAR INNER JOIN Client ON PostAR.AccountLink = Client.DCLink WHERE Client.iCurrencyID = @CurrencyID AND PostAR.fForeignOutstanding > 0 AND PostAR.PostAR_iBranchID = @BranchID AND PostAR.TxDate <= @TxDate ORDER BY Client.Account ";
                 this.dtMain = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@CurrencyID", this.CurrencyID),
                     new SqlParameter("@BranchID", this.BranchID), new SqlParameter("@TxDate", this.dtCreditTransDate.DateTime.Date));
@@ -166,7 +166,7 @@ namespace Utility_Module
 
         /// <summary>
         /// The next revaluation reference (e.g. FCR00000042) from ztrewForCurRevalueNextRefNo, as
-        /// the twin draws it; the counter row is made on first use.
+        /// frmFCAPTransactionReval draws it; the counter row is made on first use.
         /// </summary>
         private static string NextReference()
         {

@@ -1,8 +1,8 @@
 // Stand-in for Pastel.Evolution.InventoryItem, an inventory (stock) item: a row of the host table
 // StkItem, with its warehouse contexts in WhseStk. UserFields[name] writes the StkItem column of
 // that name (the program sets Code, cSimpleCode, cExtDescription and iInvSegValue1ID..7ID so).
-// Columns beyond reference/sql.md that the properties use are added to the host schema by the
-// stubs' database script: ItemGroup, cPackCode, iInvoiceTaxTypeID, iCreditNoteTaxTypeID,
+// Columns that only these properties use (no SQL text of the program names them) are added to
+// the host schema by the stubs' database script: ItemGroup, cPackCode, iInvoiceTaxTypeID, iCreditNoteTaxTypeID,
 // iGRVTaxTypeID, iRTSTaxTypeID, cBarCode, bServiceItem, bItemActive, bSerialItem, bStrictSerial,
 // bCommissionItem, bLotItem, bLotMustExpire, fQtyOnHand.
 using System;

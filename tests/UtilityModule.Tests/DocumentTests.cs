@@ -30,7 +30,7 @@ namespace UtilityModule.Tests
             Ui.Run(() =>
             {
                 Ui.Field<LookUpEdit>(frm, "cmbSalesReferenceGL").EditValue = "DSC1";
-                Ui.Field<LookUpEdit>(frm, "cmbSalesAuditNoGL").EditValue = line;
+                Ui.Field<LookUpEdit>(frm, "cmbSalesAutoIdxGL").EditValue = line;
                 Ui.Field<LookUpEdit>(frm, "cmbSalesNewAccountGL").EditValue = cos;
             });
             Assert.Equal("Sales A", Ui.Run(() => Ui.Field<TextBox>(frm, "lblCOSDescription").Text));

@@ -321,7 +321,7 @@ namespace UtilityModule.Tests
             {
                 Ui.Field<DevExpress.XtraEditors.DateEdit>(form, "dtCreditTransDate").DateTime = RevalueDate;
                 Ui.Field<DevExpress.XtraEditors.LookUpEdit>(form, "cmbCreditCurrency").EditValue = cur;
-                ((Button)form.Controls.Find("cmdLoad", true).Single()).PerformClick();   // the twin's (private) Refresh button
+                ((Button)form.Controls.Find("cmdLoad", true).Single()).PerformClick();   // the base form's (private) Refresh button
             });
             Assert.Equal(new[] { "RVRA 19000.00 1000.00", "RVRA 9000.00 500.00" },
                 Grid(form).Rows.Cast<DataRow>().Select(r => r["Account"] + " " + Money(r["Debit"]) + " " + Money(r["Foreign Debit"])).OrderBy(s => s).ToArray());

@@ -51,7 +51,7 @@ namespace Utility_Module.GUI
         #endregion
         #region << Form Events >> --------------------------------------------------------------------
 
-        private void frmChangeGLAccountNumbers_Load(object sender, EventArgs e)
+        private void frmChangeGLAccountCode_Load(object sender, EventArgs e)
         {
             // Changes to current thread culture for multiple languages
             System.Globalization.CultureInfo c = new System.Globalization.CultureInfo("en-ZA");
@@ -69,7 +69,7 @@ namespace Utility_Module.GUI
 
         }
 
-        private void cmbOldAccGL_EditValueChanged(object sender, EventArgs e)
+        private void cmbGLAccounts_EditValueChanged(object sender, EventArgs e)
         {
             if (cmbGLAccounts.EditValue == null)
             {
@@ -200,7 +200,7 @@ namespace Utility_Module.GUI
             this.cmbGLAccounts.Properties.ValueMember = "AccountLink";
             this.cmbGLAccounts.Size = new System.Drawing.Size(164, 20);
             this.cmbGLAccounts.TabIndex = 35;
-            this.cmbGLAccounts.EditValueChanged += new System.EventHandler(this.cmbOldAccGL_EditValueChanged);
+            this.cmbGLAccounts.EditValueChanged += new System.EventHandler(this.cmbGLAccounts_EditValueChanged);
             // 
             // lblAccDescription_17
             // 
@@ -244,7 +244,7 @@ namespace Utility_Module.GUI
             this.Name = "frmChangeGLAccountCode";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Change GL Account Code";
-            this.Load += new System.EventHandler(this.frmChangeGLAccountNumbers_Load);
+            this.Load += new System.EventHandler(this.frmChangeGLAccountCode_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cmbGLAccounts.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

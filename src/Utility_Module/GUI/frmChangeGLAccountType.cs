@@ -23,7 +23,7 @@ namespace Utility_Module.GUI
         #region << Form Variables / Data Member >> -----------------------------------------------------
         private string sql;
 
-        // The type names in the order of the old screen's list; list position + 1 is iAccountType
+        // The type names in the order of Form1's old comboBox1 list; list position + 1 is iAccountType
         // (9 = Trading Income / Sales and 10 = Trading Expense / COS, as frmChangeSalesCOSAccount uses).
         private static readonly string[] AccountTypes = { "Bank", "Expense", "Current Asset", "Income", "Current Liability", "Long Term Liability", "Capital", "Fixed Asset", "Trading Income", "Trading Expense", "Accumulated Profit", "Tax Expense", "Accounts Payable", "Accounts Receivable", "Deferred Tax", "Dividends Paid", "Dividends Received", "Intangible Asset", "Interest Paid", "Inventory", "Investments", "Non Current Asset", "Non Distributable Reserves", "Other Fixed Assets", "Other Long Term Liabilities", "Profit Loss On Exchange", "Profit Loss On Non-Current Asset", "Shareholders Loan", "Taxation", "Unallocated BS", "Unallocated IS" };
         #endregion

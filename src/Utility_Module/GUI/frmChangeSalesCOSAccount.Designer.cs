@@ -25,7 +25,7 @@ namespace Utility_Module.GUI
             label27 = new Label();
             cmbSalesNewAccountGL = new DevExpress.XtraEditors.LookUpEdit();
             cmbSalesReferenceGL = new DevExpress.XtraEditors.LookUpEdit();
-            cmbSalesAuditNoGL = new DevExpress.XtraEditors.LookUpEdit();
+            cmbSalesAutoIdxGL = new DevExpress.XtraEditors.LookUpEdit();
             cmbSalesAccounttoChangeGL = new DevExpress.XtraEditors.LookUpEdit();
             lblNewCOSDescription = new TextBox();
             lblCOSDescription = new TextBox();
@@ -38,7 +38,7 @@ namespace Utility_Module.GUI
             btnRefresh = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)cmbSalesNewAccountGL.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)cmbSalesReferenceGL.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)cmbSalesAuditNoGL.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)cmbSalesAutoIdxGL.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)cmbSalesAccounttoChangeGL.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)groupControl1).BeginInit();
             groupControl1.SuspendLayout();
@@ -114,23 +114,23 @@ namespace Utility_Module.GUI
             cmbSalesReferenceGL.Size = new Size(121, 20);
             cmbSalesReferenceGL.TabIndex = 39;
             cmbSalesReferenceGL.EditValueChanged += new System.EventHandler(cmbSalesReferenceGL_EditValueChanged);
-            cmbSalesAuditNoGL.Location = new Point(147, 107);
-            cmbSalesAuditNoGL.Name = "cmbSalesAuditNoGL";
-            cmbSalesAuditNoGL.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
+            cmbSalesAutoIdxGL.Location = new Point(147, 107);
+            cmbSalesAutoIdxGL.Name = "cmbSalesAutoIdxGL";
+            cmbSalesAutoIdxGL.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
             {
           new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
             });
-            cmbSalesAuditNoGL.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[1]
+            cmbSalesAutoIdxGL.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[1]
             {
           new DevExpress.XtraEditors.Controls.LookUpColumnInfo("AutoIdx", "Id")
             });
-            cmbSalesAuditNoGL.Properties.DisplayMember = "AutoIdx";
-            cmbSalesAuditNoGL.Properties.NullText = "";
-            cmbSalesAuditNoGL.Properties.NullValuePrompt = "(Please Select)";
-            cmbSalesAuditNoGL.Properties.ValueMember = "AutoIdx";
-            cmbSalesAuditNoGL.Size = new Size(121, 20);
-            cmbSalesAuditNoGL.TabIndex = 38;
-            cmbSalesAuditNoGL.EditValueChanged += new System.EventHandler(cmbSalesAuditNoGL_EditValueChanged);
+            cmbSalesAutoIdxGL.Properties.DisplayMember = "AutoIdx";
+            cmbSalesAutoIdxGL.Properties.NullText = "";
+            cmbSalesAutoIdxGL.Properties.NullValuePrompt = "(Please Select)";
+            cmbSalesAutoIdxGL.Properties.ValueMember = "AutoIdx";
+            cmbSalesAutoIdxGL.Size = new Size(121, 20);
+            cmbSalesAutoIdxGL.TabIndex = 38;
+            cmbSalesAutoIdxGL.EditValueChanged += new System.EventHandler(cmbSalesAutoIdxGL_EditValueChanged);
             cmbSalesAccounttoChangeGL.Location = new Point(147, 130);
             cmbSalesAccounttoChangeGL.Name = "cmbSalesAccounttoChangeGL";
             cmbSalesAccounttoChangeGL.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -230,7 +230,7 @@ namespace Utility_Module.GUI
             Controls.Add(label27);
             Controls.Add(cmbSalesNewAccountGL);
             Controls.Add(cmbSalesReferenceGL);
-            Controls.Add(cmbSalesAuditNoGL);
+            Controls.Add(cmbSalesAutoIdxGL);
             Controls.Add(cmbSalesAccounttoChangeGL);
             Controls.Add(lblNewCOSDescription);
             Controls.Add(lblCOSDescription);
@@ -242,7 +242,7 @@ namespace Utility_Module.GUI
             Load += new System.EventHandler(frmChangeSalesCOSAccount_Load);
             ((System.ComponentModel.ISupportInitialize)cmbSalesNewAccountGL.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)cmbSalesReferenceGL.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)cmbSalesAuditNoGL.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)cmbSalesAutoIdxGL.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)cmbSalesAccounttoChangeGL.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)groupControl1).EndInit();
             groupControl1.ResumeLayout(false);

@@ -15,7 +15,7 @@ namespace Utility_Module.GUI
         private Label label27;
         private LookUpEdit cmbSalesNewAccountGL;
         private LookUpEdit cmbSalesReferenceGL;
-        private LookUpEdit cmbSalesAuditNoGL;
+        private LookUpEdit cmbSalesAutoIdxGL;
         private LookUpEdit cmbSalesAccounttoChangeGL;
         private TextBox lblNewCOSDescription;
         private TextBox lblCOSDescription;
@@ -67,34 +67,34 @@ namespace Utility_Module.GUI
             {
                 // The same date range and account types as the reference list are used, so every
                 // listed entry belongs to the chosen reference.
-                sql = string.Format("SELECT G.AutoIdx \r\n                         FROM PostGL G INNER JOIN Accounts A\r\n                                           ON G.AccountLink = A.AccountLink\r\n                         WHERE G.Reference = '{0}' \r\n                           AND G.TxDate >= '{1:dd MMM yyyy}'\r\n                           AND G.TxDate <= '{2:dd MMM yyyy}' \r\n                           AND A.iAccountType IN (9, 10) -- 9 = Sales, 10 = COS\r\n                         ORDER BY G.AutoIdx ", (object)this.cmbSalesReferenceGL.Text.Replace("'", "''"), (object)this.dateStart.Value, (object)this.dateEnd.Value);
+                sql = string.Format("SELECT G.AutoIdx \r\n                         FROM PostGL G INNER JOIN Accounts A\r\n                                           ON G.AccountLink = A.AccountLink\r\n                         WHERE G.Reference = '{0}' \r\n                           AND G.TxDate >= '{1:dd MMM yyyy}'\r\n                           AND G.TxDate <= '{2:dd MMM yyyy}' \r\n                           AND A.iAccountType IN (9, 10) -- 9 = Sales, 10 = COS\r\n                         ORDER BY G.AutoIdx ", this.cmbSalesReferenceGL.Text.Replace("'", "''"), this.dateStart.Value, this.dateEnd.Value);
                 DataTable dataTable = DatabaseContext.ExecuteCommandDataTable(sql);
                 // The entry list is enabled only when lines were found. The account list is
                 // cleared so an account from the previous reference is not kept.
-                this.cmbSalesAuditNoGL.Enabled = dataTable.Rows.Count != 0;
-                this.cmbSalesAuditNoGL.Properties.DataSource = (object)dataTable;
+                this.cmbSalesAutoIdxGL.Enabled = dataTable.Rows.Count != 0;
+                this.cmbSalesAutoIdxGL.Properties.DataSource = dataTable;
                 this.cmbSalesAccounttoChangeGL.Enabled = true;
-                this.cmbSalesAccounttoChangeGL.Properties.DataSource = (object)null;
+                this.cmbSalesAccounttoChangeGL.Properties.DataSource = null;
             }
             catch (NullReferenceException ex)
             {
-                this.cmbSalesAuditNoGL.Enabled = false;
+                this.cmbSalesAutoIdxGL.Enabled = false;
             }
         }
 
-        private void cmbSalesAuditNoGL_EditValueChanged(object sender, EventArgs e)
+        private void cmbSalesAutoIdxGL_EditValueChanged(object sender, EventArgs e)
         {
             try
             {
-                this.sql = "SELECT M.AccountLink, IsNull(S.Master_Sub_Account, '') + '' + M.Master_Sub_Account AS AccountCode\r\n                         FROM Accounts M LEFT JOIN Accounts S\r\n                                                ON M.SubAccOfLink = S.AccountLink\r\n                         WHERE M.AccountLink IN (SELECT AccountLink \r\n                                                 FROM PostGL \r\n                                                 WHERE Reference = '" + this.cmbSalesReferenceGL.Text.Replace("'", "''") + "' \r\n                                                   AND AutoIdx   = '" + this.cmbSalesAuditNoGL.Text.Replace("'", "''") + "'  )";
-                this.cmbSalesAccounttoChangeGL.Properties.DataSource = (object)DatabaseContext.ExecuteCommandDataTable(this.sql);
+                this.sql = "SELECT M.AccountLink, IsNull(S.Master_Sub_Account, '') + '' + M.Master_Sub_Account AS AccountCode\r\n                         FROM Accounts M LEFT JOIN Accounts S\r\n                                                ON M.SubAccOfLink = S.AccountLink\r\n                         WHERE M.AccountLink IN (SELECT AccountLink \r\n                                                 FROM PostGL \r\n                                                 WHERE Reference = '" + this.cmbSalesReferenceGL.Text.Replace("'", "''") + "' \r\n                                                   AND AutoIdx   = '" + this.cmbSalesAutoIdxGL.Text.Replace("'", "''") + "'  )";
+                this.cmbSalesAccounttoChangeGL.Properties.DataSource = DatabaseContext.ExecuteCommandDataTable(this.sql);
                 // The first row of the same query preselects the chosen line's current account.
                 DataRow dataRow = DatabaseContext.ExecuteCommandSingleRow(this.sql);
-                this.cmbSalesAccounttoChangeGL.EditValue = (object)int.Parse(dataRow["AccountLink"].ToString());
+                this.cmbSalesAccounttoChangeGL.EditValue = int.Parse(dataRow["AccountLink"].ToString());
             }
             catch (NullReferenceException ex)
             {
-                this.cmbSalesAccounttoChangeGL.Properties.DataSource = (object)null;
+                this.cmbSalesAccounttoChangeGL.Properties.DataSource = null;
             }
         }
 
@@ -131,19 +131,19 @@ namespace Utility_Module.GUI
             // The checks follow the screen order and look only at the displayed text.
             if (this.cmbSalesReferenceGL.Text == "")
             {
-                int num = (int)MessageBox.Show("Please select Reference No.");
+                MessageBox.Show("Please select Reference No.");
             }
-            else if (this.cmbSalesAuditNoGL.Text == "")
+            else if (this.cmbSalesAutoIdxGL.Text == "")
             {
-                int num = (int)MessageBox.Show("Please select Autoindex No.");
+                MessageBox.Show("Please select Autoindex No.");
             }
             else if (this.cmbSalesAccounttoChangeGL.Text == "")
             {
-                int num = (int)MessageBox.Show("Please select Sales/COS Account No.");
+                MessageBox.Show("Please select Sales/COS Account No.");
             }
             else if (this.cmbSalesNewAccountGL.Text == "")
             {
-                int num = (int)MessageBox.Show("Please select New Sales/COS Account No.");
+                MessageBox.Show("Please select New Sales/COS Account No.");
             }
             else
             {
@@ -156,24 +156,24 @@ namespace Utility_Module.GUI
                     // Parsing uses the invariant culture, so the thread culture set on load does
                     // not affect it.
                     int newAccountLink = Convert.ToInt32(this.cmbSalesNewAccountGL.EditValue, System.Globalization.CultureInfo.InvariantCulture);
-                    long autoIdx = long.Parse(this.cmbSalesAuditNoGL.Text.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture);
+                    long autoIdx = long.Parse(this.cmbSalesAutoIdxGL.Text.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture);
                     int oldAccountLink = Convert.ToInt32(this.cmbSalesAccounttoChangeGL.EditValue, System.Globalization.CultureInfo.InvariantCulture);
                     // The old account is part of the WHERE clause, so only the line still posted
                     // to that account is moved. If the line already sits on another account, no
                     // row changes and no error is raised. Numbers are formatted with the invariant
                     // culture so no group separators reach the SQL.
-                    sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE PostGL \r\n                         SET AccountLink   = {0}\r\n                         WHERE Reference   = '{1}' \r\n                           AND AutoIdx     = {2} \r\n                           AND AccountLink = {3} ", (object)newAccountLink, (object)this.cmbSalesReferenceGL.Text.Replace("'", "''"), (object)autoIdx, (object)oldAccountLink);
+                    sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, "UPDATE PostGL \r\n                         SET AccountLink   = {0}\r\n                         WHERE Reference   = '{1}' \r\n                           AND AutoIdx     = {2} \r\n                           AND AccountLink = {3} ", newAccountLink, this.cmbSalesReferenceGL.Text.Replace("'", "''"), autoIdx, oldAccountLink);
                     DatabaseContext.ExecuteCommandNonQuery(this.sql);
                     DatabaseContext.CommitTran();
-                    int num = (int)MessageBox.Show("Account Successfully updated");
+                    MessageBox.Show("Account Successfully updated");
                     // Re-running the entry handler reloads the account list from PostGL after the
                     // commit. The account box then shows the line's new account.
-                    this.cmbSalesAuditNoGL_EditValueChanged(sender, e);
+                    this.cmbSalesAutoIdxGL_EditValueChanged(sender, e);
                 }
                 catch (Exception ex)
                 {
                     DatabaseContext.RollbackTran();
-                    int num = (int)MessageBox.Show("Failed to update account\r\nError: " + ex.Message);
+                    MessageBox.Show("Failed to update account\r\nError: " + ex.Message);
                 }
             }
         }
