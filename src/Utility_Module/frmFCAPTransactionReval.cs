@@ -128,20 +128,21 @@ namespace Utility_Module
         private void cmdPrevious_Click(object sender, EventArgs e)
         {
             // Finds the current position by matching the displayed Detail text. From the first
-            // row, num - 1 is -1; the resulting throw is caught and the selection stays unchanged.
-            string str = this.cmbBranch.Text;
-            int num = 0;
+            // row, position - 1 is -1; the resulting throw is caught and the selection stays
+            // unchanged.
+            string branchText = this.cmbBranch.Text;
+            int position = 0;
             foreach (DataRow row in this.dtBranches.Rows)
             {
-                if (row["Detail"].ToString() == str)
+                if (row["Detail"].ToString() == branchText)
                 {
                     break;
                 }
-                num++;
+                position++;
             }
             try
             {
-                this.cmbBranch.EditValue = int.Parse(this.dtBranches.Rows[num - 1]["idBranch"].ToString());
+                this.cmbBranch.EditValue = int.Parse(this.dtBranches.Rows[position - 1]["idBranch"].ToString());
             }
             catch
             {
@@ -158,9 +159,9 @@ namespace Utility_Module
 
         private void cmdNext_Click(object sender, EventArgs e)
         {
-            string str = this.cmbBranch.Text;
+            string branchText = this.cmbBranch.Text;
             // When nothing is selected yet, Next starts at the first branch.
-            if (str.Trim() == string.Empty)
+            if (branchText.Trim() == string.Empty)
             {
                 try
                 {
@@ -170,18 +171,18 @@ namespace Utility_Module
                 {
                 }
             }
-            int num = 0;
+            int position = 0;
             foreach (DataRow row in this.dtBranches.Rows)
             {
-                if (row["Detail"].ToString() == str)
+                if (row["Detail"].ToString() == branchText)
                 {
                     break;
                 }
-                num++;
+                position++;
             }
             try
             {
-                this.cmbBranch.EditValue = int.Parse(this.dtBranches.Rows[num + 1]["idBranch"].ToString());
+                this.cmbBranch.EditValue = int.Parse(this.dtBranches.Rows[position + 1]["idBranch"].ToString());
             }
             catch
             {
@@ -213,10 +214,10 @@ namespace Utility_Module
                     this.CurrencyID = int.Parse(this.cmbCreditCurrency.EditValue.ToString());
                     // FindLatest returns 0 when the currency has no rate up to the chosen date.
                     // Revalue is then disabled.
-                    int num = ExchangeRate.FindLatest(this.CurrencyID, this.dtCreditTransDate.DateTime);
-                    if (num != 0)
+                    int rateID = ExchangeRate.FindLatest(this.CurrencyID, this.dtCreditTransDate.DateTime);
+                    if (rateID != 0)
                     {
-                        Pastel.Evolution.ExchangeRate rate = new Pastel.Evolution.ExchangeRate(num);
+                        Pastel.Evolution.ExchangeRate rate = new Pastel.Evolution.ExchangeRate(rateID);
                         // The buying rate is what every revalued amount is multiplied by.
                         this.ExRate = rate.BuyingRate;
                         this.txtExRate.Text = this.ExRate.ToString("#0.000000");

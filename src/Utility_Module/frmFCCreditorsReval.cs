@@ -20,7 +20,7 @@ namespace Utility_Module
         /// <summary>
         /// Holds the buying rate last loaded for the selected currency and date.
         /// </summary>
-        private double Currency;
+        private double BuyingRate;
 
         private int CurrencyID;
 
@@ -31,7 +31,7 @@ namespace Utility_Module
         private DataTable dtBranches;
 
         /// <summary>
-        /// Same value as Currency when a rate was found, otherwise 1. Used in the query and the
+        /// Same value as BuyingRate when a rate was found, otherwise 1. Used in the query and the
         /// postings.
         /// </summary>
         double ExRate;
@@ -74,7 +74,7 @@ namespace Utility_Module
 
             // Shown is hooked here so the database loading runs after the form is visible, behind
             // the wait cursor.
-            base.Shown += new EventHandler(this.frmFCCreditorsReval_Shown);
+            Shown += new EventHandler(this.frmFCCreditorsReval_Shown);
 
             Application.DoEvents();
         }
@@ -132,9 +132,9 @@ namespace Utility_Module
                 if (defaultAgent.BranchID == 0)
                 {
                     sql = "SELECT cValue FROM _etblSystem WHERE cIdentity = 'CompanyBranchID' ";
-                    string temp = DatabaseContext.ExecuteCommandScalar(sql).ToString();
-                    if (temp != "0")
-                        BranchID = int.Parse(temp);
+                    string companyBranchID = DatabaseContext.ExecuteCommandScalar(sql).ToString();
+                    if (companyBranchID != "0")
+                        BranchID = int.Parse(companyBranchID);
                 }
                 else
                 {
@@ -166,10 +166,10 @@ namespace Utility_Module
             else
             {
                 sql = "SELECT cValue FROM _etblSystem WHERE cIdentity = 'CompanyBranchID' ";
-                string temp = DatabaseContext.ExecuteCommandScalar(sql).ToString();
+                string companyBranchID = DatabaseContext.ExecuteCommandScalar(sql).ToString();
                 // The branch context is set explicitly only when the company has no branch id of
                 // its own.
-                if (temp == "0")
+                if (companyBranchID == "0")
                     DatabaseContext.SetBranchContext(BranchID);
 
                 cmbBranch.EditValue = BranchID;
@@ -201,7 +201,7 @@ namespace Utility_Module
             Application.DoEvents();
         }
 
-        private int GetDebtorsControlAccountLink(int DCLink)
+        private int GetCreditorsControlAccountLink(int DCLink)
         {
             try
             {
@@ -235,8 +235,7 @@ namespace Utility_Module
             else
             {
                 // The cast requires idTRCodes to come back as an int.
-                int TrCodeId = (int)dRow[0];
-                return TrCodeId;
+                return (int)dRow[0];
             }
         }
 
@@ -316,12 +315,12 @@ namespace Utility_Module
 
                     if (id != 0)
                     {
-                        ExchangeRate ex = new ExchangeRate(id);
-                        Currency = ex.BuyingRate;
+                        ExchangeRate rate = new ExchangeRate(id);
+                        BuyingRate = rate.BuyingRate;
                         // The buying rate is shown to six decimals, and the same value drives the
                         // query and the postings.
-                        txtExRate.Text = Currency.ToString("#0.000000");
-                        ExRate = Currency;
+                        txtExRate.Text = BuyingRate.ToString("#0.000000");
+                        ExRate = BuyingRate;
                         cmdCreditUpdate.Enabled = true;
                     }
                     else
@@ -399,11 +398,11 @@ namespace Utility_Module
             // The current branch is found by matching its display text. If nothing matches, curRow
             // ends at Rows.Count and Previous moves to the last branch. On the first branch, index
             // -1 throws and the catch leaves the selection unchanged.
-            string Text = cmbBranch.Text;
+            string branchText = cmbBranch.Text;
             int curRow = 0;
             foreach (DataRow dr in dtBranches.Rows)
             {
-                if (dr["Detail"].ToString() == Text)
+                if (dr["Detail"].ToString() == branchText)
                 {
                     break;
                 }
@@ -427,11 +426,11 @@ namespace Utility_Module
 
         private void cmdNext_Click(object sender, EventArgs e)
         {
-            string Text = cmbBranch.Text;
+            string branchText = cmbBranch.Text;
 
             // With no branch selected, this selects the first branch. The text captured above is
             // still empty, so the later lookup runs past the end and its exception is swallowed.
-            if (Text.Trim() == string.Empty)
+            if (branchText.Trim() == string.Empty)
             {
                 try
                 {
@@ -443,7 +442,7 @@ namespace Utility_Module
             int curRow = 0;
             foreach (DataRow dr in dtBranches.Rows)
             {
-                if (dr["Detail"].ToString() == Text)
+                if (dr["Detail"].ToString() == branchText)
                 {
                     break;
                 }
@@ -522,7 +521,7 @@ namespace Utility_Module
                             sql = @"SELECT Prefix + LEFT('00000000', 8 - LEN(CAST(NextRefNo AS varchar(50))))  + CAST(NextRefNo AS varchar(50)) FROM ztrewForCurRevalueNextRefNo WHERE ID = 1 ";
                             DataRow dRow = DatabaseContext.ExecuteCommandSingleRow(sql);
 
-                            string DocumentNumber, RefNo;
+                            string DocumentNumber;
                             // On the first run the counter row does not exist yet. It is created
                             // at 2 and this document takes number 1 directly.
                             if (dRow == null)
@@ -541,8 +540,6 @@ namespace Utility_Module
                                 DatabaseContext.ExecuteCommandNonQuery(sql);
                             }
 
-                            RefNo = DocumentNumber;
-
                             string Audit = Pastel.Evolution.Defaults.Audit;
 
                             // Id is the supplier's DCLink from the grid query.
@@ -552,7 +549,7 @@ namespace Utility_Module
                             int ProfitLoss;
                             Int32 ProfitAccount = int.Parse(cmbProfitAccount.EditValue.ToString());
                             Int32 LossAccount = int.Parse(cmbLossAccount.EditValue.ToString());
-                            GLAccount GLAccountID;
+                            GLAccount controlAccount;
 
                             int GLPeriodID = Pastel.Evolution.Defaults.GetGLPeriod(dtDate.DateTime, false);
                             double Profit = double.Parse(dr["Profit"].ToString());
@@ -565,16 +562,16 @@ namespace Utility_Module
                             if (Profit > Loss)
                             {
                                 ProfitLoss = ProfitAccount;
-                                GLAccountID = supplier.Group == null ? Helpers.SupplierControlPEX : supplier.Group.ControlAccount;
-                                if (GLAccountID == null || GLAccountID.ID == 0)
-                                    GLAccountID = Helpers.SupplierControlPEX;
+                                controlAccount = supplier.Group == null ? Helpers.SupplierControlPEX : supplier.Group.ControlAccount;
+                                if (controlAccount == null || controlAccount.ID == 0)
+                                    controlAccount = Helpers.SupplierControlPEX;
                             }
                             else
                             {
                                 ProfitLoss = LossAccount;
-                                GLAccountID = supplier.Group == null ? Helpers.SupplierControlLEX : supplier.Group.ControlAccount;
-                                if (GLAccountID == null || GLAccountID.ID == 0)
-                                    GLAccountID = Helpers.SupplierControlLEX;
+                                controlAccount = supplier.Group == null ? Helpers.SupplierControlLEX : supplier.Group.ControlAccount;
+                                if (controlAccount == null || controlAccount.ID == 0)
+                                    controlAccount = Helpers.SupplierControlLEX;
                             }
 
                             // create the gl account object
@@ -584,7 +581,7 @@ namespace Utility_Module
                             long PostGLID1 = SQLTran.PostGL(
                                 dtDate.DateTime,
                                 "ADJ",
-                                GLAccountID.LongID,
+                                controlAccount.LongID,
                                 TxCodeID,
                                 Profit,
                                 Loss,

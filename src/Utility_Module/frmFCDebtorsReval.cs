@@ -16,7 +16,7 @@ namespace Utility_Module
         int CurrencyID = 0;
         int BranchID = 0;
         ThymeTech.ConfigFile configFile;
-        double Currency = 0;
+        double SellingRate = 0;
         double ExRate = 0;
         DataTable dtMain = null;
         DataTable dtBranches;
@@ -102,10 +102,10 @@ namespace Utility_Module
                 if(agent.BranchID == 0)
                 {
                     sql = "SELECT cValue FROM _etblSystem WHERE cIdentity = 'CompanyBranchID' ";
-                    string GlobalBranch = DatabaseContext.ExecuteCommandScalar(sql).ToString();
-                    if(GlobalBranch != "0")
+                    string companyBranchID = DatabaseContext.ExecuteCommandScalar(sql).ToString();
+                    if(companyBranchID != "0")
                     {
-                        BranchID = Int32.Parse(GlobalBranch);
+                        BranchID = Int32.Parse(companyBranchID);
                     }
 
                 }
@@ -132,10 +132,10 @@ namespace Utility_Module
             else
             {
                 sql = "SELECT cValue FROM _etblSystem WHERE cIdentity = 'CompanyBranchID' ";
-                string GlobalBranch = DatabaseContext.ExecuteCommandScalar(sql).ToString();
+                string companyBranchID = DatabaseContext.ExecuteCommandScalar(sql).ToString();
                 // The branch context is set here only when the company has no fixed branch.
                 // Otherwise the branch came from the agent.
-                if(GlobalBranch == "0")
+                if(companyBranchID == "0")
                 {
                     DatabaseContext.SetBranchContext(BranchID);
                 }
@@ -286,14 +286,14 @@ namespace Utility_Module
                 CurrencyID = Int32.Parse(cmbDebitCurrency.EditValue.ToString());
                 // FindLatest returns 0 when there is no rate on or before the chosen date.
                 // Balances are then listed at a rate of 1, and Revalue is disabled.
-                int i = ExchangeRate.FindLatest(CurrencyID, dtDate.DateTime);
-                if(i != 0)
+                int rateID = ExchangeRate.FindLatest(CurrencyID, dtDate.DateTime);
+                if(rateID != 0)
                 {
-                    ExchangeRate exchangerate = new ExchangeRate(i);
-                    Currency = exchangerate.SellingRate;
+                    ExchangeRate exchangerate = new ExchangeRate(rateID);
+                    SellingRate = exchangerate.SellingRate;
                     // Six decimals are shown here, while the grid rounds the rate to two.
-                    txtExRate.Text = Currency.ToString("#0.000000");
-                    ExRate = Currency;
+                    txtExRate.Text = SellingRate.ToString("#0.000000");
+                    ExRate = SellingRate;
                     cmdDebitUpdate.Enabled = true;
                 }
                 else
@@ -577,7 +577,7 @@ namespace Utility_Module
                     Audit = Pastel.Evolution.Defaults.Audit;
 
                     long lCustomerPostARID ;
-                    long lGLPostGLI1 ;
+                    long lGLPostGLID1 ;
                     long lGLPostGLID2 ;
 
                     int AccountLink ;
@@ -613,7 +613,7 @@ namespace Utility_Module
                     // PostGL swaps the two onto the profit or loss account, so the pair balances.
                     // For a 700.00 profit, the control account is debited 700.00 and the profit
                     // account is credited 700.00.
-                    lGLPostGLI1 = SQLTran.PostGL(dtDate.DateTime, 
+                    lGLPostGLID1 = SQLTran.PostGL(dtDate.DateTime, 
                             "ADJ", 
                             controlAccount.LongID, 
                             TxCodeID ,
@@ -718,7 +718,7 @@ namespace Utility_Module
                          CurrencyID.ToString() +
                     ", '" + DateTime.Now.ToString("dd MMM yyyy") + "', " +
                          lCustomerPostARID.ToString() +
-                    ", " + lGLPostGLI1.ToString() +
+                    ", " + lGLPostGLID1.ToString() +
                     ", " + lGLPostGLID2.ToString() +
                     ") ";
 
