@@ -4,13 +4,13 @@ using Xunit;
 
 namespace UtilityModule.Tests
 {
-    /// <summary>The forms that were missing (issues 8 and 9), each opened from its menu item.</summary>
+    /// <summary>Tools that change one field of a record, each opened from its menu item.</summary>
     [Collection("App")]
-    public class NewFormTests
+    public class FieldChangeTests
     {
         readonly App app;
 
-        public NewFormTests(App app)
+        public FieldChangeTests(App app)
         {
             this.app = app;
         }

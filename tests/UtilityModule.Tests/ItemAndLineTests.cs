@@ -8,11 +8,11 @@ using Xunit;
 namespace UtilityModule.Tests
 {
     [Collection("App")]
-    public class MoreFormTests
+    public class ItemAndLineTests
     {
         readonly App app;
 
-        public MoreFormTests(App app)
+        public ItemAndLineTests(App app)
         {
             this.app = app;
         }
