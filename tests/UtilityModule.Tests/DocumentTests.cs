@@ -169,7 +169,7 @@ namespace UtilityModule.Tests
             int sub = app.Id("INSERT INTO Accounts (Account, Master_Sub_Account, Description, SubAccOfLink) VALUES ('>001', '>001', 'Sub of DG100', " + parent + ")");
             var frm = app.Open<frmChangeGLAccountCode>("bbiGLAccountNumber_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbGLAccounts").EditValue = sub);
-            Assert.Equal("Sub of DG100", Ui.Run(() => Ui.Field<TextBox>(frm, "lblAccDescription_17").Text));
+            Assert.Equal("Sub of DG100", Ui.Run(() => Ui.Field<TextBox>(frm, "lblAccDescription").Text));
             Ui.Run(() => Ui.Field<TextBox>(frm, "txtNewAccountCode").Text = "002");
             Assert.Equal(new[] { "New Account Code must start with a > like the old account code did as this is a sub account" },
                 Ui.Messages(() => Ui.Field<Button>(frm, "cmdChangeAccCode").PerformClick()));
@@ -185,7 +185,7 @@ namespace UtilityModule.Tests
             int asset = app.Id("INSERT INTO _btblFAAsset (cAssetCode, cAssetDesc) VALUES ('DFA1', 'Forklift')");
             var frm = app.Open<frmChangeFixedAssetCode>("bbiFixedAssetsAssetCode_ItemClick");
             Ui.Run(() => Ui.Field<LookUpEdit>(frm, "cmbAssetCode").EditValue = asset);
-            Assert.Equal("Forklift", Ui.Run(() => Ui.Field<TextBox>(frm, "lblChangeAssetCode_16").Text));
+            Assert.Equal("Forklift", Ui.Run(() => Ui.Field<TextBox>(frm, "lblAssetDescription").Text));
             Assert.Equal(new[] { "Please enter in a valid (new) asset code " }, Ui.Messages(() => Ui.Field<Button>(frm, "cmbUpdateAssetCode").PerformClick()));
             Ui.Run(() => Ui.Field<TextBox>(frm, "txtNewAssetCode").Text = "DFA2");
             app.Sql("INSERT INTO _btblFAAsset (cAssetCode, cAssetDesc) VALUES ('DFA3', 'Crane')");

@@ -20,7 +20,7 @@ namespace Utility_Module.GUI
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.Button cmbUpdateAssetCode;
         private DevExpress.XtraEditors.LookUpEdit cmbAssetCode;
-        private System.Windows.Forms.TextBox lblChangeAssetCode_16;
+        private System.Windows.Forms.TextBox lblAssetDescription;
         private System.Windows.Forms.TextBox txtNewAssetCode;
         private System.ComponentModel.IContainer components = null;
         #endregion
@@ -82,7 +82,7 @@ namespace Utility_Module.GUI
         {
             if (cmbAssetCode.EditValue == null)
             {
-                lblChangeAssetCode_16.Text = "";
+                lblAssetDescription.Text = "";
             }
             else
             {
@@ -93,13 +93,13 @@ namespace Utility_Module.GUI
                     sql = "SELECT cAssetDesc FROM _btblFAAsset WHERE cAssetCode ='" + cmbAssetCode.Text.Replace("'", "''") + "'";
                     DataRow dr = DatabaseContext.ExecuteCommandSingleRow(sql);
                     if (dr != null)
-                        lblChangeAssetCode_16.Text = dr["cAssetDesc"].ToString();
+                        lblAssetDescription.Text = dr["cAssetDesc"].ToString();
                     else
-                        lblChangeAssetCode_16.Text = "";
+                        lblAssetDescription.Text = "";
                 }
                 catch
                 {
-                    lblChangeAssetCode_16.Text = "";
+                    lblAssetDescription.Text = "";
                 }
             }
         }
@@ -176,7 +176,7 @@ namespace Utility_Module.GUI
             this.label24 = new System.Windows.Forms.Label();
             this.cmbUpdateAssetCode = new System.Windows.Forms.Button();
             this.cmbAssetCode = new DevExpress.XtraEditors.LookUpEdit();
-            this.lblChangeAssetCode_16 = new System.Windows.Forms.TextBox();
+            this.lblAssetDescription = new System.Windows.Forms.TextBox();
             this.txtNewAssetCode = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.cmbAssetCode.Properties)).BeginInit();
             this.SuspendLayout();
@@ -232,15 +232,15 @@ namespace Utility_Module.GUI
             this.cmbAssetCode.TabIndex = 34;
             this.cmbAssetCode.EditValueChanged += new System.EventHandler(this.cmbAssetCode_EditValueChanged);
             // 
-            // lblChangeAssetCode_16
+            // lblAssetDescription
             // 
-            this.lblChangeAssetCode_16.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.lblChangeAssetCode_16.Enabled = false;
-            this.lblChangeAssetCode_16.Location = new System.Drawing.Point(21, 46);
-            this.lblChangeAssetCode_16.Name = "lblChangeAssetCode_16";
-            this.lblChangeAssetCode_16.Size = new System.Drawing.Size(227, 20);
-            this.lblChangeAssetCode_16.TabIndex = 33;
-            this.lblChangeAssetCode_16.Text = "Description";
+            this.lblAssetDescription.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblAssetDescription.Enabled = false;
+            this.lblAssetDescription.Location = new System.Drawing.Point(21, 46);
+            this.lblAssetDescription.Name = "lblAssetDescription";
+            this.lblAssetDescription.Size = new System.Drawing.Size(227, 20);
+            this.lblAssetDescription.TabIndex = 33;
+            this.lblAssetDescription.Text = "Description";
             // 
             // txtNewAssetCode
             // 
@@ -258,7 +258,7 @@ namespace Utility_Module.GUI
             this.Controls.Add(this.label24);
             this.Controls.Add(this.cmbUpdateAssetCode);
             this.Controls.Add(this.cmbAssetCode);
-            this.Controls.Add(this.lblChangeAssetCode_16);
+            this.Controls.Add(this.lblAssetDescription);
             this.Controls.Add(this.txtNewAssetCode);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmChangeFixedAssetCode";

@@ -16,7 +16,7 @@ namespace Utility_Module.GUI
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label33;
         private DevExpress.XtraEditors.LookUpEdit cmbGLAccounts;
-        private System.Windows.Forms.TextBox lblAccDescription_17;
+        private System.Windows.Forms.TextBox lblAccDescription;
         private System.Windows.Forms.TextBox txtNewAccountCode;
         private System.Windows.Forms.Button cmdChangeAccCode;
         private System.ComponentModel.IContainer components = null;
@@ -73,14 +73,14 @@ namespace Utility_Module.GUI
         {
             if (cmbGLAccounts.EditValue == null)
             {
-                lblAccDescription_17.Text = "";
+                lblAccDescription.Text = "";
             }
             else
             {
                 // EditValue holds AccountLink (the ValueMember), which is the key passed to
                 // GLAccount.
                 GLAccount account = new GLAccount(int.Parse(cmbGLAccounts.EditValue.ToString()));
-                lblAccDescription_17.Text = account.Description;
+                lblAccDescription.Text = account.Description;
             }
 
         }
@@ -154,7 +154,7 @@ namespace Utility_Module.GUI
             this.label34 = new System.Windows.Forms.Label();
             this.label33 = new System.Windows.Forms.Label();
             this.cmbGLAccounts = new DevExpress.XtraEditors.LookUpEdit();
-            this.lblAccDescription_17 = new System.Windows.Forms.TextBox();
+            this.lblAccDescription = new System.Windows.Forms.TextBox();
             this.txtNewAccountCode = new System.Windows.Forms.TextBox();
             this.cmdChangeAccCode = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.cmbGLAccounts.Properties)).BeginInit();
@@ -202,15 +202,15 @@ namespace Utility_Module.GUI
             this.cmbGLAccounts.TabIndex = 35;
             this.cmbGLAccounts.EditValueChanged += new System.EventHandler(this.cmbGLAccounts_EditValueChanged);
             // 
-            // lblAccDescription_17
+            // lblAccDescription
             // 
-            this.lblAccDescription_17.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.lblAccDescription_17.Enabled = false;
-            this.lblAccDescription_17.Location = new System.Drawing.Point(35, 68);
-            this.lblAccDescription_17.Name = "lblAccDescription_17";
-            this.lblAccDescription_17.Size = new System.Drawing.Size(248, 20);
-            this.lblAccDescription_17.TabIndex = 34;
-            this.lblAccDescription_17.Text = "Description";
+            this.lblAccDescription.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblAccDescription.Enabled = false;
+            this.lblAccDescription.Location = new System.Drawing.Point(35, 68);
+            this.lblAccDescription.Name = "lblAccDescription";
+            this.lblAccDescription.Size = new System.Drawing.Size(248, 20);
+            this.lblAccDescription.TabIndex = 34;
+            this.lblAccDescription.Text = "Description";
             // 
             // txtNewAccountCode
             // 
@@ -237,7 +237,7 @@ namespace Utility_Module.GUI
             this.Controls.Add(this.label34);
             this.Controls.Add(this.label33);
             this.Controls.Add(this.cmbGLAccounts);
-            this.Controls.Add(this.lblAccDescription_17);
+            this.Controls.Add(this.lblAccDescription);
             this.Controls.Add(this.txtNewAccountCode);
             this.Controls.Add(this.cmdChangeAccCode);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
