@@ -12,9 +12,9 @@ namespace Utility_Module
     /// <summary>
     /// Accounts Receivable > Revalue by Transaction: the screen and flow of the supplier form it
     /// derives from (frmFCAPTransactionReval, whose layout, branch bar, currency list and Select
-    /// All this form keeps), for customers. It lists the open foreign customer transactions (PostAR) at the
-    /// currency's selling rate, as the customer revaluation uses it, and revalues the ticked ones
-    /// per customer.
+    /// All this form keeps), for customers. It lists the open foreign customer transactions
+    /// (PostAR) at the currency's selling rate, as the customer revaluation uses it, and revalues
+    /// the ticked ones per customer.
     /// </summary>
     public class frmFCARTransactionReval : frmFCAPTransactionReval
     {
@@ -46,7 +46,8 @@ namespace Utility_Module
                 this.ExRate = (rateID == 0) ? 0 : new ExchangeRate(rateID).SellingRate;
                 this.txtExRate.Text = this.ExRate.ToString("#0.000000");
                 this.cmdCreditUpdate.Enabled = (rateID != 0);
-                // The base form's query, on PostAR and Client, with the customer's link as the hidden Id.
+                // The base form's query, on PostAR and Client, with the customer's link as the
+                // hidden Id.
                 string sql = "SELECT  PostAR.Autoidx AS [Index], Client.DCLink AS [Id], Client.Account AS [Account], Client.Name AS [Customer], CONVERT(varchar,PostAR.TxDate,111) AS [Date], CAST(IsNull(PostAR.Debit,0) AS Decimal(38,2)) AS [Debit], CAST(IsNull(PostAR.Credit,0) AS Decimal(38,2)) AS [Credit], CAST(PostAR.fExchangeRate AS Decimal(38,2)) AS [Exchange Rate],  CAST(IsNull(PostAR.fForeignDebit,0) AS Decimal(38,2)) AS [Foreign Debit], CAST(IsNull(PostAR.fForeignCredit,0) AS Decimal(38,2)) AS [Foreign Credit], PostAR.Description AS [Description], CAST(PostAR.Outstanding AS Decimal(38,2)) AS [Outstanding],  CAST(PostAR.fForeignOutstanding AS Decimal(38,2)) AS [Foreign Outstanding], '0' AS [Update] FROM PostAR INNER JOIN Client ON PostAR.AccountLink = Client.DCLink WHERE Client.iCurrencyID = @CurrencyID AND PostAR.fForeignOutstanding > 0 AND PostAR.PostAR_iBranchID = @BranchID AND PostAR.TxDate <= @TxDate ORDER BY Client.Account ";
                 this.dtMain = DatabaseContext.ExecuteCommandDataTable(sql, new SqlParameter("@CurrencyID", this.CurrencyID),
                     new SqlParameter("@BranchID", this.BranchID), new SqlParameter("@TxDate", this.dtCreditTransDate.DateTime.Date));
