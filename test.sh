@@ -18,7 +18,7 @@ out=tests/UtilityModule.Tests/bin/Release/net48
 # A display of our own: Xvfb picks a free number and writes it to fd 3 once it takes connections.
 fifo=$(mktemp -u)
 mkfifo "$fifo"
-Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$fifo" >/dev/null 2>&1 &
+Xvfb -displayfd 3 -screen 0 1280x1024x24 -noreset -nolisten tcp 3>"$fifo" >/dev/null 2>&1 &
 xvfb=$!
 trap 'kill $xvfb 2>/dev/null; rm -f "$fifo"' EXIT
 read -r -t 60 d <"$fifo"
